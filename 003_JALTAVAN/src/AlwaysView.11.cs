@@ -1,7 +1,6 @@
 using System;
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 using System.Resources;
-using ABB.DTM500.Library.FDI;
 
 namespace JALTAVAN
 {
@@ -31,10 +30,10 @@ namespace JALTAVAN
                 // The event carries the state untyped, so it is cast to Sequence before the
                 // switch; states other than READY and DOWNLOAD_WRITE fall through to the idle
                 // reset only.
-                ABB.DTM500.Library.Sequence currSeq = (ABB.DTM500.Library.Sequence)e.SeqState;
+                DRAVEVIO.DTM500.Library.Sequence currSeq = (DRAVEVIO.DTM500.Library.Sequence)e.SeqState;
                 switch (currSeq)
                 {
-                    case ABB.DTM500.Library.Sequence.SEQ_READY:
+                    case DRAVEVIO.DTM500.Library.Sequence.SEQ_READY:
                         {
                             //writting log
                             DebugTrace.LogError("Fabrikam DTM TZIDC-HART StartAlways View", "Pat seqFullDownloadV3Sequence state ready");
@@ -55,7 +54,7 @@ namespace JALTAVAN
                             break;
                         }
                     //Marking the write as active.
-                    case ABB.DTM500.Library.Sequence.SEQ_DOWNLOAD_WRITE:
+                    case DRAVEVIO.DTM500.Library.Sequence.SEQ_DOWNLOAD_WRITE:
                         {
                             // Set on the write step so the READY that follows can be recognised as
                             // the end of a download write.
@@ -64,26 +63,26 @@ namespace JALTAVAN
                         }
                 }
                 //Set state to idle if state is not ready.
-                if (e.SeqState != ABB.DTM500.Library.Sequence.SEQ_READY)
+                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.SEQ_READY)
                 {
                     // The null check covers a handler firing after the sequence field has been
                     // released.
                     if (seqFullDownloadv3 != null)
                     {
-                        seqFullDownloadv3.DOAction(ABB.DTM500.Library.Sequence.SEQ_IDLE);
+                        seqFullDownloadv3.DOAction(DRAVEVIO.DTM500.Library.Sequence.SEQ_IDLE);
                     }
                 }
             }
             catch (Exception)
             {
                 //Set state to idle if state is not ready.
-                if (e.SeqState != ABB.DTM500.Library.Sequence.SEQ_READY)
+                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.SEQ_READY)
                 {
                     if (seqFullDownloadv3 != null)
                     {
                         // The catch repeats the idle reset so a failure in logging or notifying
                         // still returns a non-ready sequence to idle.
-                        seqFullDownloadv3.DOAction(ABB.DTM500.Library.Sequence.SEQ_IDLE);
+                        seqFullDownloadv3.DOAction(DRAVEVIO.DTM500.Library.Sequence.SEQ_IDLE);
                     }
                 }
             }
@@ -101,10 +100,10 @@ namespace JALTAVAN
             try
             {
 
-                ABB.DTM500.Library.Sequence currSeq = (ABB.DTM500.Library.Sequence)e.SeqState;
+                DRAVEVIO.DTM500.Library.Sequence currSeq = (DRAVEVIO.DTM500.Library.Sequence)e.SeqState;
                 switch (currSeq)
                 {
-                    case ABB.DTM500.Library.Sequence.SEQ_READY:
+                    case DRAVEVIO.DTM500.Library.Sequence.SEQ_READY:
                         {
                             if (blnDownloadWriteActive)
                             {
@@ -116,31 +115,31 @@ namespace JALTAVAN
                             break;
                         }
                     //Marking the write as active.
-                    case ABB.DTM500.Library.Sequence.SEQ_DOWNLOAD_WRITE:
+                    case DRAVEVIO.DTM500.Library.Sequence.SEQ_DOWNLOAD_WRITE:
                         {
                             blnDownloadWriteActive = true;
                             break;
                         }
                 }
                 //Set state to idle if state is not ready.
-                if (e.SeqState != ABB.DTM500.Library.Sequence.SEQ_READY)
+                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.SEQ_READY)
                 {
                     if (seqSimulation != null)
                     {
                         // The reset targets seqSimulation, not currentSequence, so only the
                         // simulation sequence is returned to idle here.
-                        seqSimulation.DOAction(ABB.DTM500.Library.Sequence.SEQ_IDLE);
+                        seqSimulation.DOAction(DRAVEVIO.DTM500.Library.Sequence.SEQ_IDLE);
                     }
                 }
             }
             catch (Exception)
             {
                 //Set state to idle if state is not ready.
-                if (e.SeqState != ABB.DTM500.Library.Sequence.SEQ_READY)
+                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.SEQ_READY)
                 {
                     if (seqSimulation != null)
                     {
-                        seqSimulation.DOAction(ABB.DTM500.Library.Sequence.SEQ_IDLE);
+                        seqSimulation.DOAction(DRAVEVIO.DTM500.Library.Sequence.SEQ_IDLE);
                     }
                 }
             }
@@ -157,10 +156,10 @@ namespace JALTAVAN
             // are tracked apart from full download writes.
             try
             {
-                ABB.DTM500.Library.Sequence currSeq = (ABB.DTM500.Library.Sequence)e.SeqState;
+                DRAVEVIO.DTM500.Library.Sequence currSeq = (DRAVEVIO.DTM500.Library.Sequence)e.SeqState;
                 switch (currSeq)
                 {
-                    case ABB.DTM500.Library.Sequence.SEQ_READY:
+                    case DRAVEVIO.DTM500.Library.Sequence.SEQ_READY:
                         {
 
                             // Ready is logged through LogError, so this line appears in the error
@@ -179,29 +178,29 @@ namespace JALTAVAN
                             break;
                         }
                     //Marking the write as active.
-                    case ABB.DTM500.Library.Sequence.SEQ_DOWNLOAD_WRITE:
+                    case DRAVEVIO.DTM500.Library.Sequence.SEQ_DOWNLOAD_WRITE:
                         {
                             blnPramDownloadV3WriteActive = true;
                             break;
                         }
                 }
                 //Set state to idle if state is not ready.
-                if (e.SeqState != ABB.DTM500.Library.Sequence.SEQ_READY)
+                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.SEQ_READY)
                 {
                     if (seqParametrizeDownloadv3 != null)
                     {
-                        seqParametrizeDownloadv3.DOAction(ABB.DTM500.Library.Sequence.SEQ_IDLE);
+                        seqParametrizeDownloadv3.DOAction(DRAVEVIO.DTM500.Library.Sequence.SEQ_IDLE);
                     }
                 }
             }
             catch (Exception)
             {
                 //Set state to idle if state is not ready.
-                if (e.SeqState != ABB.DTM500.Library.Sequence.SEQ_READY)
+                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.SEQ_READY)
                 {
                     if (seqParametrizeDownloadv3 != null)
                     {
-                        seqParametrizeDownloadv3.DOAction(ABB.DTM500.Library.Sequence.SEQ_IDLE);
+                        seqParametrizeDownloadv3.DOAction(DRAVEVIO.DTM500.Library.Sequence.SEQ_IDLE);
                     }
                 }
             }
@@ -221,10 +220,10 @@ namespace JALTAVAN
                 //Changing methodology to Adjust instead of Constructing the state.
                 //Adjust does the read and invokes construct at the end.
                 //For more comments see EasySetup Upload.
-                ABB.DTM500.Library.Sequence currSeq = (ABB.DTM500.Library.Sequence)e.SeqState;
+                DRAVEVIO.DTM500.Library.Sequence currSeq = (DRAVEVIO.DTM500.Library.Sequence)e.SeqState;
                 switch (currSeq)
                 {
-                    case ABB.DTM500.Library.Sequence.SEQ_READY:
+                    case DRAVEVIO.DTM500.Library.Sequence.SEQ_READY:
                         {
                             if (blnReadActiveParUpload)
                             {
@@ -266,31 +265,31 @@ namespace JALTAVAN
                             break;
                         }
                     //Marking the read as active.
-                    case ABB.DTM500.Library.Sequence.SEQ_UPLOAD_READ:
+                    case DRAVEVIO.DTM500.Library.Sequence.SEQ_UPLOAD_READ:
                         {
                             blnReadActiveParUpload = true;
                             break;
                         }
                 }
                 //Set state to idle if state is not ready.
-                if (e.SeqState != ABB.DTM500.Library.Sequence.SEQ_READY)
+                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.SEQ_READY)
                 {
                     // Every upload handler resets currentSequence rather than a sequence of its
                     // own, so the reset hits whichever sequence is current when the event arrives.
                     if (currentSequence != null)
                     {
-                        currentSequence.DOAction(ABB.DTM500.Library.Sequence.SEQ_IDLE);
+                        currentSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.SEQ_IDLE);
                     }
                 }
             }
             catch (Exception)
             {
                 //Set state to idle if state is not ready.
-                if (e.SeqState != ABB.DTM500.Library.Sequence.SEQ_READY)
+                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.SEQ_READY)
                 {
                     if (currentSequence != null)
                     {
-                        currentSequence.DOAction(ABB.DTM500.Library.Sequence.SEQ_IDLE);
+                        currentSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.SEQ_IDLE);
                     }
                 }
             }
@@ -311,11 +310,11 @@ namespace JALTAVAN
 
                 //Easy Setup here is configured to Adjust. Instead of finishing with the read,
                 //"Adjust" for Easy Setup Upload is called once the sequence becomes ready.
-                ABB.DTM500.Library.Sequence currSeq = (ABB.DTM500.Library.Sequence)e.SeqState;
+                DRAVEVIO.DTM500.Library.Sequence currSeq = (DRAVEVIO.DTM500.Library.Sequence)e.SeqState;
                 switch (currSeq)
                 {
                     //Executes only when sequence state becomes ready.
-                    case ABB.DTM500.Library.Sequence.SEQ_READY:
+                    case DRAVEVIO.DTM500.Library.Sequence.SEQ_READY:
                         {
                             if (blnReadActiveEasySetupUpload)
                             {
@@ -353,29 +352,29 @@ namespace JALTAVAN
                             break;
                         }
                     //Marks the read for Easy Setup as active.
-                    case ABB.DTM500.Library.Sequence.SEQ_UPLOAD_READ:
+                    case DRAVEVIO.DTM500.Library.Sequence.SEQ_UPLOAD_READ:
                         {
                             blnReadActiveEasySetupUpload = true;
                             break;
                         }
                 }
                 //Set state to idle if state is not ready.
-                if (e.SeqState != ABB.DTM500.Library.Sequence.SEQ_READY)
+                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.SEQ_READY)
                 {
                     if (currentSequence != null)
                     {
-                        currentSequence.DOAction(ABB.DTM500.Library.Sequence.SEQ_IDLE);
+                        currentSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.SEQ_IDLE);
                     }
                 }
             }
             catch (Exception)
             {
                 //Set state to idle if state is not ready.
-                if (e.SeqState != ABB.DTM500.Library.Sequence.SEQ_READY)
+                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.SEQ_READY)
                 {
                     if (currentSequence != null)
                     {
-                        currentSequence.DOAction(ABB.DTM500.Library.Sequence.SEQ_IDLE);
+                        currentSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.SEQ_IDLE);
                     }
                 }
             }
@@ -393,10 +392,10 @@ namespace JALTAVAN
                 //Changing methodology to Adjust instead of Constructing the state.
                 //Adjust does the read and invokes construct at the end.
                 //For more comments see EasySetup Upload.
-                ABB.DTM500.Library.Sequence currSeq = (ABB.DTM500.Library.Sequence)e.SeqState;
+                DRAVEVIO.DTM500.Library.Sequence currSeq = (DRAVEVIO.DTM500.Library.Sequence)e.SeqState;
                 switch (currSeq)
                 {
-                    case ABB.DTM500.Library.Sequence.SEQ_READY:
+                    case DRAVEVIO.DTM500.Library.Sequence.SEQ_READY:
                         {
                             // Adjust only starts if an UPLOAD_READ was seen since the last READY;
                             // a READY on its own does nothing.
@@ -429,29 +428,29 @@ namespace JALTAVAN
                             break;
                         }
                     //Marking the read as active.
-                    case ABB.DTM500.Library.Sequence.SEQ_UPLOAD_READ:
+                    case DRAVEVIO.DTM500.Library.Sequence.SEQ_UPLOAD_READ:
                         {
                             blnReadActiveIdentifyUpload = true;
                             break;
                         }
                 }
                 //Set state to idle if state is not ready.
-                if (e.SeqState != ABB.DTM500.Library.Sequence.SEQ_READY)
+                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.SEQ_READY)
                 {
                     if (currentSequence != null)
                     {
-                        currentSequence.DOAction(ABB.DTM500.Library.Sequence.SEQ_IDLE);
+                        currentSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.SEQ_IDLE);
                     }
                 }
             }
             catch (Exception)
             {
                 //Set state to idle if state is not ready.
-                if (e.SeqState != ABB.DTM500.Library.Sequence.SEQ_READY)
+                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.SEQ_READY)
                 {
                     if (currentSequence != null)
                     {
-                        currentSequence.DOAction(ABB.DTM500.Library.Sequence.SEQ_IDLE);
+                        currentSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.SEQ_IDLE);
                     }
                 }
             }
@@ -469,10 +468,10 @@ namespace JALTAVAN
             //For more comments see EasySetup Upload.
             try
             {
-                ABB.DTM500.Library.Sequence currSeq = (ABB.DTM500.Library.Sequence)e.SeqState;
+                DRAVEVIO.DTM500.Library.Sequence currSeq = (DRAVEVIO.DTM500.Library.Sequence)e.SeqState;
                 switch (currSeq)
                 {
-                    case ABB.DTM500.Library.Sequence.SEQ_READY:
+                    case DRAVEVIO.DTM500.Library.Sequence.SEQ_READY:
                         {
                             // The user curve read uses its own flag pair, so it does not interfere
                             // with the other upload handlers.
@@ -504,29 +503,29 @@ namespace JALTAVAN
                             break;
                         }
                     //Marking the read as active.
-                    case ABB.DTM500.Library.Sequence.SEQ_UPLOAD_READ:
+                    case DRAVEVIO.DTM500.Library.Sequence.SEQ_UPLOAD_READ:
                         {
                             blnReadActiveUploadUserCurve = true;
                             break;
                         }
                 }
                 //Set state to idle if state is not ready.
-                if (e.SeqState != ABB.DTM500.Library.Sequence.SEQ_READY)
+                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.SEQ_READY)
                 {
                     if (currentSequence != null)
                     {
-                        currentSequence.DOAction(ABB.DTM500.Library.Sequence.SEQ_IDLE);
+                        currentSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.SEQ_IDLE);
                     }
                 }
             }
             catch (Exception)
             {
                 //Set state to idle if state is not ready.
-                if (e.SeqState != ABB.DTM500.Library.Sequence.SEQ_READY)
+                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.SEQ_READY)
                 {
                     if (currentSequence != null)
                     {
-                        currentSequence.DOAction(ABB.DTM500.Library.Sequence.SEQ_IDLE);
+                        currentSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.SEQ_IDLE);
                     }
                 }
             }
@@ -544,10 +543,10 @@ namespace JALTAVAN
                 //Changing methodology to Adjust instead of Constructing the state.
                 //Adjust does the read and invokes construct at the end.
                 //For more comments see EasySetup Upload.
-                ABB.DTM500.Library.Sequence currSeq = (ABB.DTM500.Library.Sequence)e.SeqState;
+                DRAVEVIO.DTM500.Library.Sequence currSeq = (DRAVEVIO.DTM500.Library.Sequence)e.SeqState;
                 switch (currSeq)
                 {
-                    case ABB.DTM500.Library.Sequence.SEQ_READY:
+                    case DRAVEVIO.DTM500.Library.Sequence.SEQ_READY:
                         {
                             // This uses its own flags, but its log text names Parametrize_Upload,
                             // so the trace cannot tell these two apart.
@@ -579,29 +578,29 @@ namespace JALTAVAN
                             break;
                         }
                     //Marking the read as active.
-                    case ABB.DTM500.Library.Sequence.SEQ_UPLOAD_READ:
+                    case DRAVEVIO.DTM500.Library.Sequence.SEQ_UPLOAD_READ:
                         {
                             blnReadActiveVersionUpload = true;
                             break;
                         }
                 }
                 //Set state to idle if state is not ready.
-                if (e.SeqState != ABB.DTM500.Library.Sequence.SEQ_READY)
+                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.SEQ_READY)
                 {
                     if (currentSequence != null)
                     {
-                        currentSequence.DOAction(ABB.DTM500.Library.Sequence.SEQ_IDLE);
+                        currentSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.SEQ_IDLE);
                     }
                 }
             }
             catch (Exception)
             {
                 //Set state to idle if state is not ready.
-                if (e.SeqState != ABB.DTM500.Library.Sequence.SEQ_READY)
+                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.SEQ_READY)
                 {
                     if (currentSequence != null)
                     {
-                        currentSequence.DOAction(ABB.DTM500.Library.Sequence.SEQ_IDLE);
+                        currentSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.SEQ_IDLE);
                     }
                 }
             }

@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using System.Windows;
-using ABBTMTZIDCHART;
 #endregion
 
 namespace JALTAVAN

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 
 namespace JALTAVAN
 {

@@ -1,19 +1,11 @@
 using System;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using DRAVEVIO.DTM500.GUI;
 
 namespace JALTAVAN
 {
     public sealed partial class AlwaysView : IView,IDTMStartAlwaysCallback, IAlwaysView, IResource, IDisposable
     {
-        private EventHandler<EventArgs> RecordStateHandler;
-
-        /// <summary>
-        /// This is the culture used to parse parameter values in VerifyDataset.
-        /// </summary>
-        internal System.Globalization.CultureInfo objCurrentFrameCulture;
-        private DTGSVItems dtgItems;
         /// <summary>
         /// Checks each stored positioner parameter against a fixed inclusive range and returns
         /// false if any value lies outside its range. Every check runs even after one has failed,

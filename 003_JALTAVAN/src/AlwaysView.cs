@@ -1,8 +1,7 @@
 using System;
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using DataItemManager;
 
 namespace JALTAVAN
 {
@@ -328,17 +327,17 @@ namespace JALTAVAN
         public void CallIDTMStartAlwaysCallBackMethod()
         {
 
-            // The status flag starts at zero, and the out call below assigns it.
+            // The status flag starts at zero, and the ref call below assigns it.
             DatasetComparisonStatusFlag objStatusFlag = 0;
             StatusInformation[] objInfo= new StatusInformation[70] ;
 
             //provides the comparison result on device and client dataset. 
-            ((IDTMStartAlwaysCallback)this).CompareOnlineDiagnosisDataset(out objStatusFlag, out objInfo);
+            ((IDTMStartAlwaysCallback)this).CompareOnlineDiagnosisDataset(ref objStatusFlag, ref objInfo);
 
             DatasetItem[] objDatasetItem = new DatasetItem[70];
 
             //provides the comparison result on device and client dataset.
-            ((IDTMStartAlwaysCallback)this).FetchDatasetforDiagnosisComparison(out objDatasetItem);
+            ((IDTMStartAlwaysCallback)this).FetchDatasetforDiagnosisComparison(ref objDatasetItem);
 
         }
 
