@@ -8,7 +8,7 @@ using System.Linq;
 
 namespace DRAVEVIO.DTM500.Library
 {
-    public sealed class AppletItem
+    public sealed partial class AppletItem
     {
         internal sealed class Registration
         {
@@ -36,7 +36,7 @@ namespace DRAVEVIO.DTM500.Library
         internal readonly List<Registration> Registrations = new List<Registration>();
     }
 
-    public sealed class AppletItemManager : IAppletItemManager
+    public sealed partial class AppletItemManager : IAppletItemManager
     {
         private readonly Dictionary<string, AppletItem> items = new Dictionary<string, AppletItem>();
         private readonly List<AppletItem> handles = new List<AppletItem> { null };

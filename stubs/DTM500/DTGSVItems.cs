@@ -7,7 +7,7 @@ using System.Linq;
 namespace DRAVEVIO.DTM500.Library
 {
     /// <summary>One registration of a view at an item.</summary>
-    public sealed class DTGSVItem
+    public sealed partial class DTGSVItem
     {
         public string ItemName { get; internal set; }
         public int ItemHandle { get; internal set; }
@@ -17,7 +17,7 @@ namespace DRAVEVIO.DTM500.Library
         internal int Count;
     }
 
-    public sealed class DTGSVItems : IDisposable
+    public sealed partial class DTGSVItems : IDisposable
     {
         private readonly AppletItemManager manager;
         private readonly Dictionary<string, DTGSVItem> registered = new Dictionary<string, DTGSVItem>();

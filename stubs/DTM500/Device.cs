@@ -13,7 +13,7 @@ using System.Text.RegularExpressions;
 
 namespace DRAVEVIO.DTM500.Library
 {
-    public sealed class Device
+    public sealed partial class Device
     {
         private readonly AppletItemManager manager;
         private readonly Dictionary<string, List<Enum_struct>> enumerations = new Dictionary<string, List<Enum_struct>>();

@@ -12,7 +12,7 @@ using Jigfdt.Fdt100;
 
 namespace DRAVEVIO.DTM500.Library
 {
-    public sealed class FdtManager : IDtm, IFDTManagerCallback
+    public sealed partial class FdtManager : IDtm, IFDTManagerCallback
     {
         public const string UserLevelItem = "&&private&&UserLevel";
         public const string CountryCodeItem = "&&private&&CountryCode";

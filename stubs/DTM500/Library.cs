@@ -128,7 +128,7 @@ namespace DRAVEVIO.DTM500.Library
         public string sString;
     }
 
-    public interface IView
+    public partial interface IView
     {
         ViewResult SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager);
         ViewResult NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong);
@@ -137,7 +137,7 @@ namespace DRAVEVIO.DTM500.Library
         ViewResult Destroy();
     }
 
-    public interface IResource
+    public partial interface IResource
     {
         System.Drawing.Icon GetIconFromResource(string ResourceId);
         System.Drawing.Image GetImageFromResource(string ResourceId);
@@ -149,7 +149,7 @@ namespace DRAVEVIO.DTM500.Library
         void NextClickedinEasySetup(ref int NextControlIndex, ref bool IsLastControl, ref bool IsError);
     }
 
-    public interface IDTMStartAlwaysCallback
+    public partial interface IDTMStartAlwaysCallback
     {
         bool Initialize(IFDTManagerCallback fDTManagerCallback);
         bool VerifyDataset();
@@ -160,7 +160,7 @@ namespace DRAVEVIO.DTM500.Library
         bool VerifyDatasetandUpdateforSingleDataAccess(ref DatasetItem[] Dataset, ref StatusInformation[] StatusInfo, SingleDataAccessType Type);
     }
 
-    public interface IFDTManagerCallback
+    public partial interface IFDTManagerCallback
     {
         IDTMStartAlwaysCallback FetchStartAlwaysView();
         IAppletItemManager FetchAppletItemmanager();
@@ -170,7 +170,7 @@ namespace DRAVEVIO.DTM500.Library
         void ProcessAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo);
     }
 
-    public interface IAppletItemManager
+    public partial interface IAppletItemManager
     {
         GeneralCodes fncRegisterView(IView view);
         GeneralCodes fncUnRegisterView(IView view);
@@ -189,7 +189,7 @@ namespace DRAVEVIO.DTM500.Library
         GeneralCodes fncSaveParameterToDataBase(int itemHandle);
     }
 
-    public interface IResourceServer
+    public partial interface IResourceServer
     {
         void SetCulture(string cultureName);
         void SetCulture(int countryCode);
@@ -199,7 +199,7 @@ namespace DRAVEVIO.DTM500.Library
         object GetImageFromFile(string resourceId, string resourceFile);
     }
 
-    public interface IDlg
+    public partial interface IDlg
     {
         DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton,
             MessageBoxOptions options, string caption, string helpFile, int helpId);

@@ -11,7 +11,7 @@ using System.Windows.Forms;
 
 namespace DRAVEVIO.DTM500.Library
 {
-    public class ResourceServer : IResourceServer
+    public partial class ResourceServer : IResourceServer
     {
         private static readonly Dictionary<string, Dictionary<string, string>> files = new Dictionary<string, Dictionary<string, string>>();
         private readonly Dictionary<string, string> loaded = new Dictionary<string, string>();
@@ -78,7 +78,7 @@ namespace DRAVEVIO.DTM500.Library
         }
     }
 
-    public class Dlg : IDlg
+    public partial class Dlg : IDlg
     {
         private static readonly Dlg instance = new Dlg();
 

@@ -19,7 +19,7 @@ namespace DRAVEVIO.DTM500.Library
         public Sequence SeqState { get; private set; }
     }
 
-    public sealed class DTGRecord
+    public sealed partial class DTGRecord
     {
         private readonly DTGSVItems items;
         private readonly DTGSVItem item;
@@ -56,7 +56,7 @@ namespace DRAVEVIO.DTM500.Library
         }
     }
 
-    public sealed class DTGRecordManager
+    public sealed partial class DTGRecordManager
     {
         private readonly DTGSVItems items;
         private readonly List<DTGRecord> records = new List<DTGRecord>();
@@ -89,7 +89,7 @@ namespace DRAVEVIO.DTM500.Library
         }
     }
 
-    public sealed class DTGSequence
+    public sealed partial class DTGSequence
     {
         public const string StatePrefix = "&&Sequence_State&&";
         private readonly DTGSVItems items;
@@ -134,7 +134,7 @@ namespace DRAVEVIO.DTM500.Library
         }
     }
 
-    public sealed class DTGSequenceManager
+    public sealed partial class DTGSequenceManager
     {
         private readonly DTGSVItems items;
         private readonly List<DTGSequence> sequences = new List<DTGSequence>();
@@ -173,7 +173,7 @@ namespace DRAVEVIO.DTM500.Library
         }
     }
 
-    public sealed class DTGMenu
+    public sealed partial class DTGMenu
     {
         internal DTGMenu(string name, MenuType type)
         {
@@ -190,7 +190,7 @@ namespace DRAVEVIO.DTM500.Library
     }
 
     /// <summary>The DTM's menus; the frame shows them, enabled by connect state.</summary>
-    public sealed class DTGMenuManager
+    public sealed partial class DTGMenuManager
     {
         private readonly List<DTGMenu> menus = new List<DTGMenu>();
 
