@@ -8,7 +8,6 @@ using Syncfusion.Windows.Forms.Chart;
 using Syncfusion.Drawing;
 using System.Resources;
 using DRAVEVIO.DTM500;
-using DTM500.Library;
 using DRAVEVIO.DTM500.Library;
 using DRAVEVIO.DTM500.TextUnitLib;
 using DRAVEVIO.DTM500.DTGIntermediateTextBox;

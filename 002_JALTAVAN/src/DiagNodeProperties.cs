@@ -14,9 +14,9 @@ namespace JALTAVAN
 {
     internal sealed class DiagNodeProperties
     {
-        internal ABB.DTM500.Library.DTGSVItems svItems;
-        internal ABB.DTM500.Library.DTGSVItem svItemEnable;
-        private ABB.DTM500.Library.DTGSVItem svItemValue;
+        internal DRAVEVIO.DTM500.Library.DTGSVItems svItems;
+        internal DRAVEVIO.DTM500.Library.DTGSVItem svItemEnable;
+        private DRAVEVIO.DTM500.Library.DTGSVItem svItemValue;
         private string svdObjectValue;
         private string svdObjectEnable;
         private IAlwaysView alwaysView;
@@ -38,7 +38,7 @@ namespace JALTAVAN
         /// <summary>
         /// Constructor
         /// </summary>
-        public DiagNodeProperties(bool initCheckState, RadTreeNode radTreeNode, ABB.DTM500.Library.DTGSVItems svitems)
+        public DiagNodeProperties(bool initCheckState, RadTreeNode radTreeNode, DRAVEVIO.DTM500.Library.DTGSVItems svitems)
         {
             initialCheckState = initCheckState;
             diagRadTreeNode = radTreeNode;
@@ -48,7 +48,7 @@ namespace JALTAVAN
         /// Reads all properties from the XML at once and creates, but does not register, the device
         /// items. Register must be called before values flow in.
         /// </summary>
-        internal DiagNodeProperties(XmlNode node, ABB.DTM500.Library.DTGSVItems svitems, IAlwaysView alwaysView,
+        internal DiagNodeProperties(XmlNode node, DRAVEVIO.DTM500.Library.DTGSVItems svitems, IAlwaysView alwaysView,
                                                 Enum_DiagnosisControlType controlType)
         {
             // store xml node, svitems, alwaysview, controlType locally 
@@ -369,8 +369,8 @@ namespace JALTAVAN
             }
             catch (NullReferenceException nullReferenceException)
             {
-                ABB.DTM500.Library.DebugTrace.LogError("DiagNodeProperties", "Exception Occured                                  :" + nullReferenceException.Message);
-                ABB.DTM500.Library.DebugTrace.LogError("DiagNodeProperties", "Stack Trace :" + nullReferenceException.StackTrace);
+                DRAVEVIO.DTM500.Library.DebugTrace.LogError("DiagNodeProperties", "Exception Occured                                  :" + nullReferenceException.Message);
+                DRAVEVIO.DTM500.Library.DebugTrace.LogError("DiagNodeProperties", "Stack Trace :" + nullReferenceException.StackTrace);
             }
         }
         internal void SetRootNodeText(RadTreeNode diagRadTreeNode)
@@ -381,27 +381,27 @@ namespace JALTAVAN
             if (diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 2).SelectedImageIndex == System.Convert.ToInt32(Enum_ImageListIconIndex.OK,CultureInfo.CurrentCulture))
             {
                 diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 2).Text = alwaysView.LoadResString("DTM_HEALTH") +" : "+ alwaysView.LoadResString("DTM_NAMUR_OK");
-                svItems.PutItemValue( "&&private&&DiagnosisStatus"  , ABB.DTM500.Library.DeviceDiagnosisStatus.DTMDEVICEDIAGNOSIS_STATUS_OK);
+                svItems.PutItemValue( "&&private&&DiagnosisStatus"  , DRAVEVIO.DTM500.Library.DeviceDiagnosisStatus.DTMDEVICEDIAGNOSIS_STATUS_OK);
             }
             else if (diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 2).SelectedImageIndex == System.Convert.ToInt32(Enum_ImageListIconIndex.Fail,CultureInfo.CurrentCulture))
             {
                 diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 2).Text = alwaysView.LoadResString("DTM_HEALTH") +" : "+ alwaysView.LoadResString("DTM_NAMUR_FAILURE");
-                svItems.PutItemValue("&&private&&DiagnosisStatus", ABB.DTM500.Library.DeviceDiagnosisStatus.DTMDEVICEDIAGNOSIS_STATUS_FAILED);
+                svItems.PutItemValue("&&private&&DiagnosisStatus", DRAVEVIO.DTM500.Library.DeviceDiagnosisStatus.DTMDEVICEDIAGNOSIS_STATUS_FAILED);
             }
             else if (diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 2).SelectedImageIndex == System.Convert.ToInt32(Enum_ImageListIconIndex.Maintenance,CultureInfo.CurrentCulture))
             {
                 diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 2).Text = alwaysView.LoadResString("DTM_HEALTH") +" : "+ alwaysView.LoadResString("DTM_NAMUR_MAINTENANCE_REQUEST");
-                svItems.PutItemValue("&&private&&DiagnosisStatus", ABB.DTM500.Library.DeviceDiagnosisStatus.DTMDEVICEDIAGNOSIS_STATUS_MAINTREQ);
+                svItems.PutItemValue("&&private&&DiagnosisStatus", DRAVEVIO.DTM500.Library.DeviceDiagnosisStatus.DTMDEVICEDIAGNOSIS_STATUS_MAINTREQ);
             }
             else if (diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 2).SelectedImageIndex == System.Convert.ToInt32(Enum_ImageListIconIndex.OutOfSpecs,CultureInfo.CurrentCulture))
             {
                 diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 2).Text = alwaysView.LoadResString("DTM_HEALTH") +" : "+ alwaysView.LoadResString("DTM_NAMUR_OUT_OF_SPECIFICATION");
-                svItems.PutItemValue("&&private&&DiagnosisStatus", ABB.DTM500.Library.DeviceDiagnosisStatus.DTMDEVICEDIAGNOSIS_STATUS_OUTSPEC);
+                svItems.PutItemValue("&&private&&DiagnosisStatus", DRAVEVIO.DTM500.Library.DeviceDiagnosisStatus.DTMDEVICEDIAGNOSIS_STATUS_OUTSPEC);
             }
             else if (diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 2).SelectedImageIndex == System.Convert.ToInt32(Enum_ImageListIconIndex.Test,CultureInfo.CurrentCulture))
             {
                 diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 2).Text = alwaysView.LoadResString("DTM_HEALTH") +" : "+ alwaysView.LoadResString("DTM_DEV_TEST");
-                svItems.PutItemValue("&&private&&DiagnosisStatus", ABB.DTM500.Library.DeviceDiagnosisStatus.DTMDEVICEDIAGNOSIS_STATUS_FUNCTIONCHECK);
+                svItems.PutItemValue("&&private&&DiagnosisStatus", DRAVEVIO.DTM500.Library.DeviceDiagnosisStatus.DTMDEVICEDIAGNOSIS_STATUS_FUNCTIONCHECK);
             } 
         }
         /// <summary>
@@ -414,21 +414,21 @@ namespace JALTAVAN
             // The shared status item is registered only once across all entries. SetRootNodeText
             // writes to this item.
             if (svItems.GetItemByName("&&private&&DiagnosisStatus") == null)
-                svItems.Register(ABB.DTM500.Library.DataTypeId.DTM_TYPE_LONG, "&&private&&DiagnosisStatus",
-                                  false, ABB.DTM500.Library.DTGSVItemType.DTMITEM_COM);
+                svItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DTM_TYPE_LONG, "&&private&&DiagnosisStatus",
+                                  false, DRAVEVIO.DTM500.Library.DTGSVItemType.DTMITEM_COM);
             // An empty or missing name leaves the item null. Register and UnRegister then skip it,
             // and enableValue stays false, which hides the entry in SetMessageNodesForOverview.
             if (svdObjectEnable != null && svdObjectEnable.Length > 0)
             {
-                svItemEnable = new ABB.DTM500.Library.DTGSVItem(svdObjectEnable, ABB.DTM500.Library.DataTypeId.DTM_TYPE_BOOLEAN, 0, false);
-                svItemEnable.ItemType = ABB.DTM500.Library.DTGSVItemType.DTMITEM_COM;
-                svItemEnable.ValueChanged += new EventHandler<ABB.DTM500.Library.ValueChangedEventArgs>(svItemEnable_ValueChanged);
+                svItemEnable = new DRAVEVIO.DTM500.Library.DTGSVItem(svdObjectEnable, DRAVEVIO.DTM500.Library.DataTypeId.DTM_TYPE_BOOLEAN, 0, false);
+                svItemEnable.ItemType = DRAVEVIO.DTM500.Library.DTGSVItemType.DTMITEM_COM;
+                svItemEnable.ValueChanged += new EventHandler<DRAVEVIO.DTM500.Library.ValueChangedEventArgs>(svItemEnable_ValueChanged);
             }
             if (svdObjectValue != null && svdObjectValue.Length > 0)
             {
-                svItemValue = new ABB.DTM500.Library.DTGSVItem(svdObjectValue, ABB.DTM500.Library.DataTypeId.DTM_TYPE_LONG, 0, false);
-                svItemValue.ItemType = ABB.DTM500.Library.DTGSVItemType.DTMITEM_COM;
-                svItemValue.ValueChanged += new EventHandler<ABB.DTM500.Library.ValueChangedEventArgs>(svItemValue_ValueChanged);
+                svItemValue = new DRAVEVIO.DTM500.Library.DTGSVItem(svdObjectValue, DRAVEVIO.DTM500.Library.DataTypeId.DTM_TYPE_LONG, 0, false);
+                svItemValue.ItemType = DRAVEVIO.DTM500.Library.DTGSVItemType.DTMITEM_COM;
+                svItemValue.ValueChanged += new EventHandler<DRAVEVIO.DTM500.Library.ValueChangedEventArgs>(svItemValue_ValueChanged);
             }
             return true;
         }
@@ -436,7 +436,7 @@ namespace JALTAVAN
         /// Event Triggered when Value Present in the svdObject gets changed.
         /// </summary>
         /// <param name="e">Latest Value</param>
-        private void svItemValue_ValueChanged(object sender, ABB.DTM500.Library.ValueChangedEventArgs e)
+        private void svItemValue_ValueChanged(object sender, DRAVEVIO.DTM500.Library.ValueChangedEventArgs e)
         {
             // This is a reference comparison on boxed objects, so equal numbers arriving as new
             // boxes are still assigned. The tree is not refreshed here; SetMessageNodesForOverview
@@ -450,7 +450,7 @@ namespace JALTAVAN
         /// Event Triggered when Enable object value gets changed.
         /// </summary>
         /// <param name="e">Latest Value</param>
-        private void svItemEnable_ValueChanged(object sender, ABB.DTM500.Library.ValueChangedEventArgs e)
+        private void svItemEnable_ValueChanged(object sender, DRAVEVIO.DTM500.Library.ValueChangedEventArgs e)
         {
            
             enableValue = Convert.ToBoolean(e.Value, CultureInfo.CurrentCulture);
@@ -488,8 +488,8 @@ namespace JALTAVAN
             }
             catch (NullReferenceException nullReferenceException)
             {
-                ABB.DTM500.Library.DebugTrace.LogError("DiagNodeProperties", "Exception Occured in                       SetModifiedState :" + nullReferenceException.Message);
-                ABB.DTM500.Library.DebugTrace.LogError("DiagNodeProperties", "Stack Trace :" + nullReferenceException.StackTrace);
+                DRAVEVIO.DTM500.Library.DebugTrace.LogError("DiagNodeProperties", "Exception Occured in                       SetModifiedState :" + nullReferenceException.Message);
+                DRAVEVIO.DTM500.Library.DebugTrace.LogError("DiagNodeProperties", "Stack Trace :" + nullReferenceException.StackTrace);
             }
         }
 
@@ -534,8 +534,8 @@ namespace JALTAVAN
             }
             catch (NullReferenceException nullReferenceException)
             {
-                ABB.DTM500.Library.DebugTrace.LogError("DiagNodeProperties", "Exception Occured in                       Register :" + nullReferenceException.Message);
-                ABB.DTM500.Library.DebugTrace.LogError("DiagNodeProperties", "Stack Trace :" + nullReferenceException.StackTrace);
+                DRAVEVIO.DTM500.Library.DebugTrace.LogError("DiagNodeProperties", "Exception Occured in                       Register :" + nullReferenceException.Message);
+                DRAVEVIO.DTM500.Library.DebugTrace.LogError("DiagNodeProperties", "Stack Trace :" + nullReferenceException.StackTrace);
                 return registrationStatus;
             }
         }

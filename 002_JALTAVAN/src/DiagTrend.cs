@@ -4,8 +4,8 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
-using ABB.DTM500.Library;
-using ABB.DTM500.Library.Utility;
+using DRAVEVIO.DTM500.Library;
+using DRAVEVIO.DTM500.Library.Utility;
 using Microsoft.Win32;
 namespace JALTAVAN
 {

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using System.Globalization;
 using Microsoft.Win32;
 #pragma warning disable 612
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 using System.Timers;
 using Telerik.WinControls.UI;
 #pragma warning restore 612
@@ -649,7 +649,7 @@ namespace JALTAVAN
                 objDlg.DTGErrorMsg(this.Name, SeverityLevel.Error, "Updating AppletItems in ActiveX - FDTInvokeIdHdl FAILED");
             }
 
-            returnCode = objAppManager.fncPutStringValue(FDTActiveXViewNameHdl, "ABB.DTM500.Library.DTGAbout");
+            returnCode = objAppManager.fncPutStringValue(FDTActiveXViewNameHdl, "DRAVEVIO.DTM500.Library.DTGAbout");
             if (returnCode != GeneralCodes.Success)
             {
                 objDlg.DTGErrorMsg(this.Name, SeverityLevel.Error, "Updating AppletItems in ActiveX - FDTActiveXViewNameHdl FAILED");

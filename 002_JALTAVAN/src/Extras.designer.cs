@@ -1,4 +1,4 @@
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 using Telerik.WinControls.UI;
 
 namespace JALTAVAN
@@ -190,13 +190,13 @@ namespace JALTAVAN
             this.dtgStatusBar1.ChangeDirectOnDevice = false;
             this.dtgStatusBar1.CommunicationActive = false;
             this.dtgStatusBar1.CommunicationInProgress = false;
-            this.dtgStatusBar1.ConnectionState = ABB.DTM500.Library.ConnectionState.ConnectInvalid;
+            this.dtgStatusBar1.ConnectionState = DRAVEVIO.DTM500.Library.ConnectionState.ConnectInvalid;
             this.dtgStatusBar1.CustomSequenceRegiser = false;
-            this.dtgStatusBar1.DataSetSource = ABB.DTM500.Library.DataSource.None;
-            this.dtgStatusBar1.DeviceDiagnosisStatus = ABB.DTM500.Library.DeviceDiagnosisStatus.NoAlarm;
+            this.dtgStatusBar1.DataSetSource = DRAVEVIO.DTM500.Library.DataSource.None;
+            this.dtgStatusBar1.DeviceDiagnosisStatus = DRAVEVIO.DTM500.Library.DeviceDiagnosisStatus.NoAlarm;
             this.dtgStatusBar1.DirectMode = false;
             this.dtgStatusBar1.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.dtgStatusBar1.InstanceDataSet = ABB.DTM500.Library.InstanceDataSet.NoSource;
+            this.dtgStatusBar1.InstanceDataSet = DRAVEVIO.DTM500.Library.InstanceDataSet.NoSource;
             this.dtgStatusBar1.IsCommunicationSet = false;
             this.dtgStatusBar1.Location = new System.Drawing.Point(0, 622);
             this.dtgStatusBar1.Margin = new System.Windows.Forms.Padding(0);

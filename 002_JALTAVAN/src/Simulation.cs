@@ -5,14 +5,14 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 using Microsoft.Win32;
 using Jigfdt.Fdt100;
 
 namespace JALTAVAN
 {
     [ProgId("JALTAVAN.Simulation"), ClassInterface(ClassInterfaceType.None), Guid("DB522B91-B084-447d-AC8F-3F2CB9DDB046")]
-    public sealed class Simulation : System.Windows.Forms.UserControl, Jigfdt.Fdt100.IDtmActiveXControl, ABB.DTM500.Library.IView, ABB.DTM500.Library.IResource, ABB.DTM500.Library.IContextHelp
+    public sealed class Simulation : System.Windows.Forms.UserControl, Jigfdt.Fdt100.IDtmActiveXControl, DRAVEVIO.DTM500.Library.IView, DRAVEVIO.DTM500.Library.IResource, DRAVEVIO.DTM500.Library.IContextHelp
     {
         public Simulation()
         {
@@ -325,7 +325,7 @@ namespace JALTAVAN
             {
                 objDlg.DTGErrorMsg(this.Name, SeverityLevel.DTG_INFORMATIVE, "Updating AppletItems in ActiveX - FDTInvokeIdHdl FAILED");
             }
-            iGenrlCodes = objAppManager.fncPutStringValue(FDTActiveXViewNameHdl, "ABB.DTM500.Library.DTGAbout");
+            iGenrlCodes = objAppManager.fncPutStringValue(FDTActiveXViewNameHdl, "DRAVEVIO.DTM500.Library.DTGAbout");
             if (iGenrlCodes != GeneralCodes.DTG_OK)
             {
                 objDlg.DTGErrorMsg(this.Name, SeverityLevel.DTG_INFORMATIVE, "Updating AppletItems in ActiveX - FDTActiveXViewNameHdl FAILED");
@@ -1023,7 +1023,7 @@ namespace JALTAVAN
         }
 
 
-        System.Drawing.Icon ABB.DTM500.Library.IResource.GetIconFromResource(string ResourceId)
+        System.Drawing.Icon DRAVEVIO.DTM500.Library.IResource.GetIconFromResource(string ResourceId)
         {
             if (objAlwaysView == null)
             {
@@ -1033,7 +1033,7 @@ namespace JALTAVAN
         }
 
 
-        Image ABB.DTM500.Library.IResource.GetImageFromResource(string ResourceId)
+        Image DRAVEVIO.DTM500.Library.IResource.GetImageFromResource(string ResourceId)
         {
             if (objAlwaysView == null)
             {
@@ -1044,13 +1044,13 @@ namespace JALTAVAN
 
 
         }
-        void ABB.DTM500.Library.IResource.IsLaunchedFromEasySetUp()
+        void DRAVEVIO.DTM500.Library.IResource.IsLaunchedFromEasySetUp()
         {
             return;
         }
 
 
-        void ABB.DTM500.Library.IResource.NextClickedinEasySetup(ref int NextControlIndex, ref bool IsLastControl, ref bool IsError)
+        void DRAVEVIO.DTM500.Library.IResource.NextClickedinEasySetup(ref int NextControlIndex, ref bool IsLastControl, ref bool IsError)
         {
             return;
         }
@@ -1267,7 +1267,7 @@ namespace JALTAVAN
         /// <summary>
         /// Returns the Context Help Id for the Simulation View
         /// </summary>
-        int ABB.DTM500.Library.IContextHelp.ContextHelpID
+        int DRAVEVIO.DTM500.Library.IContextHelp.ContextHelpID
         {
             get
             {
@@ -1723,33 +1723,33 @@ namespace JALTAVAN
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Simulation));
-            this.dtgCtrlItemHandler1 = new ABB.DTM500.Library.DTGCtrlItemHandler();
-            this.dtgHeaderBar1 = new ABB.DTM500.Library.DTGHeaderBar();
+            this.dtgCtrlItemHandler1 = new DRAVEVIO.DTM500.Library.DTGCtrlItemHandler();
+            this.dtgHeaderBar1 = new DRAVEVIO.DTM500.Library.DTGHeaderBar();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.panel1 = new System.Windows.Forms.Panel();
             this.radTreeView1 = new Telerik.WinControls.UI.RadTreeView();
-            this.dtgButtonControl1 = new ABB.DTM500.Library.DTGButtonControl();
+            this.dtgButtonControl1 = new DRAVEVIO.DTM500.Library.DTGButtonControl();
             this.panel3 = new System.Windows.Forms.Panel();
-            this.dtgLabelTextUnit12 = new ABB.DTM500.Library.DTGLabelTextUnit();
+            this.dtgLabelTextUnit12 = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
             this.gbxDataSimulation = new System.Windows.Forms.GroupBox();
-            this.dtgLabelTextUnit1 = new ABB.DTM500.Library.DTGLabelTextUnit();
-            this.dtgLabelTextUnit2 = new ABB.DTM500.Library.DTGLabelTextUnit();
-            this.chkSwitch2 = new ABB.DTM500.Library.DTGCheckBox();
-            this.chkSwitch1 = new ABB.DTM500.Library.DTGCheckBox();
-            this.chkAlarmViaOutput = new ABB.DTM500.Library.DTGCheckBox();
-            this.chkAlarmViaAnlogFeedBack = new ABB.DTM500.Library.DTGCheckBox();
-            this.chkSimulatedPosition = new ABB.DTM500.Library.DTGCheckBox();
-            this.txtSp2 = new ABB.DTM500.Library.DTGLblCmbUnit();
-            this.txtSp1 = new ABB.DTM500.Library.DTGLblCmbUnit();
-            this.txtAlarmViaAlarmOutPut = new ABB.DTM500.Library.DTGLblCmbUnit();
-            this.txtAlarmViaAnalogFeedBack = new ABB.DTM500.Library.DTGLblCmbUnit();
-            this.txtAnalogFeedBack = new ABB.DTM500.Library.DTGLabelTextUnit();
-            this.txtSimulatedPosition = new ABB.DTM500.Library.DTGLabelTextUnit();
+            this.dtgLabelTextUnit1 = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
+            this.dtgLabelTextUnit2 = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
+            this.chkSwitch2 = new DRAVEVIO.DTM500.Library.DTGCheckBox();
+            this.chkSwitch1 = new DRAVEVIO.DTM500.Library.DTGCheckBox();
+            this.chkAlarmViaOutput = new DRAVEVIO.DTM500.Library.DTGCheckBox();
+            this.chkAlarmViaAnlogFeedBack = new DRAVEVIO.DTM500.Library.DTGCheckBox();
+            this.chkSimulatedPosition = new DRAVEVIO.DTM500.Library.DTGCheckBox();
+            this.txtSp2 = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+            this.txtSp1 = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+            this.txtAlarmViaAlarmOutPut = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+            this.txtAlarmViaAnalogFeedBack = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+            this.txtAnalogFeedBack = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
+            this.txtSimulatedPosition = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
             this.lblAnlgFdbk = new System.Windows.Forms.Label();
-            this.chkSimulation = new ABB.DTM500.Library.DTGCheckBox();
+            this.chkSimulation = new DRAVEVIO.DTM500.Library.DTGCheckBox();
             this.panel2 = new System.Windows.Forms.Panel();
             this.lblCaption = new System.Windows.Forms.Label();
-            this.dtgStatusBar1 = new ABB.DTM500.Library.DTGStatusBar();
+            this.dtgStatusBar1 = new DRAVEVIO.DTM500.Library.DTGStatusBar();
             this.splitContainer1.Panel1.SuspendLayout();
             this.splitContainer1.Panel2.SuspendLayout();
             this.splitContainer1.SuspendLayout();
@@ -1988,7 +1988,7 @@ namespace JALTAVAN
             this.dtgLabelTextUnit12.RegisterStatusText = false;
             this.dtgLabelTextUnit12.RegisterStatusUnit = false;
             this.dtgLabelTextUnit12.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.dtgLabelTextUnit12.SetIcon = ABB.DTM500.Library.ParameterIcon.DTGS_MANUAL;
+            this.dtgLabelTextUnit12.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.DTGS_MANUAL;
             this.dtgLabelTextUnit12.SetPrecision = 0;
             this.dtgLabelTextUnit12.ShowIcon = true;
             this.dtgLabelTextUnit12.Size = new System.Drawing.Size(376, 20);
@@ -2066,7 +2066,7 @@ namespace JALTAVAN
             this.dtgLabelTextUnit1.RegisterStatusText = false;
             this.dtgLabelTextUnit1.RegisterStatusUnit = false;
             this.dtgLabelTextUnit1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.dtgLabelTextUnit1.SetIcon = ABB.DTM500.Library.ParameterIcon.DTGS_MANUAL;
+            this.dtgLabelTextUnit1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.DTGS_MANUAL;
             this.dtgLabelTextUnit1.SetPrecision = 0;
             this.dtgLabelTextUnit1.ShowIcon = true;
             this.dtgLabelTextUnit1.Size = new System.Drawing.Size(371, 20);
@@ -2119,7 +2119,7 @@ namespace JALTAVAN
             this.dtgLabelTextUnit2.RegisterStatusText = false;
             this.dtgLabelTextUnit2.RegisterStatusUnit = false;
             this.dtgLabelTextUnit2.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.dtgLabelTextUnit2.SetIcon = ABB.DTM500.Library.ParameterIcon.DTGS_AUTOMATIC;
+            this.dtgLabelTextUnit2.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.DTGS_AUTOMATIC;
             this.dtgLabelTextUnit2.SetPrecision = 2;
             this.dtgLabelTextUnit2.ShowIcon = true;
             this.dtgLabelTextUnit2.Size = new System.Drawing.Size(378, 20);
@@ -2152,7 +2152,7 @@ namespace JALTAVAN
             this.chkSwitch2.Name = "chkSwitch2";
             this.chkSwitch2.ObjectNameCheck = "Switch_Point_1_Chk";
             this.chkSwitch2.RegisterStatus = false;
-            this.chkSwitch2.SetIcon = ABB.DTM500.Library.ChkParameterIcon.DTGS_AUTOMATIC;
+            this.chkSwitch2.SetIcon = DRAVEVIO.DTM500.Library.ChkParameterIcon.DTGS_AUTOMATIC;
             this.chkSwitch2.ShowIcon = true;
             this.chkSwitch2.Size = new System.Drawing.Size(222, 17);
             this.chkSwitch2.TabIndex = 14;
@@ -2176,7 +2176,7 @@ namespace JALTAVAN
             this.chkSwitch1.Name = "chkSwitch1";
             this.chkSwitch1.ObjectNameCheck = "Switch_Point_0_Chk";
             this.chkSwitch1.RegisterStatus = false;
-            this.chkSwitch1.SetIcon = ABB.DTM500.Library.ChkParameterIcon.DTGS_AUTOMATIC;
+            this.chkSwitch1.SetIcon = DRAVEVIO.DTM500.Library.ChkParameterIcon.DTGS_AUTOMATIC;
             this.chkSwitch1.ShowIcon = true;
             this.chkSwitch1.Size = new System.Drawing.Size(222, 17);
             this.chkSwitch1.TabIndex = 12;
@@ -2200,7 +2200,7 @@ namespace JALTAVAN
             this.chkAlarmViaOutput.Name = "chkAlarmViaOutput";
             this.chkAlarmViaOutput.ObjectNameCheck = "Alarm_Output_Chk";
             this.chkAlarmViaOutput.RegisterStatus = false;
-            this.chkAlarmViaOutput.SetIcon = ABB.DTM500.Library.ChkParameterIcon.DTGS_AUTOMATIC;
+            this.chkAlarmViaOutput.SetIcon = DRAVEVIO.DTM500.Library.ChkParameterIcon.DTGS_AUTOMATIC;
             this.chkAlarmViaOutput.ShowIcon = true;
             this.chkAlarmViaOutput.Size = new System.Drawing.Size(197, 17);
             this.chkAlarmViaOutput.TabIndex = 10;
@@ -2224,7 +2224,7 @@ namespace JALTAVAN
             this.chkAlarmViaAnlogFeedBack.Name = "chkAlarmViaAnlogFeedBack";
             this.chkAlarmViaAnlogFeedBack.ObjectNameCheck = "Analog_FeedBack_Chk";
             this.chkAlarmViaAnlogFeedBack.RegisterStatus = false;
-            this.chkAlarmViaAnlogFeedBack.SetIcon = ABB.DTM500.Library.ChkParameterIcon.DTGS_AUTOMATIC;
+            this.chkAlarmViaAnlogFeedBack.SetIcon = DRAVEVIO.DTM500.Library.ChkParameterIcon.DTGS_AUTOMATIC;
             this.chkAlarmViaAnlogFeedBack.ShowIcon = true;
             this.chkAlarmViaAnlogFeedBack.Size = new System.Drawing.Size(208, 17);
             this.chkAlarmViaAnlogFeedBack.TabIndex = 8;
@@ -2248,7 +2248,7 @@ namespace JALTAVAN
             this.chkSimulatedPosition.Name = "chkSimulatedPosition";
             this.chkSimulatedPosition.ObjectNameCheck = "Sim_Position_Chk";
             this.chkSimulatedPosition.RegisterStatus = false;
-            this.chkSimulatedPosition.SetIcon = ABB.DTM500.Library.ChkParameterIcon.DTGS_AUTOMATIC;
+            this.chkSimulatedPosition.SetIcon = DRAVEVIO.DTM500.Library.ChkParameterIcon.DTGS_AUTOMATIC;
             this.chkSimulatedPosition.ShowIcon = true;
             this.chkSimulatedPosition.Size = new System.Drawing.Size(197, 17);
             this.chkSimulatedPosition.TabIndex = 5;
@@ -2294,7 +2294,7 @@ namespace JALTAVAN
             this.txtSp2.SelectedIndex = -1;
             this.txtSp2.SelectedItem = null;
             this.txtSp2.SelectedValue = null;
-            this.txtSp2.SetIcon = ABB.DTM500.Library.ComboParameterIcon.DTGS_AUTOMATIC;
+            this.txtSp2.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.DTGS_AUTOMATIC;
             this.txtSp2.ShowIcon = false;
             this.txtSp2.Size = new System.Drawing.Size(178, 21);
             this.txtSp2.Sorted = false;
@@ -2345,7 +2345,7 @@ namespace JALTAVAN
             this.txtSp1.SelectedIndex = -1;
             this.txtSp1.SelectedItem = null;
             this.txtSp1.SelectedValue = null;
-            this.txtSp1.SetIcon = ABB.DTM500.Library.ComboParameterIcon.DTGS_AUTOMATIC;
+            this.txtSp1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.DTGS_AUTOMATIC;
             this.txtSp1.ShowIcon = false;
             this.txtSp1.Size = new System.Drawing.Size(178, 21);
             this.txtSp1.Sorted = false;
@@ -2396,7 +2396,7 @@ namespace JALTAVAN
             this.txtAlarmViaAlarmOutPut.SelectedIndex = -1;
             this.txtAlarmViaAlarmOutPut.SelectedItem = null;
             this.txtAlarmViaAlarmOutPut.SelectedValue = null;
-            this.txtAlarmViaAlarmOutPut.SetIcon = ABB.DTM500.Library.ComboParameterIcon.DTGS_AUTOMATIC;
+            this.txtAlarmViaAlarmOutPut.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.DTGS_AUTOMATIC;
             this.txtAlarmViaAlarmOutPut.ShowIcon = false;
             this.txtAlarmViaAlarmOutPut.Size = new System.Drawing.Size(178, 21);
             this.txtAlarmViaAlarmOutPut.Sorted = false;
@@ -2447,7 +2447,7 @@ namespace JALTAVAN
             this.txtAlarmViaAnalogFeedBack.SelectedIndex = -1;
             this.txtAlarmViaAnalogFeedBack.SelectedItem = null;
             this.txtAlarmViaAnalogFeedBack.SelectedValue = null;
-            this.txtAlarmViaAnalogFeedBack.SetIcon = ABB.DTM500.Library.ComboParameterIcon.DTGS_AUTOMATIC;
+            this.txtAlarmViaAnalogFeedBack.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.DTGS_AUTOMATIC;
             this.txtAlarmViaAnalogFeedBack.ShowIcon = false;
             this.txtAlarmViaAnalogFeedBack.Size = new System.Drawing.Size(178, 21);
             this.txtAlarmViaAnalogFeedBack.Sorted = false;
@@ -2496,7 +2496,7 @@ namespace JALTAVAN
             this.txtAnalogFeedBack.RegisterStatusText = false;
             this.txtAnalogFeedBack.RegisterStatusUnit = false;
             this.txtAnalogFeedBack.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtAnalogFeedBack.SetIcon = ABB.DTM500.Library.ParameterIcon.DTGS_MANUAL;
+            this.txtAnalogFeedBack.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.DTGS_MANUAL;
             this.txtAnalogFeedBack.SetPrecision = 1;
             this.txtAnalogFeedBack.ShowIcon = true;
             this.txtAnalogFeedBack.Size = new System.Drawing.Size(223, 20);
@@ -2549,7 +2549,7 @@ namespace JALTAVAN
             this.txtSimulatedPosition.RegisterStatusText = false;
             this.txtSimulatedPosition.RegisterStatusUnit = false;
             this.txtSimulatedPosition.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtSimulatedPosition.SetIcon = ABB.DTM500.Library.ParameterIcon.DTGS_AUTOMATIC;
+            this.txtSimulatedPosition.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.DTGS_AUTOMATIC;
             this.txtSimulatedPosition.SetPrecision = 1;
             this.txtSimulatedPosition.ShowIcon = false;
             this.txtSimulatedPosition.Size = new System.Drawing.Size(223, 20);
@@ -2591,7 +2591,7 @@ namespace JALTAVAN
             this.chkSimulation.Name = "chkSimulation";
             this.chkSimulation.ObjectNameCheck = "SIM_SELECT";
             this.chkSimulation.RegisterStatus = false;
-            this.chkSimulation.SetIcon = ABB.DTM500.Library.ChkParameterIcon.DTGS_AUTOMATIC;
+            this.chkSimulation.SetIcon = DRAVEVIO.DTM500.Library.ChkParameterIcon.DTGS_AUTOMATIC;
             this.chkSimulation.ShowIcon = false;
             this.chkSimulation.Size = new System.Drawing.Size(216, 17);
             this.chkSimulation.TabIndex = 3;
@@ -2628,13 +2628,13 @@ namespace JALTAVAN
             this.dtgStatusBar1.ChangeDirectOnDevice = false;
             this.dtgStatusBar1.CommunicationActive = false;
             this.dtgStatusBar1.CommunicationInProgress = false;
-            this.dtgStatusBar1.ConnectionState = ABB.DTM500.Library.ConnectionState.Offline;
+            this.dtgStatusBar1.ConnectionState = DRAVEVIO.DTM500.Library.ConnectionState.Offline;
             this.dtgStatusBar1.CustomSequenceRegiser = false;
-            this.dtgStatusBar1.DataSetSource = ABB.DTM500.Library.DataSource.Device;
-            this.dtgStatusBar1.DeviceDiagnosisStatus = ABB.DTM500.Library.DeviceDiagnosisStatus.Normal;
+            this.dtgStatusBar1.DataSetSource = DRAVEVIO.DTM500.Library.DataSource.Device;
+            this.dtgStatusBar1.DeviceDiagnosisStatus = DRAVEVIO.DTM500.Library.DeviceDiagnosisStatus.Normal;
             this.dtgStatusBar1.DirectMode = false;
             this.dtgStatusBar1.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.dtgStatusBar1.InstanceDataSet = ABB.DTM500.Library.InstanceDataSet.Valid;
+            this.dtgStatusBar1.InstanceDataSet = DRAVEVIO.DTM500.Library.InstanceDataSet.Valid;
             this.dtgStatusBar1.IsCommunicationSet = false;
             this.dtgStatusBar1.Location = new System.Drawing.Point(0, 622);
             this.dtgStatusBar1.Margin = new System.Windows.Forms.Padding(0);
@@ -2675,33 +2675,33 @@ namespace JALTAVAN
         }
 
         private System.ComponentModel.IContainer components;
-        private ABB.DTM500.Library.DTGHeaderBar dtgHeaderBar1;
-        private ABB.DTM500.Library.DTGStatusBar dtgStatusBar1;
+        private DRAVEVIO.DTM500.Library.DTGHeaderBar dtgHeaderBar1;
+        private DRAVEVIO.DTM500.Library.DTGStatusBar dtgStatusBar1;
         private System.Windows.Forms.SplitContainer splitContainer1;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Panel panel3;
         private System.Windows.Forms.Panel panel2;
-        private ABB.DTM500.Library.DTGButtonControl dtgButtonControl1;
+        private DRAVEVIO.DTM500.Library.DTGButtonControl dtgButtonControl1;
         private System.Windows.Forms.GroupBox gbxDataSimulation;
-        private ABB.DTM500.Library.DTGLabelTextUnit txtSimulatedPosition;
+        private DRAVEVIO.DTM500.Library.DTGLabelTextUnit txtSimulatedPosition;
         private System.Windows.Forms.Label lblAnlgFdbk;
-        private ABB.DTM500.Library.DTGLblCmbUnit txtSp2;
-        private ABB.DTM500.Library.DTGLblCmbUnit txtSp1;
-        private ABB.DTM500.Library.DTGLblCmbUnit txtAlarmViaAlarmOutPut;
-        private ABB.DTM500.Library.DTGLblCmbUnit txtAlarmViaAnalogFeedBack;
-        private ABB.DTM500.Library.DTGLabelTextUnit txtAnalogFeedBack;
-        private ABB.DTM500.Library.DTGCheckBox chkSimulation;
-        private ABB.DTM500.Library.DTGCheckBox chkSimulatedPosition;
-        private ABB.DTM500.Library.DTGCheckBox chkAlarmViaAnlogFeedBack;
-        private ABB.DTM500.Library.DTGCheckBox chkAlarmViaOutput;
-        private ABB.DTM500.Library.DTGCheckBox chkSwitch2;
-        private ABB.DTM500.Library.DTGCheckBox chkSwitch1;
-        private ABB.DTM500.Library.DTGLabelTextUnit dtgLabelTextUnit12;
+        private DRAVEVIO.DTM500.Library.DTGLblCmbUnit txtSp2;
+        private DRAVEVIO.DTM500.Library.DTGLblCmbUnit txtSp1;
+        private DRAVEVIO.DTM500.Library.DTGLblCmbUnit txtAlarmViaAlarmOutPut;
+        private DRAVEVIO.DTM500.Library.DTGLblCmbUnit txtAlarmViaAnalogFeedBack;
+        private DRAVEVIO.DTM500.Library.DTGLabelTextUnit txtAnalogFeedBack;
+        private DRAVEVIO.DTM500.Library.DTGCheckBox chkSimulation;
+        private DRAVEVIO.DTM500.Library.DTGCheckBox chkSimulatedPosition;
+        private DRAVEVIO.DTM500.Library.DTGCheckBox chkAlarmViaAnlogFeedBack;
+        private DRAVEVIO.DTM500.Library.DTGCheckBox chkAlarmViaOutput;
+        private DRAVEVIO.DTM500.Library.DTGCheckBox chkSwitch2;
+        private DRAVEVIO.DTM500.Library.DTGCheckBox chkSwitch1;
+        private DRAVEVIO.DTM500.Library.DTGLabelTextUnit dtgLabelTextUnit12;
         private System.Windows.Forms.Label lblCaption;
-        private ABB.DTM500.Library.DTGLabelTextUnit dtgLabelTextUnit2;
+        private DRAVEVIO.DTM500.Library.DTGLabelTextUnit dtgLabelTextUnit2;
         private Telerik.WinControls.UI.RadTreeView radTreeView1;
-        internal ABB.DTM500.Library.DTGCtrlItemHandler dtgCtrlItemHandler1;
-        private ABB.DTM500.Library.DTGLabelTextUnit dtgLabelTextUnit1;
+        internal DRAVEVIO.DTM500.Library.DTGCtrlItemHandler dtgCtrlItemHandler1;
+        private DRAVEVIO.DTM500.Library.DTGLabelTextUnit dtgLabelTextUnit1;
 
         #endregion
     }
