@@ -52,6 +52,9 @@ namespace DRAVEVIO.DTM500.Library
 
         public Device Device { get; private set; }
 
+        /// <summary>The DTM's help file.</summary>
+        public string HelpFile { get; set; }
+
         /// <summary>The DTM's menu manager, set when the DTM creates it.</summary>
         public DTGMenuManager MenuManager { get; internal set; }
 

@@ -20,6 +20,7 @@ namespace DRAVEVIO.DTM500.Library
         private readonly Dictionary<string, string[]> sequenceRecords = new Dictionary<string, string[]>();
         private readonly Dictionary<string, int[]> responses = new Dictionary<string, int[]>();
         private readonly Queue<string> queue = new Queue<string>();
+        private readonly HashSet<string> autoAdjusted = new HashSet<string>();
         private bool running;
         private string runningRecord;
         private RecordState recordAction;
@@ -147,6 +148,8 @@ namespace DRAVEVIO.DTM500.Library
                 else
                     Write();
             }
+            if (!aborted && autoAdjusted.Contains(name))
+                Adjust(name);
             if (!aborted)
                 manager.SetValue(state, (int)Sequence.SEQ_READY);
             manager.SetValue(state, (int)Sequence.SEQ_IDLE);
@@ -204,6 +207,15 @@ namespace DRAVEVIO.DTM500.Library
                 manager.SetValue(item, item.DeviceValue, true);
             }
             return GeneralCodes.OK;
+        }
+
+        /// <summary>With auto adjust, a sequence takes the device values into the DTM values when it ends.</summary>
+        internal void SetAutoAdjust(string sequence, bool value)
+        {
+            if (value)
+                autoAdjusted.Add(sequence);
+            else
+                autoAdjusted.Remove(sequence);
         }
 
         internal GeneralCodes SequenceAction(string sequence, Sequence action)

@@ -33,6 +33,7 @@ namespace DRAVEVIO.DTM500.Library
                     functions[parts[0].Trim()] = parts[1].Trim();
             }
             Items = new AppletItemManager();
+            Items.HelpFile = functions.ContainsKey("HelpFile") ? functions["HelpFile"] : string.Empty;
             Items.Device.Load(Path.Combine(dir, deviceFile));
             Items.GetOrCreate(UserLevelItem, DataTypeId.Integer);
             Items.GetOrCreate(CountryCodeItem, DataTypeId.Integer);
