@@ -18,6 +18,11 @@ namespace JALTAVAN
         public static DTGSVItems objSvItems;
         public static IAlwaysView objAlwaysView;
 
+        internal const string SVD_DTM_CONNECT = "&&private&&Connect";
+        internal const string SVD_DTM_PREP_REL = "&&private&&PreparetoRelease";
+        internal const string SVD_DTM_PREP_REL_COMM = "&&private&&PreparetoReleaseComm";
+        internal const string SVD_FDT_LOCK = "&&private_Fdt&&Locked";
+
         private TZIDCHelper()
         {
         }

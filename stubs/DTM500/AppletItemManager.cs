@@ -52,6 +52,9 @@ namespace DRAVEVIO.DTM500.Library
 
         public Device Device { get; private set; }
 
+        /// <summary>The DTM's menus from its function list: the function of each and its sections.</summary>
+        public Dictionary<string, KeyValuePair<string, string[]>> MenuData { get; } = new Dictionary<string, KeyValuePair<string, string[]>>();
+
         /// <summary>The DTM's help file.</summary>
         public string HelpFile { get; set; }
 
@@ -113,8 +116,11 @@ namespace DRAVEVIO.DTM500.Library
                 return true;
             }
             double number;
+            bool flag;
             if (value is bool)
                 number = (bool)value ? 1 : 0;
+            else if (value is string && bool.TryParse((string)value, out flag))
+                number = flag ? 1 : 0;
             else if (value is string)
             {
                 if (!double.TryParse((string)value, NumberStyles.Float, CultureInfo.CurrentCulture, out number)

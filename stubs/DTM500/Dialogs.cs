@@ -3,6 +3,7 @@
 // view (DTMPrintView prints the DTM's parameters to the default printer), the sequence control CM,
 // and the item access a view uses to reach its host (help file, closing its window).
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Globalization;
@@ -213,6 +214,26 @@ namespace DRAVEVIO.DTM500.Library
         public void CloseActivex(string invokeId)
         {
             manager.CloseActivex(invokeId);
+        }
+
+        public GeneralCodes UnRegister(DTGSVItem item, bool shadow)
+        {
+            return UnRegister(item);
+        }
+
+        /// <summary>A menu of the DTM's function list: its "Sections" (comma separated) and its "FunctionName"; null for no such menu.</summary>
+        public System.Collections.Hashtable GetNormalMenuData(string menu)
+        {
+            KeyValuePair<string, string[]> data;
+            if (menu == null || !manager.MenuData.TryGetValue(menu, out data))
+                return null;
+            return new System.Collections.Hashtable { { "Sections", string.Join(",", data.Value) }, { "FunctionName", data.Key } };
+        }
+
+        /// <summary>Whether the name is a menu of the DTM's function list.</summary>
+        public bool CheckForMenuItem(string name)
+        {
+            return name != null && manager.MenuData.ContainsKey(name);
         }
 
         /// <summary>Registers the view at the host items it reads: connect state, FDT lock, user level, country code.</summary>

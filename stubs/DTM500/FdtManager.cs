@@ -22,17 +22,26 @@ namespace DRAVEVIO.DTM500.Library
 
         private readonly Dictionary<string, string> functions = new Dictionary<string, string>();
 
-        /// <summary>Starts the DTM: reads its function list and the device, creates the start-always applet.</summary>
+        /// <summary>
+        /// Starts the DTM: reads its function list ("name=function|section,section": the ProgId or
+        /// type name of a function's view and the sections of its menu) and the device, creates
+        /// the start-always applet.
+        /// </summary>
         public FdtManager(string functionList = "JALTAVAN.functions.txt", string deviceFile = "Device.txt")
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
+            Items = new AppletItemManager();
             foreach (string line in File.ReadAllLines(Path.Combine(dir, functionList)))
             {
                 string[] parts = line.Split(new[] { '=' }, 2);
-                if (parts.Length == 2 && !line.StartsWith("#"))
-                    functions[parts[0].Trim()] = parts[1].Trim();
+                if (parts.Length < 2 || line.StartsWith("#"))
+                    continue;
+                string[] function = parts[1].Split('|');
+                functions[parts[0].Trim()] = function[0].Trim();
+                string[] sections = function.Length < 2 ? new string[0]
+                    : function[1].Split(',').Select(x => x.Trim()).Where(x => x.Length > 0).ToArray();
+                Items.MenuData[parts[0].Trim()] = new KeyValuePair<string, string[]>(function[0].Trim(), sections);
             }
-            Items = new AppletItemManager();
             Items.HelpFile = functions.ContainsKey("HelpFile") ? functions["HelpFile"] : string.Empty;
             Items.Device.Load(Path.Combine(dir, deviceFile));
             Items.GetOrCreate(UserLevelItem, DataTypeId.Integer);

@@ -193,10 +193,12 @@ namespace DRAVEVIO.DTM500.Library
     public sealed partial class DTGMenuManager
     {
         private readonly List<DTGMenu> menus = new List<DTGMenu>();
+        private readonly AppletItemManager manager;
 
         public DTGMenuManager(DTGSVItems items)
         {
-            ((AppletItemManager)items.AppletItemManager).MenuManager = this;
+            manager = (AppletItemManager)items.AppletItemManager;
+            manager.MenuManager = this;
         }
 
         public IList<DTGMenu> Menus { get { return menus.AsReadOnly(); } }
@@ -206,6 +208,9 @@ namespace DRAVEVIO.DTM500.Library
         public DTGMenu AddMenu(string name, MenuType type)
         {
             DTGMenu menu = new DTGMenu(name, type) { Enabled = type != MenuType.MenuTypeNotAvailable };
+            KeyValuePair<string, string[]> data;
+            if (manager.MenuData.TryGetValue(name, out data))
+                menu.Sections = data.Value;
             menus.Add(menu);
             OnMenusChanged();
             return menu;
