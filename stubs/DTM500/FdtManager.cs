@@ -142,6 +142,22 @@ namespace DRAVEVIO.DTM500.Library
             return Items.Device.StartSequence("Download");
         }
 
+        /// <summary>
+        /// Opens a function of the DTM: makes its view (by ProgId or type name from the function
+        /// list) and, for an ActiveX view, calls Init with a new invoke id.
+        /// </summary>
+        public object OpenFunction(string function, out string invokeId)
+        {
+            invokeId = "invoke-" + (++invokeCount);
+            object view = Create(functions[function]);
+            IDtmActiveXControl control = view as IDtmActiveXControl;
+            if (control != null && !control.Init(invokeId, function, this))
+                DebugTrace.LogError("FdtManager", "Init of " + function + " failed");
+            return view;
+        }
+
+        private int invokeCount;
+
         #region IFDTManagerCallback
 
         public IDTMStartAlwaysCallback FetchStartAlwaysView()

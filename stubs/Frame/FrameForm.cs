@@ -8,6 +8,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
+using Jigfdt.Fdt100;
 
 namespace Frame
 {
@@ -19,6 +20,7 @@ namespace Frame
         private readonly DataGridView panel = new DataGridView();
         private readonly ToolStripStatusLabel stateLabel = new ToolStripStatusLabel();
         private readonly Dictionary<string, DataGridViewRow> rows = new Dictionary<string, DataGridViewRow>();
+        private readonly Dictionary<string, Form> windows = new Dictionary<string, Form>();
         private bool updating;
 
         public FrameForm()
@@ -53,6 +55,7 @@ namespace Frame
             foreach (AppletItem item in Fdt.Items.Items.OrderBy(i => i.Name))
                 UpdateRow(item);
             Fdt.Items.ItemChanged += UpdateRow;
+            Fdt.Items.CloseActivexRequested += CloseWindow;
             Fdt.Items.MenuManager.MenusChanged += delegate { RefreshMenus(); };
             RefreshMenus();
             Fdt.Items.StartCycleTimer();
@@ -71,11 +74,47 @@ namespace Frame
                 case "Disconnect":
                     Fdt.Disconnect();
                     break;
+                case "LoadFromDevice":
+                    Fdt.LoadFromDevice();
+                    break;
+                case "SaveToDevice":
+                    Fdt.SaveToDevice();
+                    break;
                 default:
-                    stateLabel.Text = name + " is not offered by this frame";
+                    if (Fdt.Functions.ContainsKey(name))
+                        OpenFunction(name);
+                    else
+                        stateLabel.Text = name + " is not offered by this frame";
                     break;
             }
             RefreshMenus();
+        }
+
+        /// <summary>Opens a function's view in a window of the frame; closing the window releases the view.</summary>
+        public Control OpenFunction(string name)
+        {
+            string invokeId;
+            Control view = (Control)Fdt.OpenFunction(name, out invokeId);
+            Form window = new Form { Text = name, ClientSize = view.Size };
+            view.Dock = DockStyle.Fill;
+            window.Controls.Add(view);
+            window.FormClosing += delegate
+            {
+                windows.Remove(invokeId);
+                IDtmActiveXControl control = view as IDtmActiveXControl;
+                if (control != null)
+                    control.PrepareToRelease();
+            };
+            windows[invokeId] = window;
+            window.Show(this);
+            return view;
+        }
+
+        private void CloseWindow(string invokeId)
+        {
+            Form window;
+            if (windows.TryGetValue(invokeId, out window))
+                window.Close();
         }
 
         private void RefreshMenus()
