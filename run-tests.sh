@@ -1,11 +1,15 @@
 #!/bin/bash
-# Installs what the build and the tests need, builds, runs the tests under Mono in a virtual
+# Installs what the build and the tests need (Mono, Xvfb, a PDF printer), builds, runs the tests under Mono in a virtual
 # display and ends with the line "N passed, N failed".
 set -o pipefail
 cd "$(dirname "$0")"
-if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null; then
-    apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-devel xvfb xauth libgdiplus >/dev/null
+if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || ! command -v cupsd >/dev/null; then
+    apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-devel xvfb xauth libgdiplus \
+        cups printer-driver-cups-pdf >/dev/null
 fi
+# Printing under Mono needs an installed printer: a PDF printer whose pages land in ~/PDF.
+pgrep -x cupsd >/dev/null || { cupsd; sleep 2; }
+lpstat -d 2>/dev/null | grep -q PDF || { lpadmin -p PDF -v cups-pdf:/ -E -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd; lpadmin -d PDF; } 2>/dev/null
 dotnet build tests/Tests.csproj -nologo -v q || exit 1
 cd tests/bin/Debug/net48
 export MONO_IOMAP=all
