@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Resources;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
-using DTGComponent;
 
 using DRAVEVIO.DTM500.Library;
 

@@ -83,9 +83,9 @@ namespace JALTAVAN
             // severity, condition, cause, action, timestamp.
             objAlwaysview = objAlwaysView;
             chkDiagnosisRecording.Text = objAlwaysView.LoadResString("DTM_DIAG_REC");
-            btnDelete.Image = objAlwaysView.LoadResImage("DTM_IMG_DELETE");
-            btnPrint.Image = objAlwaysView.LoadResImage("DTM_IMG_PRINT");
-            btnSave.Image = objAlwaysView.LoadResImage("DTM_IMG_SAVE");
+            btnDelete.Image = (Image)objAlwaysView.LoadResImage("DTM_IMG_DELETE");
+            btnPrint.Image = (Image)objAlwaysView.LoadResImage("DTM_IMG_PRINT");
+            btnSave.Image = (Image)objAlwaysView.LoadResImage("DTM_IMG_SAVE");
             prntlstviewDiagnosisRec.Columns[0].Text = objAlwaysView.LoadResString("DTM_DIAG_SEVERITY");
             prntlstviewDiagnosisRec.Columns[1].Text = objAlwaysView.LoadResString("DTM_DIAG_COND");
             prntlstviewDiagnosisRec.Columns[2].Text = objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE");

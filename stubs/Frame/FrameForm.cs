@@ -95,7 +95,9 @@ namespace Frame
         {
             string invokeId;
             Control view = (Control)Fdt.OpenFunction(name, out invokeId);
-            Form window = new Form { Text = name, ClientSize = view.Size };
+            // The views are laid out for a font of 6 x 13 pixels (AutoScaleDimensions), the Windows
+            // frame's default; Mono's default font is wider, so the window gives them one that is not.
+            Form window = new Form { Text = name, ClientSize = view.Size, Font = new Font("Arial", 8.25f) };
             view.Dock = DockStyle.Fill;
             window.Controls.Add(view);
             window.FormClosing += delegate

@@ -1,5 +1,6 @@
 // Stand-in for the tree control of the Telerik WinForms suite (RadTreeView, RadTreeNode), over
 // WinForms' TreeView and TreeNode, with the members the DTM's files use.
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -15,6 +16,8 @@ namespace Telerik.WinControls.UI
     public class RadTreeNode : TreeNode
     {
         private bool visible = true;
+        private TreeNode hiddenParent;
+        private int hiddenIndex;
 
         public RadTreeNode()
         {
@@ -27,10 +30,22 @@ namespace Telerik.WinControls.UI
         /// <summary>The ancestor at the given depth (0 for a root node), or null.</summary>
         public RadTreeNode GetParentByDepth(int depth)
         {
-            TreeNode node = Parent;
+            RadTreeNode node = Parent as RadTreeNode;
             while (node != null && node.Level > depth)
-                node = node.Parent;
-            return node != null && node.Level == depth ? node as RadTreeNode : null;
+                node = node.Parent as RadTreeNode;
+            return node != null && node.Level == depth ? node : null;
+        }
+
+        /// <summary>The parent node, also while this node is hidden.</summary>
+        public new TreeNode Parent
+        {
+            get { return hiddenParent ?? base.Parent; }
+        }
+
+        /// <summary>The depth in the tree, also while this node is hidden.</summary>
+        public new int Level
+        {
+            get { return hiddenParent is RadTreeNode ? ((RadTreeNode)hiddenParent).Level + 1 : hiddenParent != null ? hiddenParent.Level + 1 : base.Level; }
         }
 
         public Font Font
@@ -39,10 +54,31 @@ namespace Telerik.WinControls.UI
             set { NodeFont = value; }
         }
 
+        /// <summary>
+        /// A hidden node leaves its parent's nodes but keeps its parent and level; shown again,
+        /// it goes back to its index there.
+        /// </summary>
         public bool Visible
         {
             get { return visible; }
-            set { visible = value; }
+            set
+            {
+                if (value == visible)
+                    return;
+                visible = value;
+                if (!value && base.Parent != null)
+                {
+                    hiddenParent = base.Parent;
+                    hiddenIndex = Index;
+                    Remove();
+                }
+                else if (value && hiddenParent != null)
+                {
+                    TreeNode parent = hiddenParent;
+                    hiddenParent = null;
+                    parent.Nodes.Insert(Math.Min(hiddenIndex, parent.Nodes.Count), this);
+                }
+            }
         }
 
         public bool ShowCheckBox { get; set; }
