@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using DRAVEVIO_THREAD_Tz50_23_4;
-using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;
 using System.IO;
 using Jigfdt.Fdt100;
@@ -1252,6 +1250,7 @@ namespace JALTAVAN
             {
                 return false;
             }
+            this.InitializeEventHistory(this.objAlwaysView);
 
             // Off the UI thread both calls are queued in this order, and RegisterControls may
             // itself queue RegisterEvent, which then runs after ApplyUserAccess.

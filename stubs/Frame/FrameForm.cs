@@ -1,7 +1,7 @@
 // The frame program, standing in for the FDT frame application that hosts the DTM: it starts the
-// DTM through the FDT manager stand-in, shows the DTM's menus (enabled by connect state), the host
-// settings (user level, language, FDT lock), and a device panel where a tester plays the device:
-// each item with its DTM and device value, both editable.
+// DTM through the FDT manager stand-in, shows the DTM's menus (enabled by connect state) and its
+// other functions, the host settings (user level, language, FDT lock), and a device panel where a
+// tester plays the device: each item with its DTM and device value, both editable.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -99,6 +99,7 @@ namespace Frame
             // frame's default; Mono's default font is wider, so the window gives them one that is not.
             Form window = new Form { Text = name, ClientSize = view.Size, Font = new Font("Arial", 8.25f) };
             view.Dock = DockStyle.Fill;
+            view.Visible = true; // the host shows the control it hosts, as an ActiveX container does
             window.Controls.Add(view);
             window.FormClosing += delegate
             {
@@ -128,6 +129,12 @@ namespace Frame
                 ToolStripMenuItem entry = new ToolStripMenuItem(name) { Enabled = menu.Enabled, Name = name };
                 entry.Click += delegate { RunMenu(name); };
                 dtmMenu.DropDownItems.Add(entry);
+            }
+            // The DTM's functions that are no menu (views opened by their function name).
+            foreach (string function in Fdt.Functions.Keys.Where(f => Fdt.Items.MenuManager.GetMenu(f) == null && f != "StartAlways" && f != "HelpFile"))
+            {
+                string name = function;
+                dtmMenu.DropDownItems.Add(new ToolStripMenuItem(name, null, delegate { RunMenu(name); }) { Name = name });
             }
             stateLabel.Text = Fdt.IsConnected ? "Connected" : "Not connected";
         }
