@@ -1,6 +1,7 @@
 // Stand-in for the framework's applet item manager: named items with handles, each with a DTM
 // value and, for device parameters, a device value; the views registered at each item, told of a
-// change through IView.NotifyChanged on the caller's (UI) thread.
+// change through IView.NotifyChanged on the caller's (UI) thread. A view told of a change it
+// wrote itself gets bit 8 in lStateInfo, so it does not convert its own write-backs again.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -139,7 +140,7 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         /// <summary>Sets the DTM value; the views registered at the item are told when it changed or when forced.</summary>
-        public GeneralCodes SetValue(AppletItem item, object value, bool force = false)
+        public GeneralCodes SetValue(AppletItem item, object value, bool force = false, int writerView = 0)
         {
             object result;
             if (item == null || !Coerce(item, value, out result))
@@ -148,7 +149,7 @@ namespace DRAVEVIO.DTM500.Library
                 return GeneralCodes.OK;
             item.OldValue = item.Value;
             item.Value = result;
-            Notify(item, false);
+            Notify(item, false, writerView);
             return GeneralCodes.OK;
         }
 
@@ -174,7 +175,7 @@ namespace DRAVEVIO.DTM500.Library
             if (!item.IsDevice || (!force && Same(item.LastRead, item.DeviceValue)))
                 return;
             item.LastRead = item.DeviceValue;
-            Notify(item, true);
+            Notify(item, true, 0);
         }
 
         /// <summary>Reads the items that a view registered with a cycle time.</summary>
@@ -194,7 +195,7 @@ namespace DRAVEVIO.DTM500.Library
             cycleTimer.Start();
         }
 
-        private void Notify(AppletItem item, bool shadow)
+        private void Notify(AppletItem item, bool shadow, int writerView)
         {
             OnItemChanged(item);
             if (depth > 32)
@@ -205,7 +206,7 @@ namespace DRAVEVIO.DTM500.Library
                 foreach (AppletItem.Registration reg in item.Registrations.ToList())
                 {
                     if ((!shadow || reg.Shadow) && item.Registrations.Contains(reg))
-                        reg.View.NotifyChanged(item.Handle, shadow, 0, 0);
+                        reg.View.NotifyChanged(item.Handle, shadow, reg.ViewHandle == writerView ? 8 : 0, 0);
                 }
             }
             finally

@@ -131,7 +131,7 @@ namespace DRAVEVIO.DTM500.Library
         public GeneralCodes PutItemValue(string name, object value)
         {
             AppletItem item = manager.Find(name) ?? manager.GetOrCreate(name, value is string ? DataTypeId.String : DataTypeId.Float);
-            return manager.SetValue(item, value);
+            return manager.SetValue(item, value, false, ViewHandle);
         }
 
         public GeneralCodes PutItemStringValue(string name, string value)
