@@ -1,7 +1,10 @@
 // The frame program, standing in for the FDT frame application that hosts the DTM: it starts the
 // DTM through the FDT manager stand-in, shows the DTM's menus (enabled by connect state), the host
 // settings (user level, language, FDT lock), and a device panel where a tester plays the device:
-// each item with its DTM and device value, both editable.
+// each item with its DTM and device value, both editable, a filter on the item names, and the
+// failure of the next record with a chosen response. It calls the DTM's dataset services and shows
+// what they return, and, as a tester's aid, shows the last event the start-always applet raised
+// to its views.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -16,6 +19,15 @@ namespace Frame
         private readonly MenuStrip menuStrip = new MenuStrip();
         private readonly ToolStripMenuItem dtmMenu = new ToolStripMenuItem("DTM");
         private readonly ToolStripMenuItem hostMenu = new ToolStripMenuItem("Host");
+        private readonly ToolStripMenuItem datasetMenu = new ToolStripMenuItem("Datasets");
+        private readonly FlowLayoutPanel tools = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
+        private readonly TextBox filterBox = new TextBox { Width = 160 };
+        private readonly ComboBox failureBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 160 };
+        private readonly TextBox byte1Box = new TextBox { Width = 40, Text = "0" };
+        private readonly TextBox byte2Box = new TextBox { Width = 40, Text = "0" };
+        private readonly RecordState[] failures = { RecordState.Idle, RecordState.ComError, RecordState.ResponseError };
+        private readonly ToolStripStatusLabel eventLabel = new ToolStripStatusLabel();
+        private DatasetItem[] singleDataset;
         private readonly DataGridView panel = new DataGridView();
         private readonly ToolStripStatusLabel stateLabel = new ToolStripStatusLabel();
         private readonly Dictionary<string, DataGridViewRow> rows = new Dictionary<string, DataGridViewRow>();
@@ -31,6 +43,9 @@ namespace Frame
             menuStrip.Items.Add(dtmMenu);
             BuildHostMenu();
             menuStrip.Items.Add(hostMenu);
+            BuildDatasetMenu();
+            menuStrip.Items.Add(datasetMenu);
+            BuildTools();
 
             panel.Dock = DockStyle.Fill;
             panel.AllowUserToAddRows = false;
@@ -44,8 +59,9 @@ namespace Frame
             panel.Columns[2].Width = 250;
             panel.CellEndEdit += PanelCellEndEdit;
             StatusStrip status = new StatusStrip();
-            status.Items.Add(stateLabel);
+            status.Items.AddRange(new ToolStripItem[] { stateLabel, new ToolStripSeparator(), eventLabel });
             Controls.Add(panel);
+            Controls.Add(tools);
             Controls.Add(menuStrip);
             Controls.Add(status);
             MainMenuStrip = menuStrip;
@@ -56,13 +72,26 @@ namespace Frame
             Fdt.Items.MenuManager.MenusChanged += delegate { RefreshMenus(); };
             RefreshMenus();
             Fdt.Items.StartCycleTimer();
+
+            JALTAVAN.IAlwaysView always = Fdt.StartAlways as JALTAVAN.IAlwaysView;
+            if (always != null)
+            {
+                always.FrameCultureChanged += (sender, e) => eventLabel.Text = "FrameCultureChanged " + e.Countrycode;
+                always.UserLevelUpdate += (sender, e) => eventLabel.Text = "UserLevelUpdate " + e.UserLevel;
+                always.FullUploadCompleted += delegate { eventLabel.Text = "FullUploadCompleted"; };
+                always.FullDownloadCompleted += delegate { eventLabel.Text = "FullDownloadCompleted"; };
+            }
         }
 
         public FdtManager Fdt { get; private set; }
 
+        /// <summary>The access type the single data access services are called with.</summary>
+        public SingleDataAccessType SingleAccessType { get; set; }
+
         /// <summary>Runs a DTM menu as the user choosing it does.</summary>
         public void RunMenu(string name)
         {
+            string outcome = null;
             switch (name)
             {
                 case "Connect":
@@ -71,11 +100,137 @@ namespace Frame
                 case "Disconnect":
                     Fdt.Disconnect();
                     break;
+                case "LoadFromDevice":
+                    outcome = "Upload: " + Fdt.LoadFromDevice();
+                    break;
+                case "SaveToDevice":
+                    outcome = "Download: " + Fdt.SaveToDevice();
+                    break;
                 default:
-                    stateLabel.Text = name + " is not offered by this frame";
+                    outcome = name + " is not offered by this frame";
                     break;
             }
             RefreshMenus();
+            if (outcome != null)
+                stateLabel.Text += " - " + outcome;
+            failureBox.SelectedIndex = Array.IndexOf(failures, Fdt.Items.Device.NextFailure);
+        }
+
+        /// <summary>Calls a dataset service of the DTM; the lines tell what it returned.</summary>
+        public List<string> CallService(string name)
+        {
+            IDTMStartAlwaysCallback dtm = Fdt.StartAlways;
+            DatasetItem[] dataset = new DatasetItem[0];
+            StatusInformation[] info = new StatusInformation[0];
+            List<string> lines = new List<string>();
+            bool result;
+            switch (name)
+            {
+                case "FetchDatasetforDiagnosisComparison":
+                    result = dtm.FetchDatasetforDiagnosisComparison(ref dataset);
+                    break;
+                case "CompareOnlineDiagnosisDataset":
+                    DatasetComparisonStatusFlag comparison = 0;
+                    result = dtm.CompareOnlineDiagnosisDataset(ref comparison, ref info);
+                    lines.Add("Status: " + comparison);
+                    break;
+                case "GetOnlineDeviceStatus":
+                    DeviceStatusFlag status = 0;
+                    result = dtm.GetOnlineDeviceStatus(ref status, ref info);
+                    lines.Add("Status: " + status);
+                    break;
+                case "VerifyDataset":
+                    result = dtm.VerifyDataset();
+                    break;
+                case "FetchDatasetforSingleDataAccess":
+                    result = dtm.FetchDatasetforSingleDataAccess(ref dataset, SingleAccessType);
+                    singleDataset = dataset;
+                    break;
+                case "VerifyDatasetandUpdateforSingleDataAccess":
+                    if (singleDataset == null)
+                        dtm.FetchDatasetforSingleDataAccess(ref singleDataset, SingleAccessType);
+                    // The frame passes on the parameters it was given, not the unfilled slots.
+                    DatasetItem[] verified = singleDataset.Where(d => d.Parameter != null).ToArray();
+                    result = dtm.VerifyDatasetandUpdateforSingleDataAccess(ref verified, ref info, SingleAccessType);
+                    break;
+                default:
+                    throw new ArgumentException("No dataset service " + name);
+            }
+            lines.Insert(0, "Returned: " + result);
+            lines.AddRange(info.Where(i => i.name != null).Select(i => i.index + " " + i.name + ": " + i.description));
+            lines.AddRange(dataset.Where(d => d.Parameter != null).Select(d => d.Parameter + " = " + d.Value));
+            return lines;
+        }
+
+        private void BuildDatasetMenu()
+        {
+            foreach (string service in new[] { "FetchDatasetforDiagnosisComparison", "CompareOnlineDiagnosisDataset", "GetOnlineDeviceStatus",
+                "VerifyDataset", "FetchDatasetforSingleDataAccess", "VerifyDatasetandUpdateforSingleDataAccess" })
+            {
+                string name = service;
+                datasetMenu.DropDownItems.Add(name, null, delegate { ShowResult(name, CallService(name)); });
+            }
+            ToolStripMenuItem types = new ToolStripMenuItem("Single data access type");
+            foreach (SingleDataAccessType type in Enum.GetValues(typeof(SingleDataAccessType)))
+            {
+                SingleDataAccessType chosen = type;
+                types.DropDownItems.Add(type.ToString(), null, delegate { SingleAccessType = chosen; singleDataset = null; });
+            }
+            types.DropDownOpening += delegate
+            {
+                foreach (ToolStripMenuItem entry in types.DropDownItems)
+                    entry.Checked = entry.Text == SingleAccessType.ToString();
+            };
+            datasetMenu.DropDownItems.Add(types);
+        }
+
+        private void ShowResult(string title, List<string> lines)
+        {
+            using (Form dialog = new Form { Text = title, Size = new Size(600, 450), StartPosition = FormStartPosition.CenterParent })
+            {
+                ListBox list = new ListBox { Dock = DockStyle.Fill, HorizontalScrollbar = true };
+                list.Items.AddRange(lines.ToArray());
+                Button ok = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+                dialog.Controls.Add(list);
+                dialog.Controls.Add(ok);
+                dialog.AcceptButton = ok;
+                dialog.ShowDialog(this);
+            }
+        }
+
+        /// <summary>The filter on the item names, and the failure the device gives the next record.</summary>
+        private void BuildTools()
+        {
+            failureBox.Items.AddRange(new object[] { "No failure", "Communication error", "Response error" });
+            failureBox.SelectedIndex = 0;
+            filterBox.TextChanged += delegate
+            {
+                foreach (DataGridViewRow row in rows.Values)
+                    ApplyFilter(row);
+            };
+            EventHandler failureChanged = delegate
+            {
+                int value;
+                Fdt.Items.Device.NextFailure = failures[Math.Max(0, failureBox.SelectedIndex)];
+                Fdt.Items.Device.FailureByte1 = int.TryParse(byte1Box.Text, out value) ? value : 0;
+                Fdt.Items.Device.FailureByte2 = int.TryParse(byte2Box.Text, out value) ? value : 0;
+            };
+            failureBox.SelectedIndexChanged += failureChanged;
+            byte1Box.TextChanged += failureChanged;
+            byte2Box.TextChanged += failureChanged;
+            foreach (Control control in new Control[] { Caption("Filter"), filterBox, Caption("Next record fails with"), failureBox,
+                Caption("byte 1"), byte1Box, Caption("byte 2"), byte2Box })
+                tools.Controls.Add(control);
+        }
+
+        private static Label Caption(string text)
+        {
+            return new Label { Text = text, AutoSize = true, Anchor = AnchorStyles.Left, Padding = new Padding(6, 0, 0, 0) };
+        }
+
+        private void ApplyFilter(DataGridViewRow row)
+        {
+            row.Visible = ((string)row.Cells[0].Value).IndexOf(filterBox.Text, StringComparison.OrdinalIgnoreCase) >= 0;
         }
 
         private void RefreshMenus()
@@ -118,6 +273,7 @@ namespace Frame
                 row = panel.Rows[panel.Rows.Add(item.Name, "", "")];
                 row.Cells[2].ReadOnly = !item.IsDevice;
                 rows.Add(item.Name, row);
+                ApplyFilter(row);
             }
             updating = true;
             row.Cells[1].Value = Convert.ToString(item.Value);
