@@ -92,6 +92,7 @@ namespace Frame
         public void RunMenu(string name)
         {
             string outcome = null;
+            eventLabel.Text = "";
             switch (name)
             {
                 case "Connect":
@@ -188,8 +189,10 @@ namespace Frame
         {
             using (Form dialog = new Form { Text = title, Size = new Size(600, 450), StartPosition = FormStartPosition.CenterParent })
             {
-                ListBox list = new ListBox { Dock = DockStyle.Fill, HorizontalScrollbar = true };
-                list.Items.AddRange(lines.ToArray());
+                TextBox list = new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, WordWrap = false, ScrollBars = ScrollBars.Both,
+                    Font = new Font(FontFamily.GenericMonospace, 10) };
+                list.Lines = lines.ToArray();
+                dialog.Shown += delegate { list.Select(0, 0); };
                 Button ok = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
                 dialog.Controls.Add(list);
                 dialog.Controls.Add(ok);
@@ -205,8 +208,10 @@ namespace Frame
             failureBox.SelectedIndex = 0;
             filterBox.TextChanged += delegate
             {
-                foreach (DataGridViewRow row in rows.Values)
-                    ApplyFilter(row);
+                panel.Rows.Clear();
+                rows.Clear();
+                foreach (AppletItem item in Fdt.Items.Items.OrderBy(i => i.Name))
+                    UpdateRow(item);
             };
             EventHandler failureChanged = delegate
             {
@@ -226,11 +231,6 @@ namespace Frame
         private static Label Caption(string text)
         {
             return new Label { Text = text, AutoSize = true, Anchor = AnchorStyles.Left, Padding = new Padding(6, 0, 0, 0) };
-        }
-
-        private void ApplyFilter(DataGridViewRow row)
-        {
-            row.Visible = ((string)row.Cells[0].Value).IndexOf(filterBox.Text, StringComparison.OrdinalIgnoreCase) >= 0;
         }
 
         private void RefreshMenus()
@@ -270,10 +270,11 @@ namespace Frame
             DataGridViewRow row;
             if (!rows.TryGetValue(item.Name, out row))
             {
+                if (item.Name.IndexOf(filterBox.Text, StringComparison.OrdinalIgnoreCase) < 0)
+                    return;
                 row = panel.Rows[panel.Rows.Add(item.Name, "", "")];
                 row.Cells[2].ReadOnly = !item.IsDevice;
                 rows.Add(item.Name, row);
-                ApplyFilter(row);
             }
             updating = true;
             row.Cells[1].Value = Convert.ToString(item.Value);
