@@ -15,7 +15,7 @@ cd tests/bin/Debug/net48
 export MONO_IOMAP=all
 xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe Tests.dll -noshadow | tee /tmp/xunit.out
 status=$?
-summary=$(grep "Tests  Total:" /tmp/xunit.out | tail -1)
+summary=$(grep -a "Tests  Total:" /tmp/xunit.out | tail -1)
 total=$(echo "$summary" | sed -E 's/.*Total: ([0-9]+).*/\1/')
 failed=$(echo "$summary" | sed -E 's/.*Failed: ([0-9]+).*/\1/')
 errors=$(echo "$summary" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
