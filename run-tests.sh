@@ -13,9 +13,9 @@ lpstat -d 2>/dev/null | grep -q PDF || { lpadmin -p PDF -v cups-pdf:/ -E -m lsb/
 dotnet build tests/Tests.csproj -nologo -v q || exit 1
 cd tests/bin/Debug/net48
 export MONO_IOMAP=all
-xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe Tests.dll -noshadow | tee /tmp/xunit.out
+xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe Tests.dll -noshadow | tee xunit.out
 status=$?
-summary=$(grep -a "Tests  Total:" /tmp/xunit.out | tail -1)
+summary=$(grep -a "Tests  Total:" xunit.out | tail -1)
 total=$(echo "$summary" | sed -E 's/.*Total: ([0-9]+).*/\1/')
 failed=$(echo "$summary" | sed -E 's/.*Failed: ([0-9]+).*/\1/')
 errors=$(echo "$summary" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
