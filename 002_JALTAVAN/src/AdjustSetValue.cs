@@ -2,9 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using DTG253HelperLibrary;
 using DRAVEVIO.DTM500.Library;
-using JALTAVANSAV;
 
 namespace JALTAVAN
 {
@@ -520,7 +518,7 @@ namespace JALTAVAN
             //Assign values;
             dblAlarmMin = Convert.ToDouble(svItems.GetItemCurrentValue(SVD_ALARM_MIN), objAlwaysView.CurrentFrameCulture);
             dblAlarmMax = Convert.ToDouble(svItems.GetItemCurrentValue(SVD_ALARM_MAX), objAlwaysView.CurrentFrameCulture);
-            dblReadBack = Convert.ToDouble(svItems.GetItemCurrentValue(SVD_PV), objAlwaysView.CurrentFrameCulture);
+            dblReadBack = Convert.ToDouble(svItems.GetItemCurrentValue(SVD_PV, true), objAlwaysView.CurrentFrameCulture);
             // The bar origin is the travel-range start in pnlBasis coordinates. pnlWx sits at the
             // same offset in its group as pnlBasis does, so the bars line up with the range bar
             // above.
@@ -601,7 +599,7 @@ namespace JALTAVAN
             }
 
             // For Item VV
-            dblDevation = Convert.ToDouble(svItems.GetItemCurrentValue(SVD_VV), objAlwaysView.CurrentFrameCulture);
+            dblDevation = Convert.ToDouble(svItems.GetItemCurrentValue(SVD_VV, true), objAlwaysView.CurrentFrameCulture);
             // pnlBasis.Width is used as the scale, but the deviation bar lives in panel1. The
             // designer sizes both at 472 px, so the centre is 236.
             dblMiddlePX = Convert.ToDouble(this.pnlBasis.Width / 2, objAlwaysView.CurrentFrameCulture);

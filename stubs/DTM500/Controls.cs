@@ -1,9 +1,10 @@
 // Stand-ins for the framework's controls (DTGLabelTextUnit, DTGLblCmbUnit, DTGCheckBox, DTGLabel,
 // DTGButtonControl, DTGHeaderBar, DTGStatusBar, DTGButterFly) and for DTGCtrlItemHandler, which
 // binds them to items by their object-name properties: a bound control shows the item's value
-// (the device value when it has a cycle time), keeps an edit until CommitParameterChange writes it
-// or DiscardParameterChange drops it. Small UserControls of WinForms controls with the members the
-// DTM's files use; the many designer settings are plain properties.
+// (the device value when it has a cycle time; a text box with a display item shows and edits
+// that one), keeps an edit until CommitParameterChange writes it or DiscardParameterChange drops
+// it. Small UserControls of WinForms controls with the members the DTM's files use; the many
+// designer settings are plain properties.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -80,6 +81,9 @@ namespace DRAVEVIO.DTM500.Library
 
         public DTGSVItems Items { get; private set; }
         public IResource Parent { get; private set; }
+        /// <summary>The item shown and edited instead of the object's, when it names one (a converted display value).</summary>
+        public Func<string> DisplayName;
+        private string Shown { get { string name = DisplayName == null ? null : DisplayName(); return string.IsNullOrEmpty(name) ? objectName() : name; } }
         public bool Dirty { get; private set; }
         private bool Online { get { return cycle() > 0; } }
 
@@ -88,10 +92,10 @@ namespace DRAVEVIO.DTM500.Library
             return string.IsNullOrEmpty(resourceId) || Parent == null ? resourceId : Parent.GetTextFromResource(resourceId);
         }
 
-        /// <summary>Called by the control when the user changed its value.</summary>
+        /// <summary>Called by the control when its value changed: a user edit once it is bound (the designer's text before is none).</summary>
         public void Edited()
         {
-            if (!showing)
+            if (!showing && Items != null)
                 Dirty = true;
         }
 
@@ -117,7 +121,7 @@ namespace DRAVEVIO.DTM500.Library
 
         public object Value
         {
-            get { return Items == null ? null : Items.GetItemCurrentValue(objectName(), Online); }
+            get { return Items == null ? null : Items.GetItemCurrentValue(Shown, Online); }
         }
 
         public void ShowValue()
@@ -140,7 +144,7 @@ namespace DRAVEVIO.DTM500.Library
             if (!Dirty || Items == null)
                 return true;
             Dirty = false;
-            bool ok = Items.PutItemValue(objectName(), edited()) == GeneralCodes.OK;
+            bool ok = Items.PutItemValue(Shown, edited()) == GeneralCodes.OK;
             ShowValue();
             return ok;
         }
@@ -156,6 +160,8 @@ namespace DRAVEVIO.DTM500.Library
         {
             Items = new DTGSVItems(clsAppletItemManager, lViewHandle);
             if (Items.Register(DataTypeId.NONE, objectName(), Online, 0, cycle(), DTGSVItemType.Parameter) == null)
+                return ViewResult.Failed;
+            if (Shown != objectName() && Items.Register(DataTypeId.NONE, Shown, false, DTGSVItemType.Parameter) == null)
                 return ViewResult.Failed;
             ShowValue();
             return ViewResult.OK;
@@ -217,6 +223,7 @@ namespace DRAVEVIO.DTM500.Library
         public DTGIntermediateTextBox()
         {
             Box.TextChanged += delegate { Binding.Edited(); };
+            Binding.DisplayName = () => ObjectNameDispVal;
             Controls.Add(Box);
         }
 
