@@ -255,7 +255,7 @@ namespace Frame
                     control.PrepareToRelease();
             };
             windows[invokeId] = window;
-            window.Show(this);
+            window.Show();
             return view;
         }
 
