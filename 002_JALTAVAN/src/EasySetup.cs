@@ -166,8 +166,8 @@ namespace JALTAVAN
         private void SaveChanges()
         {
             // Invalid data is discarded only when the user answers Yes, otherwise it stays.
-            // Modified data is sent through the auto-stroke sequence when online and committed
-            // locally when offline. Any other state does nothing.
+            // Modified data is committed and sent through the auto-stroke sequence when online and
+            // committed locally when offline. Any other state does nothing.
             DRAVEVIO.DTM500.Library.DataState DataState = dtgCtrlItemHandler1.ControlDataModifiedStatus();
             switch (DataState)
             {
@@ -179,6 +179,7 @@ namespace JALTAVAN
                     if (this.objAlwaysView.IsConnected)
                     {
                         DRAVEVIO.DTM500.Library.GeneralCodes NResult = GeneralCodes.Ok;
+                        dtgCtrlItemHandler1.CommitDataChanges();
                         NResult = objAlwaysView.StartSequence(SEQUENCE_STARTAUTOSTROKE);
                         if (NResult != GeneralCodes.Ok)
                             DebugTrace.LogError(this.strComponentName, "Error in Starting Sequence");

@@ -923,6 +923,9 @@ namespace JALTAVAN
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register RB_CURR");
                 }
+                // The four switch selectors set their simulation switch bits in NotifyChanged.
+                foreach (string selector in new string[] { SVD_ANALOG_FEEDBACK, SVD_ALARM_OUTPUT, SVD_SWITCH_POINT_0, SVD_SWITCH_POINT_1 })
+                    svItems.Register(DataTypeId.TYPE_FLOAT, selector, false, DTGSVItemType.DTG_READWRITE);
                 // These three handles feed the About request. A failed registration is reported,
                 // but the view still returns VIEW_OK.
                 GeneralCodes objResult = GeneralCodes.DTG_FAIL;

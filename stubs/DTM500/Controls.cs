@@ -88,15 +88,17 @@ namespace DRAVEVIO.DTM500.Library
             return string.IsNullOrEmpty(resourceId) || Parent == null ? resourceId : Parent.GetTextFromResource(resourceId);
         }
 
-        /// <summary>Called by the control when the user changed its value.</summary>
+        /// <summary>Called by the control when its value changed: an edit once it is bound (designer settings are none).</summary>
         public void Edited()
         {
-            if (!showing)
+            if (!showing && Items != null)
                 Dirty = true;
         }
 
         public GeneralCodes Register(IAppletItemManager appletItemManager, IResource parent)
         {
+            if (appletItemManager != null)
+                UnRegister(); // registering again binds anew: another item or cycle time
             Parent = parent;
             refreshTexts();
             if (string.IsNullOrEmpty(objectName()) || appletItemManager == null)
@@ -253,7 +255,8 @@ namespace DRAVEVIO.DTM500.Library
         public bool UseSystemPasswordChar { get { return Box.UseSystemPasswordChar; } set { Box.UseSystemPasswordChar = value; } }
         public bool WordWrap { get { return Box.WordWrap; } set { Box.WordWrap = value; } }
 
-        protected override string ObjectName { get { return ObjectNameText; } }
+        /// <summary>The item shown and edited: the display value item when there is one (the DTM converts it to the raw item).</summary>
+        protected override string ObjectName { get { return string.IsNullOrEmpty(ObjectNameDispVal) ? ObjectNameText : ObjectNameDispVal; } }
         protected override int Cycle { get { return CycleTimeText; } }
         protected override object EditedValue { get { return Box.Text; } }
         protected override void ShowItemValue(object value) { Box.Text = ItemBinding.Format(value, SetPrecision); }
@@ -366,7 +369,8 @@ namespace DRAVEVIO.DTM500.Library
         public FlatStyle FlatStyle { get { return combo.FlatStyle; } set { combo.FlatStyle = value; } }
         public bool FormattingEnabled { get { return combo.FormattingEnabled; } set { combo.FormattingEnabled = value; } }
         public bool IntegralHeight { get { return combo.IntegralHeight; } set { combo.IntegralHeight = value; } }
-        public int ItemHeight { get { return combo.ItemHeight; } set { combo.ItemHeight = value; } }
+        /// <summary>Used by owner-drawn lists only (Mono's list draws no text with it otherwise).</summary>
+        public int ItemHeight { get { return combo.ItemHeight; } set { if (combo.DrawMode != DrawMode.Normal) combo.ItemHeight = value; } }
         public int MaxDropDownItems { get { return combo.MaxDropDownItems; } set { combo.MaxDropDownItems = value; } }
         public int MaxLength { get { return combo.MaxLength; } set { combo.MaxLength = value; } }
         public bool Sorted { get { return combo.Sorted; } set { combo.Sorted = value; } }
@@ -434,7 +438,8 @@ namespace DRAVEVIO.DTM500.Library
         public string CaptionTextID { get; set; }
         public string CheckBoxText { get; set; }
         public ChkParameterIcon SetIcon { get; set; }
-        public bool Checked { get { return box.Checked; } set { box.Checked = value; } }
+        /// <summary>Set through CheckState, which raises CheckStateChanged under Mono too (as .NET does for Checked).</summary>
+        public bool Checked { get { return box.Checked; } set { box.CheckState = value ? CheckState.Checked : CheckState.Unchecked; } }
         public CheckState CheckState { get { return box.CheckState; } set { box.CheckState = value; } }
         public Appearance Appearance { get { return box.Appearance; } set { box.Appearance = value; } }
         public ContentAlignment CheckAlign { get { return box.CheckAlign; } set { box.CheckAlign = value; } }
@@ -446,7 +451,7 @@ namespace DRAVEVIO.DTM500.Library
         protected override string ObjectName { get { return ObjectNameCheck; } }
         protected override int Cycle { get { return CycleTimeCheck; } }
         protected override object EditedValue { get { return box.Checked ? 1 : 0; } }
-        protected override void ShowItemValue(object value) { box.Checked = Convert.ToDouble(value ?? 0, CultureInfo.InvariantCulture) != 0; }
+        protected override void ShowItemValue(object value) { Checked = Convert.ToDouble(value ?? 0, CultureInfo.InvariantCulture) != 0; }
         protected override void RefreshTexts() { box.Text = Binding.Text(string.IsNullOrEmpty(CaptionTextID) ? CheckBoxText : CaptionTextID) ?? string.Empty; }
     }
 

@@ -56,6 +56,7 @@ namespace DRAVEVIO.DTM500.Library
             IView view = (IView)StartAlways;
             Items.fncRegisterView(view);
             view.Show();
+            StartViewServices();
             UserLevel = SV4USER.OPERATOR;
             CountryCode = 1033;
         }

@@ -56,6 +56,8 @@ namespace Frame
                 UpdateRow(item);
             Fdt.Items.ItemChanged += UpdateRow;
             Fdt.Items.CloseActivexRequested += CloseWindow;
+            Fdt.ActiveXControlRequested += (name, view, invokeId) => Host(name, view, invokeId);
+            FormClosing += delegate { Fdt.PrepareToRelease(); };
             Fdt.Items.MenuManager.MenusChanged += delegate { RefreshMenus(); };
             RefreshMenus();
             Fdt.Items.StartCycleTimer();
@@ -94,7 +96,13 @@ namespace Frame
         public Control OpenFunction(string name)
         {
             string invokeId;
-            Control view = (Control)Fdt.OpenFunction(name, out invokeId);
+            return Host(name, Fdt.OpenFunction(name, out invokeId), invokeId);
+        }
+
+        /// <summary>Shows a view in a window of the frame; closing the window releases the view.</summary>
+        private Control Host(string name, object opened, string invokeId)
+        {
+            Control view = (Control)opened;
             Form window = new Form { Text = name, ClientSize = view.Size };
             view.Dock = DockStyle.Fill;
             window.Controls.Add(view);

@@ -5,14 +5,14 @@ using System.Windows.Forms;
 
 namespace Telerik.WinControls.UI
 {
-    public class RadTreeView : TreeView
+    public partial class RadTreeView : TreeView
     {
         public bool AllowDefaultContextMenu { get; set; }
         public bool EnableKeyMap { get; set; }
         public string ThemeName { get; set; }
     }
 
-    public class RadTreeNode : TreeNode
+    public partial class RadTreeNode : TreeNode
     {
         private bool visible = true;
 
