@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using Jigfdt.Fdt100;
@@ -103,7 +104,8 @@ namespace Frame
         private Control Host(string name, object opened, string invokeId)
         {
             Control view = (Control)opened;
-            Form window = new Form { Text = name, ClientSize = view.Size };
+            Form window = new Form { Text = name, ClientSize = view.Size, KeyPreview = true };
+            window.KeyDown += (sender, e) => { if (e.KeyCode == Keys.F1) RequestHelp(window); };
             view.Dock = DockStyle.Fill;
             window.Controls.Add(view);
             window.FormClosing += delegate
@@ -116,6 +118,18 @@ namespace Frame
             windows[invokeId] = window;
             window.Show(this);
             return view;
+        }
+
+        /// <summary>F1: the focused control and its parents in turn are asked for help, as Windows does (Mono raises no HelpRequested).</summary>
+        private static void RequestHelp(Form window)
+        {
+            Control control = window;
+            while (control is ContainerControl && ((ContainerControl)control).ActiveControl != null)
+                control = ((ContainerControl)control).ActiveControl;
+            HelpEventArgs args = new HelpEventArgs(Cursor.Position);
+            MethodInfo raise = typeof(Control).GetMethod("OnHelpRequested", BindingFlags.NonPublic | BindingFlags.Instance);
+            for (; control != null && !args.Handled; control = control.Parent)
+                raise.Invoke(control, new object[] { args });
         }
 
         private void CloseWindow(string invokeId)
