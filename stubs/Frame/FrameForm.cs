@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using Jigfdt.Fdt100;
@@ -72,6 +73,8 @@ namespace Frame
                 UpdateRow(item);
             Fdt.Items.ItemChanged += UpdateRow;
             Fdt.Items.CloseActivexRequested += CloseWindow;
+            Fdt.ActiveXControlRequested += (name, view, invokeId) => Host(name, view, invokeId);
+            FormClosing += delegate { Fdt.PrepareToRelease(); };
             Fdt.Items.MenuManager.MenusChanged += delegate { RefreshMenus(); };
             RefreshMenus();
             Fdt.Items.StartCycleTimer();
@@ -243,8 +246,15 @@ namespace Frame
         public Control OpenFunction(string name)
         {
             string invokeId;
-            Control view = (Control)Fdt.OpenFunction(name, out invokeId);
-            Form window = new Form { Text = name, ClientSize = view.Size };
+            return Host(name, Fdt.OpenFunction(name, out invokeId), invokeId);
+        }
+
+        /// <summary>Shows a view in a window of the frame; closing the window releases the view.</summary>
+        private Control Host(string name, object opened, string invokeId)
+        {
+            Control view = (Control)opened;
+            Form window = new Form { Text = name, ClientSize = view.Size, KeyPreview = true };
+            window.KeyDown += (sender, e) => { if (e.KeyCode == Keys.F1) RequestHelp(window); };
             view.Dock = DockStyle.Fill;
             window.Controls.Add(view);
             window.FormClosing += delegate
@@ -257,6 +267,18 @@ namespace Frame
             windows[invokeId] = window;
             window.Show();
             return view;
+        }
+
+        /// <summary>F1: the focused control and its parents in turn are asked for help, as Windows does (Mono raises no HelpRequested).</summary>
+        private static void RequestHelp(Form window)
+        {
+            Control control = window;
+            while (control is ContainerControl && ((ContainerControl)control).ActiveControl != null)
+                control = ((ContainerControl)control).ActiveControl;
+            HelpEventArgs args = new HelpEventArgs(Cursor.Position);
+            MethodInfo raise = typeof(Control).GetMethod("OnHelpRequested", BindingFlags.NonPublic | BindingFlags.Instance);
+            for (; control != null && !args.Handled; control = control.Parent)
+                raise.Invoke(control, new object[] { args });
         }
 
         private void CloseWindow(string invokeId)
