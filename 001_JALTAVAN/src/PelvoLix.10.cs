@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using DTGDispatcherInterface;
 using Syncfusion.Windows.Forms.Chart;
 
 namespace JALTAVAN

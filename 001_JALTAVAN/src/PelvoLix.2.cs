@@ -10,7 +10,6 @@ using Syncfusion.Windows.Forms.Chart;
 using DRAVEVIO.DTM500.Library;
 
 #region NameSpaces and Alias
-using SyncfusionChartPointInfo = Syncfusion.Windows.Forms.Chart.ChartPointInfo;
 #endregion
 
 
@@ -242,7 +241,7 @@ namespace JALTAVAN
             }
             catch (InvalidCastException exConvert)
             {
-                this.objDebugger.DTGTraceMessage(COMPONENTNAME, Severity.ERROR, exConvert.Message + exConvert.StackTrace);
+                objDebugger.DTGTraceMessage(COMPONENTNAME, Severity.ERROR, exConvert.Message + exConvert.StackTrace);
             }
             catch (ArgumentException exArguement)
             {
@@ -602,11 +601,11 @@ namespace JALTAVAN
                 }
                 catch (InvalidCastException exConvert)
                 {
-                    this.objDebugger.DTGTraceMessage(COMPONENTNAME, Severity.ERROR, exConvert.Message + exConvert.StackTrace);
+                    objDebugger.DTGTraceMessage(COMPONENTNAME, Severity.ERROR, exConvert.Message + exConvert.StackTrace);
                 }
                 catch (ArgumentException exArguement)
                 {
-                    this.objDebugger.DTGTraceMessage(COMPONENTNAME, Severity.ERROR, exArguement.Message + exArguement.StackTrace);
+                    objDebugger.DTGTraceMessage(COMPONENTNAME, Severity.ERROR, exArguement.Message + exArguement.StackTrace);
                 }
             }
         }

@@ -493,7 +493,7 @@ namespace JALTAVAN
                 #region Color Setting
 
                 //Curve Color Setting
-                XmlNode[] nodes = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetSpecificNode(xdocTrendConfigXml, TREND, CURVES);
+                XmlNode[] nodes = XMLHelper.GetSpecificNode(xdocTrendConfigXml, TREND, CURVES);
                 XmlNode[] nodetemp;
                 int tempCount;
                 string strColorTemp;
@@ -502,7 +502,7 @@ namespace JALTAVAN
                 foreach (XmlNode xnode in nodes)
                 {
                     // get the curve nodes
-                    nodetemp = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetChildNodes(xnode.ChildNodes, CURVE);
+                    nodetemp = XMLHelper.GetChildNodes(xnode.ChildNodes, CURVE);
                     tempCount = 0;
                     foreach (XmlNode eachNode in nodetemp)
                     {
@@ -518,7 +518,7 @@ namespace JALTAVAN
                         xElement = (XmlElement)eachNode;
 
                         // get the attributes value
-                        strColorTemp = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetAttributeValue(xElement, XMLHELPER_COLOR);
+                        strColorTemp = XMLHelper.GetAttributeValue(xElement, XMLHELPER_COLOR);
 
                         // Colours are stored by position among the curve nodes, whether or not the
                         // curve is visible. Color.FromName does not throw on an unknown name; it
@@ -527,7 +527,7 @@ namespace JALTAVAN
 
                         string strVisible = "";
                         // get the attributes value
-                        strVisible = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetAttributeValue(xElement, XMLHELPER_VISIBLE);
+                        strVisible = XMLHelper.GetAttributeValue(xElement, XMLHELPER_VISIBLE);
                         // Only a value equal to TRUE, ignoring case and surrounding spaces,
                         // counts. Any other text, including empty, leaves the curve out of
                         // intConfigCurveCount.
@@ -542,7 +542,7 @@ namespace JALTAVAN
 
                 #region Filter Setting
 
-                XmlNode[] nodesTemp1 = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetSpecificNode(xdocTrendConfigXml, TREND, XMLHELPER_FILTER);
+                XmlNode[] nodesTemp1 = XMLHelper.GetSpecificNode(xdocTrendConfigXml, TREND, XMLHELPER_FILTER);
                 if (nodesTemp1 == null)
                 {
                     strFilterObject = null;
@@ -574,7 +574,7 @@ namespace JALTAVAN
 
                 #region Parameter Setting
 
-                XmlNode[] nodesTemp = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetSpecificNode(xdocTrendConfigXml, TREND, PARAMETERS);
+                XmlNode[] nodesTemp = XMLHelper.GetSpecificNode(xdocTrendConfigXml, TREND, PARAMETERS);
 
                 int paraCounCheck;
                 string[] validationStrings = null;
@@ -617,7 +617,7 @@ namespace JALTAVAN
                 foreach (XmlNode xnode in nodesTemp)
                 {
                     // get all Parameters tag in Trend
-                    XmlNode[] nodesParam = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetChildNodes(xnode.ChildNodes, XMLHELPER_PARAMETER);
+                    XmlNode[] nodesParam = XMLHelper.GetChildNodes(xnode.ChildNodes, XMLHELPER_PARAMETER);
 
                     // paraCount restarts for each Parameters node, so a later node writes over the
                     // slots an earlier one filled.
@@ -662,7 +662,7 @@ namespace JALTAVAN
                             {
                                 continue;
                             }
-                            if (!strFilter.Contains(";" + DRAVEVIO.DTM500.Library.XMLTrendHelper.GetCurveId(xnode1, objCurrentCultureInfo).ToString(objCurrentCultureInfo) + ";"))
+                            if (!strFilter.Contains(";" + XMLHelper.GetCurveId(xnode1, objCurrentCultureInfo).ToString(objCurrentCultureInfo) + ";"))
                             {
                                 continue;
                             }
@@ -678,34 +678,34 @@ namespace JALTAVAN
                             arlFileredValues.Add(Convert.ToInt16(validationStrings[validationCount], objCurrentCultureInfo));
                         }
 
-                        childNode = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetSpecificNode(xnode1, XMLHELPER_OBJECTNAMEVALUE);
+                        childNode = XMLHelper.GetSpecificNode(xnode1, XMLHELPER_OBJECTNAMEVALUE);
                         if (childNode != null)
                         {
-                            objCurveProp[paraCount].ObjectNameValue = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetNodeValue(childNode);
+                            objCurveProp[paraCount].ObjectNameValue = XMLHelper.GetNodeValue(childNode);
                         }
 
-                        childNode = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetSpecificNode(xnode1, XMLHELPER_OBJECTCAPTIONID);
-                        objCurveProp[paraCount].ObjectCaptionId = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetNodeValue(childNode);
+                        childNode = XMLHelper.GetSpecificNode(xnode1, XMLHELPER_OBJECTCAPTIONID);
+                        objCurveProp[paraCount].ObjectCaptionId = XMLHelper.GetNodeValue(childNode);
 
 
-                        childNode = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetSpecificNode(xnode1, XMLHELPER_OBJECTNAMESTATUS);
-                        objCurveProp[paraCount].ObjectNameStatus = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetNodeValue(childNode);
+                        childNode = XMLHelper.GetSpecificNode(xnode1, XMLHELPER_OBJECTNAMESTATUS);
+                        objCurveProp[paraCount].ObjectNameStatus = XMLHelper.GetNodeValue(childNode);
 
-                        childNode = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetSpecificNode(xnode1, XMLHELPER_OBJECTNAMEMIN);
-                        objCurveProp[paraCount].ObjectNameMin = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetNodeValue(childNode);
+                        childNode = XMLHelper.GetSpecificNode(xnode1, XMLHELPER_OBJECTNAMEMIN);
+                        objCurveProp[paraCount].ObjectNameMin = XMLHelper.GetNodeValue(childNode);
 
-                        childNode = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetSpecificNode(xnode1, XMLHELPER_OBJECTNAMEMAX);
-                        objCurveProp[paraCount].ObjectNameMax = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetNodeValue(childNode);
+                        childNode = XMLHelper.GetSpecificNode(xnode1, XMLHELPER_OBJECTNAMEMAX);
+                        objCurveProp[paraCount].ObjectNameMax = XMLHelper.GetNodeValue(childNode);
 
-                        childNode = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetSpecificNode(xnode1, XMLHELPER_OBJECTNAMEUNIT);
-                        string strUnit = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetNodeValue(childNode);
+                        childNode = XMLHelper.GetSpecificNode(xnode1, XMLHELPER_OBJECTNAMEUNIT);
+                        string strUnit = XMLHelper.GetNodeValue(childNode);
                         objCurveProp[paraCount].ObjectNameUnit = strUnit;
 
-                        childNode = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetSpecificNode(xnode1, XMLHELPER_CYCLETIMEVALUE);
-                        objCurveProp[paraCount].CycleTimeValue = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetNodeValue(childNode);
+                        childNode = XMLHelper.GetSpecificNode(xnode1, XMLHELPER_CYCLETIMEVALUE);
+                        objCurveProp[paraCount].CycleTimeValue = XMLHelper.GetNodeValue(childNode);
 
-                        childNode = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetSpecificNode(xnode1, XMLHELPER_SHADOW);
-                        string shadow = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetNodeValue(childNode).Trim();
+                        childNode = XMLHelper.GetSpecificNode(xnode1, XMLHELPER_SHADOW);
+                        string shadow = XMLHelper.GetNodeValue(childNode).Trim();
 
                         // Shadow is true only for TRUE, ignoring case and surrounding spaces;
                         // anything else gives false.
@@ -718,12 +718,12 @@ namespace JALTAVAN
                         {
                             objCurveProp[paraCount].Shadow = false;
                         }
-                        childNode = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetSpecificNode(xnode1, XMLHELPER_PRECISION);
+                        childNode = XMLHelper.GetSpecificNode(xnode1, XMLHELPER_PRECISION);
                         if (childNode != null)
                         {
                             // A missing Precision node gives 0. Text that is not an integer throws
                             // FormatException, which this method does not catch.
-                            objCurveProp[paraCount].Precision = Convert.ToInt32(DRAVEVIO.DTM500.Library.XMLTrendHelper.GetNodeValue(childNode), objCurrentCultureInfo);
+                            objCurveProp[paraCount].Precision = Convert.ToInt32(XMLHelper.GetNodeValue(childNode), objCurrentCultureInfo);
                         }
                         else
                         {
@@ -741,23 +741,23 @@ namespace JALTAVAN
                 #endregion Parameter Setting
 
                 #region TimeStamp Setting
-                XmlNode[] nodeTimestamps = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetSpecificNode(xdocTrendConfigXml, TREND, XMLHELPER_TIMESTAMP);
+                XmlNode[] nodeTimestamps = XMLHelper.GetSpecificNode(xdocTrendConfigXml, TREND, XMLHELPER_TIMESTAMP);
                 if (nodeTimestamps != null)
                 {
                     foreach (XmlNode xnodetime in nodeTimestamps)
                     {
-                        childNode = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetSpecificNode(xnodetime, XMLHELPER_TIMESTAMPOBJECT);
-                        strObjectTime = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetNodeValue(childNode);
-                        XmlNode childNode1 = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetSpecificNode(xnodetime, XMLHELPER_SHADOW);
+                        childNode = XMLHelper.GetSpecificNode(xnodetime, XMLHELPER_TIMESTAMPOBJECT);
+                        strObjectTime = XMLHelper.GetNodeValue(childNode);
+                        XmlNode childNode1 = XMLHelper.GetSpecificNode(xnodetime, XMLHELPER_SHADOW);
                         // Convert.ToBoolean accepts only "True" or "False" in any case. Other text
                         // throws FormatException, which is not caught here. The cycle time is read
                         // only for a shadowed timestamp, so otherwise shCycleTime keeps its
                         // earlier value.
-                        blnShadow = Convert.ToBoolean(DRAVEVIO.DTM500.Library.XMLTrendHelper.GetNodeValue(childNode1), objCurrentCultureInfo);
+                        blnShadow = Convert.ToBoolean(XMLHelper.GetNodeValue(childNode1), objCurrentCultureInfo);
                         if (blnShadow)
                         {
-                            XmlNode childNode2 = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetSpecificNode(xnodetime, XMLHELPER_CYCLETIMEVALUE);
-                            shCycleTime = Convert.ToInt16(DRAVEVIO.DTM500.Library.XMLTrendHelper.GetNodeValue(childNode2), objCurrentCultureInfo);
+                            XmlNode childNode2 = XMLHelper.GetSpecificNode(xnodetime, XMLHELPER_CYCLETIMEVALUE);
+                            shCycleTime = Convert.ToInt16(XMLHelper.GetNodeValue(childNode2), objCurrentCultureInfo);
                         }
                         //Register Object
                         objTrendView.RegisterCustomTimeObject();
@@ -768,7 +768,7 @@ namespace JALTAVAN
 
                 #region Log Settings
 
-                XmlNode[] nlogSettings = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetSpecificNode(xdocTrendConfigXml, TREND, XMLHELPER_LOGSETTINGS);
+                XmlNode[] nlogSettings = XMLHelper.GetSpecificNode(xdocTrendConfigXml, TREND, XMLHELPER_LOGSETTINGS);
 
                 // Without log settings the method ends here; tmrValues keeps its current interval.
                 if (nlogSettings == null)
@@ -777,10 +777,10 @@ namespace JALTAVAN
                 }
                 foreach (XmlNode xnodelog in nlogSettings)
                 {
-                    XmlNode childNode3 = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetSpecificNode(xnodelog, XMLHELPER_LOGFILESUBNAME);
-                    strLogFileSubName = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetNodeValue(childNode3);
-                    childNode3 = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetSpecificNode(xnodelog, XMLHELPER_LOGINTERVAL);
-                    string strIntervalTemp = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetNodeValue(childNode3);
+                    XmlNode childNode3 = XMLHelper.GetSpecificNode(xnodelog, XMLHELPER_LOGFILESUBNAME);
+                    strLogFileSubName = XMLHelper.GetNodeValue(childNode3);
+                    childNode3 = XMLHelper.GetSpecificNode(xnodelog, XMLHELPER_LOGINTERVAL);
+                    string strIntervalTemp = XMLHelper.GetNodeValue(childNode3);
                     intLogInterval = Convert.ToInt16(strIntervalTemp, objCurrentCultureInfo);
                     // The configured interval is in seconds and the timer takes milliseconds, so 5
                     // becomes 5000. Int16 caps the value at 32767, so the product is at most
@@ -788,8 +788,8 @@ namespace JALTAVAN
                     // 1, and this method does not catch that ArgumentOutOfRangeException.
                     tmrValues.Interval = intLogInterval * 1000;
 
-                    childNode3 = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetSpecificNode(xnodelog, XMLHELPER_FLUSHINTERVAL);
-                    strIntervalTemp = DRAVEVIO.DTM500.Library.XMLTrendHelper.GetNodeValue(childNode3);
+                    childNode3 = XMLHelper.GetSpecificNode(xnodelog, XMLHELPER_FLUSHINTERVAL);
+                    strIntervalTemp = XMLHelper.GetNodeValue(childNode3);
 
                 }
 

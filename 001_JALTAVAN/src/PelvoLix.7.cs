@@ -12,10 +12,6 @@ using DRAVEVIO.DTM500.Library;
 using System.Globalization;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
-using ABBPRCHIERUNIT;
-using DtgLblTextUnit;
-using UTILITYFUNCTIONS;
-using DTGDebugger;
 
 
 namespace JALTAVAN

@@ -9,7 +9,6 @@ using System.Drawing.Printing;
 using Syncfusion.Windows.Forms.Chart;
 using Syncfusion.Drawing;
 using System.Globalization;
-using Syncfusion.Chart.Implementation;
 
 namespace JALTAVAN 
 {

@@ -7,10 +7,8 @@ namespace JALTAVAN
     using System.IO;
     using System.Linq;
     using DRAVEVIO.DTM500.Library;
-    using DRAVEVIO.DTM500.DTGControls;
     using Syncfusion.Windows.Forms.Chart;
     using Syncfusion.Drawing;
-    using Syncfusion.Chart;
 
     public sealed partial class PelvoLix : UserControl, IRegUnregister, IContextHelp
     {

@@ -9,10 +9,6 @@ using Syncfusion.Drawing;
 using System.Resources;
 using DRAVEVIO.DTM500;
 using DRAVEVIO.DTM500.Library;
-using DRAVEVIO.DTM500.TextUnitLib;
-using DRAVEVIO.DTM500.DTGIntermediateTextBox;
-using DRAVEVIO.DTM500.DTGDebugger;
-using DRAVEVIO.DTM500.DTGDlg;
 
 namespace JALTAVAN
 {

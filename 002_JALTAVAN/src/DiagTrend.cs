@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using DRAVEVIO.DTM500.Library.Utility;
 using Microsoft.Win32;
 namespace JALTAVAN
 {
@@ -125,7 +124,7 @@ namespace JALTAVAN
                     if (!blnFirstTimeBufferEmpty)
                     {
                         string strpvsvKey = "PVSV" + 1;
-                        int intValue = Convert.ToInt32(this.svItems.GetItemCurrentValue(strpvsvKey), this.objAlwaysView.CurrentFrameCulture);
+                        int intValue = Convert.ToInt32(this.svItems.GetItemCurrentValue(strpvsvKey, true), this.objAlwaysView.CurrentFrameCulture);
                         bytArrVal = BitConverter.GetBytes(intValue);
                         // PVSV holds two 12-bit values, each placed in the top 12 bits of a
                         // ushort. Position takes byte 0 as its low eight bits and the low nibble
@@ -182,7 +181,7 @@ namespace JALTAVAN
                     for (int i = 1; i <= 6; i++)
                     {
                         string strKey = "PVSV" + i;
-                        int intVal = Convert.ToInt32(this.svItems.GetItemCurrentValue(strKey), this.objAlwaysView.CurrentFrameCulture);
+                        int intVal = Convert.ToInt32(this.svItems.GetItemCurrentValue(strKey, true), this.objAlwaysView.CurrentFrameCulture);
                         bytArrVal = BitConverter.GetBytes(intVal);
                         ushort usTermedPositionValue = (ushort)(((bytArrVal[1] << 12) & 0xF000) | (bytArrVal[0] << 4));
                         ushort usTermedSetpointValue = (ushort)((bytArrVal[2] << 8) | (bytArrVal[1] & 0xF0));
@@ -481,13 +480,13 @@ namespace JALTAVAN
                 IDTMStartAlwaysCallback objFDTManagerAlwaysViewRef = (IDTMStartAlwaysCallback)this.objFDTManagerRef.FetchStartAlwaysView();
                 objAlwaysView = (IAlwaysView)objFDTManagerAlwaysViewRef;
                 // If the view cannot be registered, Init fails before any other state is set.
+                objIView = this;
                 blnSVAppRegister = objFDTManagerRef.InvokeSVAppletRegisterView(ref objIView, invokeId, functionCall);
                 if (blnSVAppRegister == false)
                 {
                     DebugTrace.LogError(strComponentName, "Returning since not registered.");
                     return false;
                 }
-                objIView = this;
                 objAppManager = this.objFDTManagerRef.FetchAppletItemmanager();
                 // Init fails unless the form starts with no error.
                 GeneralCodes dwErrorCode = objAppManager.fncStartFormbyRef(ref objIView, "JALTAVAN.Diagnosis");
@@ -516,6 +515,7 @@ namespace JALTAVAN
                 {
                     this.BeginInvoke(new MethodInvoker(ApplyUserAccess));
                 }
+                this.Visible = true;
                 return true;
             }
             catch (NullReferenceException)
@@ -547,6 +547,7 @@ namespace JALTAVAN
         /// <returns></returns>
         public bool PrepareToRelease()
         {
+            ReleaseResources();
             return true;
         }
         #endregion
@@ -731,6 +732,8 @@ namespace JALTAVAN
                 // The view is registered with the item manager before the frame events are
                 // subscribed.
                 this.svItems.AppletItemManager.fncRegisterView(this);
+                objResource = (IResource)objAlwaysView;
+                ((IRegUnregister)dtgTrend1).Register(this.svItems.AppletItemManager, objResource);
                 if (this.InvokeRequired == false)
                 {
                     RegisterEvent();
@@ -821,7 +824,7 @@ namespace JALTAVAN
         private IContainer components = null;
         private Button btnStart;
         private Button btnStop;
-        private DTGTrend dtgTrend1;
+        private PelvoLix dtgTrend1;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -843,7 +846,7 @@ namespace JALTAVAN
         {
             this.btnStart = new Button();
             this.btnStop = new Button();
-            this.dtgTrend1 = new DTGTrend();
+            this.dtgTrend1 = new PelvoLix();
             this.SuspendLayout();
             // 
             // btnStart
@@ -883,7 +886,7 @@ namespace JALTAVAN
             this.dtgTrend1.Location = new Point(17, 65);
             this.dtgTrend1.LogFilename = "";
             this.dtgTrend1.Name = "dtgTrend1";
-            this.dtgTrend1.ObjectNameTrend = null;
+            this.dtgTrend1.ObjectNameTrend = "&&private&&DiagTrendSettings";
             this.dtgTrend1.SavePath = null;
             this.dtgTrend1.Size = new Size(645, 430);
             this.dtgTrend1.StatusType = default(enmStatusType);

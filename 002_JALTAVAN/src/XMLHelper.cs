@@ -21,6 +21,27 @@ namespace JALTAVAN
         }
 
         /// <summary>
+        /// Returns "" when the element is null or has no such attribute.
+        /// </summary>
+        internal static string GetAttributeValue(XmlElement element, string strAttributeName)
+        {
+            if (element == null)
+                return "";
+
+            return element.GetAttribute(strAttributeName);
+        }
+
+        /// <summary>
+        /// The curve id of a trend parameter node: its "Id" attribute, 0 when it has none.
+        /// </summary>
+        internal static int GetCurveId(XmlNode node, IFormatProvider provider)
+        {
+            string strId = GetAttributeValue(node as XmlElement, "Id");
+
+            return strId.Length == 0 ? 0 : Convert.ToInt32(strId, provider);
+        }
+
+        /// <summary>
         /// The path is an XPath evaluated relative to node, and only the first match is returned.
         /// </summary>
         internal static XmlNode GetSpecificNode(XmlNode node, string strNodeNamePath)

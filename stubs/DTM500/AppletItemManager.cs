@@ -16,6 +16,7 @@ namespace DRAVEVIO.DTM500.Library
             public int ViewHandle;
             public bool Shadow;
             public int Cycle;
+            public bool Read;
         }
 
         public int Handle { get; internal set; }
@@ -186,13 +187,17 @@ namespace DRAVEVIO.DTM500.Library
             Notify(item, true);
         }
 
-        /// <summary>Reads the items that a view registered with a cycle time.</summary>
+        /// <summary>Reads the items that a view registered with a cycle time; a new cyclic registration is told of its first read.</summary>
         public void ReadCyclicItems()
         {
             if (!Device.Connected)
                 return;
             foreach (AppletItem item in items.Values.Where(i => i.Registrations.Any(r => r.Cycle > 0)).ToList())
-                Read(item, false);
+            {
+                bool first = item.Registrations.Any(r => r.Cycle > 0 && !r.Read);
+                item.Registrations.ForEach(r => r.Read |= r.Cycle > 0);
+                Read(item, first);
+            }
         }
 
         /// <summary>Starts reading the cyclic items once a second on the UI thread.</summary>
@@ -281,7 +286,8 @@ namespace DRAVEVIO.DTM500.Library
         {
             itemHandle = 0;
             IView view = ViewOf(viewHandle);
-            if (string.IsNullOrEmpty(itemName) || view == null)
+            // A name that does not start like a name (a number or a unit sign given as a literal) is no item.
+            if (string.IsNullOrEmpty(itemName) || view == null || !(char.IsLetter(itemName[0]) || itemName[0] == '_' || itemName[0] == '&'))
                 return GeneralCodes.PARAMETER_ERROR;
             AppletItem item = GetOrCreate(itemName, type);
             AppletItem.Registration reg = item.Registrations.FirstOrDefault(r => r.ViewHandle == viewHandle);

@@ -98,6 +98,7 @@ namespace DRAVEVIO.DTM500.Library
         public GeneralCodes Register(IAppletItemManager appletItemManager, IResource parent)
         {
             Parent = parent;
+            Dirty = false;
             refreshTexts();
             if (string.IsNullOrEmpty(objectName()) || appletItemManager == null)
                 return GeneralCodes.OK;
@@ -261,7 +262,7 @@ namespace DRAVEVIO.DTM500.Library
     }
 
     /// <summary>A caption, a text box bound to an item, and a unit.</summary>
-    public class DTGLabelTextUnit : DTGIntermediateTextBox
+    public partial class DTGLabelTextUnit : DTGIntermediateTextBox
     {
         private readonly Label caption = new Label { Name = "Caption", AutoEllipsis = true };
         private readonly Label unit = new Label { Name = "Unit" };

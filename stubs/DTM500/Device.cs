@@ -53,7 +53,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>
         /// Reads the device description: "name value" lines give a parameter and its value ("r" after
         /// it: read only), "@enum name value text-id" an enumeration entry, "@records sequence record..."
-        /// the records a sequence runs.
+        /// the records a sequence runs, "@item name value" an item of the DTM's own with its initial value.
         /// </summary>
         public void Load(string path)
         {
@@ -71,6 +71,11 @@ namespace DRAVEVIO.DTM500.Library
                 }
                 else if (parts[0] == "@records")
                     sequenceRecords[parts[1]] = parts.Skip(2).ToArray();
+                else if (parts[0] == "@item")
+                {
+                    Match text = Regex.Match(line, "^\\S+\\s+\\S+\\s+\"([^\"]*)\"$");
+                    manager.CreateDtmItem(parts[1], text.Success ? text.Groups[1].Value : parts[2], text.Success);
+                }
                 else
                 {
                     Match quoted = Regex.Match(line, "^\\S+\\s+\"([^\"]*)\"\\s*(r?)$");

@@ -127,6 +127,12 @@ namespace Frame
                 entry.Click += delegate { RunMenu(name); };
                 dtmMenu.DropDownItems.Add(entry);
             }
+            // The DTM's other functions (views without a menu of their own), from its function list.
+            foreach (string function in Fdt.Functions.Keys.Where(f => f != "StartAlways" && f != "HelpFile" && Fdt.Items.MenuManager.GetMenu(f) == null))
+            {
+                string name = function;
+                dtmMenu.DropDownItems.Add(new ToolStripMenuItem(name, null, delegate { RunMenu(name); }) { Name = name, Enabled = Fdt.IsConnected });
+            }
             stateLabel.Text = Fdt.IsConnected ? "Connected" : "Not connected";
         }
 
