@@ -312,11 +312,11 @@ namespace JALTAVAN
             {
                 // The panel item for curve 1 is always registered. The trend object is registered
                 // only when CheckMultipleSelection returns false for this curve and index.
-                RegUnregPanelItems(Index, 1, false);
                 if (CheckMultipleSelection(1, Index) == false)
                 {
                     objTrendView.RegisterTrendObject(Index);
                 }
+                RegUnregPanelItems(Index, 1, false);
             }
             else//Unregister
             {
@@ -351,11 +351,11 @@ namespace JALTAVAN
             }
             if (cmbCurve2.Enabled == true)//Register it
             {
-                RegUnregPanelItems(Index, 2, false);
                 if (CheckMultipleSelection(2, Index) == false)
                 {
                     objTrendView.RegisterTrendObject(Index);
                 }
+                RegUnregPanelItems(Index, 2, false);
 
             }
             else//Unregister
@@ -388,11 +388,11 @@ namespace JALTAVAN
             }
             if (cmbCurve3.Enabled == true)//Register it
             {
-                RegUnregPanelItems(Index, 3, false);
                 if (CheckMultipleSelection(3, Index) == false)
                 {
                     objTrendView.RegisterTrendObject(Index);
                 }
+                RegUnregPanelItems(Index, 3, false);
 
             }
             else//Unregister
@@ -425,11 +425,11 @@ namespace JALTAVAN
             }
             if (cmbCurve4.Enabled == true)//Register it
             {
-                RegUnregPanelItems(Index, 4, false);
                 if (CheckMultipleSelection(4, Index) == false)
                 {
                     objTrendView.RegisterTrendObject(Index);
                 }
+                RegUnregPanelItems(Index, 4, false);
             }
             else//Unregister
             {
@@ -461,11 +461,11 @@ namespace JALTAVAN
             }
             if (cmbCurve5.Enabled == true)//Register it
             {
-                RegUnregPanelItems(Index, 5, false);
                 if (CheckMultipleSelection(5, Index) == false)
                 {
                     objTrendView.RegisterTrendObject(Index);
                 }
+                RegUnregPanelItems(Index, 5, false);
 
             }
             else//Unregister

@@ -73,9 +73,12 @@ namespace Syncfusion.Windows.Forms.Chart
 
     public class MinMaxInfo
     {
-        public double Min { get; set; }
-        public double Max { get; set; }
-        public double Interval { get; set; }
+        private double min, max, interval;
+
+        internal ChartAxis Axis { get; set; }
+        public double Min { get { return min; } set { min = value; Axis.Changed(); } }
+        public double Max { get { return max; } set { max = value; Axis.Changed(); } }
+        public double Interval { get { return interval; } set { interval = value; Axis.Changed(); } }
     }
 
     public class ChartLineInfo
@@ -86,22 +89,34 @@ namespace Syncfusion.Windows.Forms.Chart
 
     public class ChartAxis
     {
+        private ChartDateTimeRange dateTimeRange = new ChartDateTimeRange(DateTime.Now.AddMinutes(-1), DateTime.Now, 10, ChartDateTimeIntervalType.Seconds);
+        private string title;
+
         public ChartAxis()
         {
-            DateTimeRange = new ChartDateTimeRange(DateTime.Now.AddMinutes(-1), DateTime.Now, 10, ChartDateTimeIntervalType.Seconds);
+            Range = new MinMaxInfo { Axis = this, Max = 100 };
+        }
+
+        /// <summary>The chart the axis belongs to, redrawn when the axis changes.</summary>
+        internal ChartControl Chart { get; set; }
+
+        internal void Changed()
+        {
+            if (Chart != null)
+                Chart.Invalidate();
         }
 
         public ChartOrientation Orientation { get; set; }
-        public MinMaxInfo Range { get; } = new MinMaxInfo { Max = 100 };
+        public MinMaxInfo Range { get; private set; }
         public ChartAxisRangeType RangeType { get; set; }
-        public string Title { get; set; }
+        public string Title { get { return title; } set { title = value; Changed(); } }
         public ChartLineInfo LineType { get; } = new ChartLineInfo();
         public ChartLineInfo GridLineType { get; } = new ChartLineInfo { ForeColor = Color.Gray };
         public bool DrawGrid { get; set; }
         public int DesiredIntervals { get; set; }
         public ChartLabelIntersectAction LabelIntersectAction { get; set; }
         public ChartValueType ValueType { get; set; }
-        public ChartDateTimeRange DateTimeRange { get; set; }
+        public ChartDateTimeRange DateTimeRange { get { return dateTimeRange; } set { dateTimeRange = value; Changed(); } }
         public string DateTimeFormat { get; set; } = "HH:mm:ss";
         public bool LabelRotate { get; set; }
         public float LabelRotateAngle { get; set; }
@@ -126,10 +141,22 @@ namespace Syncfusion.Windows.Forms.Chart
     {
         private readonly List<ChartPoint> points = new List<ChartPoint>();
 
+        internal ChartSeries Series { get; set; }
         public int Count { get { return points.Count; } }
         public ChartPoint this[int index] { get { return points[index]; } }
-        public void Add(DateTime x, double y) { points.Add(new ChartPoint(x, y)); }
-        public void Clear() { points.Clear(); }
+
+        public void Add(DateTime x, double y)
+        {
+            points.Add(new ChartPoint(x, y));
+            Series.Changed();
+        }
+
+        public void Clear()
+        {
+            points.Clear();
+            Series.Changed();
+        }
+
         public IEnumerator<ChartPoint> GetEnumerator() { return points.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return points.GetEnumerator(); }
     }
@@ -142,6 +169,7 @@ namespace Syncfusion.Windows.Forms.Chart
     public class ChartSeries
     {
         private ChartAxis yAxis;
+        private bool visible = true;
 
         public ChartSeries(string name) : this(name, ChartSeriesType.Line)
         {
@@ -151,20 +179,33 @@ namespace Syncfusion.Windows.Forms.Chart
         {
             Name = name;
             Type = type;
+            Points = new ChartPointIndexer { Series = this };
         }
 
         public string Name { get; set; }
         public ChartSeriesType Type { get; set; }
-        public bool Visible { get; set; } = true;
+        public bool Visible { get { return visible; } set { visible = value; Changed(); } }
         public ChartStyleInfo Style { get; } = new ChartStyleInfo();
-        public ChartPointIndexer Points { get; } = new ChartPointIndexer();
+        public ChartPointIndexer Points { get; private set; }
         internal ChartControl Chart { get; set; }
+
+        internal void Changed()
+        {
+            if (Chart != null)
+                Chart.Invalidate();
+        }
 
         /// <summary>The series' own vertical axis; the chart's primary Y axis until one is given.</summary>
         public ChartAxis YAxis
         {
             get { return yAxis ?? (Chart == null ? null : Chart.PrimaryYAxis); }
-            set { yAxis = value; }
+            set
+            {
+                yAxis = value;
+                if (value != null && value.Chart == null)
+                    value.Chart = Chart;
+                Changed();
+            }
         }
 
         public ChartAxis ActualYAxis { get { return YAxis; } }
@@ -187,9 +228,15 @@ namespace Syncfusion.Windows.Forms.Chart
         {
             item.Chart = chart;
             series.Add(item);
+            chart.Invalidate();
         }
 
-        public void Clear() { series.Clear(); }
+        public void Clear()
+        {
+            series.Clear();
+            chart.Invalidate();
+        }
+
         public IEnumerator<ChartSeries> GetEnumerator() { return series.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return series.GetEnumerator(); }
     }
@@ -197,12 +244,19 @@ namespace Syncfusion.Windows.Forms.Chart
     public class ChartAxisCollection
     {
         private readonly List<ChartAxis> axes = new List<ChartAxis>();
+        private readonly ChartControl chart;
+
+        internal ChartAxisCollection(ChartControl chart)
+        {
+            this.chart = chart;
+        }
 
         public int Count { get { return axes.Count; } }
         public ChartAxis this[int index] { get { return axes[index]; } }
 
         public int Add(ChartAxis axis)
         {
+            axis.Chart = chart;
             axes.Add(axis);
             return axes.Count - 1;
         }
@@ -294,6 +348,55 @@ namespace Syncfusion.Windows.Forms.Chart
         public static ChartCommand ResetZooming { get { return new ChartCommand(c => c.Zoom(0)); } }
     }
 
+    /// <summary>
+    /// The chart's print document. Mono's print preview dialog leaves its print button without
+    /// effect and its preview controller in the document; while the document is previewed there,
+    /// that button prints it to the printer, as on Windows.
+    /// </summary>
+    public class ChartPrintDocument : PrintDocument
+    {
+        private readonly ChartControl chart;
+        private readonly List<ToolBar> hooked = new List<ToolBar>();
+
+        internal ChartPrintDocument(ChartControl chart)
+        {
+            this.chart = chart;
+            DocumentName = chart.Name;
+        }
+
+        protected override void OnBeginPrint(PrintEventArgs e)
+        {
+            PrintPreviewDialog preview = Application.OpenForms.OfType<PrintPreviewDialog>().FirstOrDefault(d => d.Document == this);
+            ToolBar tools = preview == null ? null : preview.Controls.OfType<ToolBar>().FirstOrDefault();
+            if (tools != null && tools.Buttons.Count > 0 && !hooked.Contains(tools))
+            {
+                hooked.Add(tools);
+                tools.ButtonClick += (sender, args) =>
+                {
+                    if (args.Button != tools.Buttons[0])
+                        return;
+                    PrintController = new StandardPrintController();
+                    Print();
+                };
+            }
+            base.OnBeginPrint(e);
+        }
+
+        /// <summary>Prints the chart as drawn on screen, in its proportions, at the top of the page.</summary>
+        protected override void OnPrintPage(PrintPageEventArgs e)
+        {
+            base.OnPrintPage(e);
+            Rectangle page = e.MarginBounds;
+            Rectangle area = new Rectangle(page.X, page.Y, page.Width, Math.Min(page.Height, page.Width * Math.Max(1, chart.Height) / Math.Max(1, chart.Width)));
+            using (Bitmap image = new Bitmap(area.Width, area.Height))
+            {
+                using (Graphics g = Graphics.FromImage(image))
+                    chart.Print(g, new Rectangle(0, 0, area.Width, area.Height));
+                e.Graphics.DrawImage(image, area);
+            }
+        }
+    }
+
     public class ChartControl : UserControl
     {
         private PrintDocument printDocument;
@@ -302,6 +405,7 @@ namespace Syncfusion.Windows.Forms.Chart
         {
             DoubleBuffered = true;
             Series = new ChartSeriesCollection(this);
+            Axes = new ChartAxisCollection(this);
             PrimaryXAxis = new ChartAxis { Orientation = ChartOrientation.Horizontal, ValueType = ChartValueType.DateTime };
             PrimaryYAxis = new ChartAxis { Orientation = ChartOrientation.Vertical };
             Axes.Add(PrimaryXAxis);
@@ -311,7 +415,7 @@ namespace Syncfusion.Windows.Forms.Chart
         }
 
         public ChartSeriesCollection Series { get; private set; }
-        public ChartAxisCollection Axes { get; } = new ChartAxisCollection();
+        public ChartAxisCollection Axes { get; private set; }
         public ChartAxis PrimaryXAxis { get; private set; }
         public ChartAxis PrimaryYAxis { get; private set; }
         public ChartArea ChartArea { get; } = new ChartArea();
@@ -331,15 +435,12 @@ namespace Syncfusion.Windows.Forms.Chart
         /// <summary>A document that prints the chart on one page.</summary>
         public PrintDocument PrintDocument
         {
-            get
-            {
-                if (printDocument == null)
-                {
-                    printDocument = new PrintDocument { DocumentName = Name };
-                    printDocument.PrintPage += (sender, e) => Draw(e.Graphics, e.MarginBounds, 0);
-                }
-                return printDocument;
-            }
+            get { return printDocument ?? (printDocument = new ChartPrintDocument(this)); }
+        }
+
+        internal void Print(Graphics g, Rectangle bounds)
+        {
+            Draw(g, bounds, 0);
         }
 
         public void Redraw(bool forceRedraw)
@@ -402,6 +503,7 @@ namespace Syncfusion.Windows.Forms.Chart
                 while ((x1 - x0) / stepTicks > 12)
                     stepTicks *= 2;
                 long first = range.Start.Ticks + (long)Math.Ceiling((x0 - range.Start.Ticks) / stepTicks) * stepTicks;
+                float right = float.MinValue;
                 for (long t = first; t <= x1; t += stepTicks)
                 {
                     float x = X(new DateTime(t));
@@ -411,7 +513,10 @@ namespace Syncfusion.Windows.Forms.Chart
                             g.DrawLine(grid, x, plot.Top, x, plot.Bottom);
                     string label = new DateTime(t).ToString(PrimaryXAxis.DateTimeFormat, CultureInfo.CurrentCulture);
                     SizeF size = g.MeasureString(label, font);
+                    if (x - size.Width / 2 < right + 4)
+                        continue;
                     g.DrawString(label, font, Brushes.Black, x - size.Width / 2, plot.Bottom + 6);
+                    right = x + size.Width / 2;
                 }
             }
 
