@@ -70,7 +70,7 @@ namespace Tests
         {
             DateTime before = DateTime.Now;
             Control view;
-            ListView list = Load(new FrameForm(), out view, 1, 4200, 2, 5100);
+            ListView list = Load(new FrameForm(), out view, 1, 359200, 2, 360100);
 
             CultureInfo culture = new CultureInfo("en-US");
             DateTime[] times = Column(list, 0).Select(t => DateTime.ParseExact(t, culture.DateTimeFormat.ShortDatePattern + " HH:mm:ss fff", culture)).ToArray();

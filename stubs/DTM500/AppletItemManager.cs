@@ -1,6 +1,7 @@
 // Stand-in for the framework's applet item manager: named items with handles, each with a DTM
 // value and, for device parameters, a device value; the views registered at each item, told of a
-// change through IView.NotifyChanged on the caller's (UI) thread.
+// change through IView.NotifyChanged on the caller's (UI) thread. A view told of a change it
+// wrote itself gets bit 8 in lStateInfo, so it does not convert its own write-backs again.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -16,6 +17,7 @@ namespace DRAVEVIO.DTM500.Library
             public int ViewHandle;
             public bool Shadow;
             public int Cycle;
+            public bool Read;
         }
 
         public int Handle { get; internal set; }
@@ -148,7 +150,7 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         /// <summary>Sets the DTM value; the views registered at the item are told when it changed or when forced.</summary>
-        public GeneralCodes SetValue(AppletItem item, object value, bool force = false)
+        public GeneralCodes SetValue(AppletItem item, object value, bool force = false, int writerView = 0)
         {
             object result;
             if (item == null || !Coerce(item, value, out result))
@@ -157,7 +159,7 @@ namespace DRAVEVIO.DTM500.Library
                 return GeneralCodes.OK;
             item.OldValue = item.Value;
             item.Value = result;
-            Notify(item, false);
+            Notify(item, false, writerView);
             return GeneralCodes.OK;
         }
 
@@ -183,16 +185,20 @@ namespace DRAVEVIO.DTM500.Library
             if (!item.IsDevice || (!force && Same(item.LastRead, item.DeviceValue)))
                 return;
             item.LastRead = item.DeviceValue;
-            Notify(item, true);
+            Notify(item, true, 0);
         }
 
-        /// <summary>Reads the items that a view registered with a cycle time.</summary>
+        /// <summary>Reads the items that a view registered with a cycle time; a new cyclic registration is told of its first read.</summary>
         public void ReadCyclicItems()
         {
             if (!Device.Connected)
                 return;
             foreach (AppletItem item in items.Values.Where(i => i.Registrations.Any(r => r.Cycle > 0)).ToList())
-                Read(item, false);
+            {
+                bool first = item.Registrations.Any(r => r.Cycle > 0 && !r.Read);
+                item.Registrations.ForEach(r => r.Read |= r.Cycle > 0);
+                Read(item, first);
+            }
         }
 
         /// <summary>Starts reading the cyclic items once a second on the UI thread.</summary>
@@ -203,7 +209,7 @@ namespace DRAVEVIO.DTM500.Library
             cycleTimer.Start();
         }
 
-        private void Notify(AppletItem item, bool shadow)
+        private void Notify(AppletItem item, bool shadow, int writerView)
         {
             OnItemChanged(item);
             if (depth > 32)
@@ -214,7 +220,7 @@ namespace DRAVEVIO.DTM500.Library
                 foreach (AppletItem.Registration reg in item.Registrations.ToList())
                 {
                     if ((!shadow || reg.Shadow) && item.Registrations.Contains(reg))
-                        reg.View.NotifyChanged(item.Handle, shadow, 0, 0);
+                        reg.View.NotifyChanged(item.Handle, shadow, reg.ViewHandle == writerView ? 8 : 0, 0);
                 }
             }
             finally
@@ -281,7 +287,8 @@ namespace DRAVEVIO.DTM500.Library
         {
             itemHandle = 0;
             IView view = ViewOf(viewHandle);
-            if (string.IsNullOrEmpty(itemName) || view == null)
+            // A name that does not start like a name (a number or a unit sign given as a literal) is no item.
+            if (string.IsNullOrEmpty(itemName) || view == null || !(char.IsLetter(itemName[0]) || itemName[0] == '_' || itemName[0] == '&'))
                 return GeneralCodes.PARAMETER_ERROR;
             AppletItem item = GetOrCreate(itemName, type);
             AppletItem.Registration reg = item.Registrations.FirstOrDefault(r => r.ViewHandle == viewHandle);

@@ -1,9 +1,10 @@
 // Stand-ins for the framework's controls (DTGLabelTextUnit, DTGLblCmbUnit, DTGCheckBox, DTGLabel,
 // DTGButtonControl, DTGHeaderBar, DTGStatusBar, DTGButterFly) and for DTGCtrlItemHandler, which
 // binds them to items by their object-name properties: a bound control shows the item's value
-// (the device value when it has a cycle time), keeps an edit until CommitParameterChange writes it
-// or DiscardParameterChange drops it. Small UserControls of WinForms controls with the members the
-// DTM's files use; the many designer settings are plain properties.
+// (the device value when it has a cycle time; a text box with a display item shows and edits
+// that one), keeps an edit until CommitParameterChange writes it or DiscardParameterChange drops
+// it. Small UserControls of WinForms controls with the members the DTM's files use; the many
+// designer settings are plain properties.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -80,6 +81,9 @@ namespace DRAVEVIO.DTM500.Library
 
         public DTGSVItems Items { get; private set; }
         public IResource Parent { get; private set; }
+        /// <summary>The item shown and edited instead of the object's, when it names one (a converted display value).</summary>
+        public Func<string> DisplayName;
+        private string Shown { get { string name = DisplayName == null ? null : DisplayName(); return string.IsNullOrEmpty(name) ? objectName() : name; } }
         public bool Dirty { get; private set; }
         private bool Online { get { return cycle() > 0; } }
 
@@ -88,16 +92,19 @@ namespace DRAVEVIO.DTM500.Library
             return string.IsNullOrEmpty(resourceId) || Parent == null ? resourceId : Parent.GetTextFromResource(resourceId);
         }
 
-        /// <summary>Called by the control when the user changed its value.</summary>
+        /// <summary>Called by the control when its value changed: a user edit once it is bound (the designer's text before is none).</summary>
         public void Edited()
         {
-            if (!showing)
+            if (!showing && Items != null)
                 Dirty = true;
         }
 
         public GeneralCodes Register(IAppletItemManager appletItemManager, IResource parent)
         {
+            if (appletItemManager != null)
+                UnRegister(); // registering again binds anew: another item or cycle time
             Parent = parent;
+            Dirty = false;
             refreshTexts();
             if (string.IsNullOrEmpty(objectName()) || appletItemManager == null)
                 return GeneralCodes.OK;
@@ -117,7 +124,7 @@ namespace DRAVEVIO.DTM500.Library
 
         public object Value
         {
-            get { return Items == null ? null : Items.GetItemCurrentValue(objectName(), Online); }
+            get { return Items == null ? null : Items.GetItemCurrentValue(Shown, Online); }
         }
 
         public void ShowValue()
@@ -140,7 +147,7 @@ namespace DRAVEVIO.DTM500.Library
             if (!Dirty || Items == null)
                 return true;
             Dirty = false;
-            bool ok = Items.PutItemValue(objectName(), edited()) == GeneralCodes.OK;
+            bool ok = Items.PutItemValue(Shown, edited()) == GeneralCodes.OK;
             ShowValue();
             return ok;
         }
@@ -156,6 +163,8 @@ namespace DRAVEVIO.DTM500.Library
         {
             Items = new DTGSVItems(clsAppletItemManager, lViewHandle);
             if (Items.Register(DataTypeId.NONE, objectName(), Online, 0, cycle(), DTGSVItemType.Parameter) == null)
+                return ViewResult.Failed;
+            if (Shown != objectName() && Items.Register(DataTypeId.NONE, Shown, false, DTGSVItemType.Parameter) == null)
                 return ViewResult.Failed;
             ShowValue();
             return ViewResult.OK;
@@ -217,6 +226,7 @@ namespace DRAVEVIO.DTM500.Library
         public DTGIntermediateTextBox()
         {
             Box.TextChanged += delegate { Binding.Edited(); };
+            Binding.DisplayName = () => ObjectNameDispVal;
             Controls.Add(Box);
         }
 
@@ -261,7 +271,7 @@ namespace DRAVEVIO.DTM500.Library
     }
 
     /// <summary>A caption, a text box bound to an item, and a unit.</summary>
-    public class DTGLabelTextUnit : DTGIntermediateTextBox
+    public partial class DTGLabelTextUnit : DTGIntermediateTextBox
     {
         private readonly Label caption = new Label { Name = "Caption", AutoEllipsis = true };
         private readonly Label unit = new Label { Name = "Unit" };
@@ -366,7 +376,8 @@ namespace DRAVEVIO.DTM500.Library
         public FlatStyle FlatStyle { get { return combo.FlatStyle; } set { combo.FlatStyle = value; } }
         public bool FormattingEnabled { get { return combo.FormattingEnabled; } set { combo.FormattingEnabled = value; } }
         public bool IntegralHeight { get { return combo.IntegralHeight; } set { combo.IntegralHeight = value; } }
-        public int ItemHeight { get { return combo.ItemHeight; } set { combo.ItemHeight = value; } }
+        /// <summary>Used by owner-drawn lists only (Mono's list draws no text with it otherwise).</summary>
+        public int ItemHeight { get { return combo.ItemHeight; } set { if (combo.DrawMode != DrawMode.Normal) combo.ItemHeight = value; } }
         public int MaxDropDownItems { get { return combo.MaxDropDownItems; } set { combo.MaxDropDownItems = value; } }
         public int MaxLength { get { return combo.MaxLength; } set { combo.MaxLength = value; } }
         public bool Sorted { get { return combo.Sorted; } set { combo.Sorted = value; } }
@@ -434,7 +445,8 @@ namespace DRAVEVIO.DTM500.Library
         public string CaptionTextID { get; set; }
         public string CheckBoxText { get; set; }
         public ChkParameterIcon SetIcon { get; set; }
-        public bool Checked { get { return box.Checked; } set { box.Checked = value; } }
+        /// <summary>Set through CheckState, which raises CheckStateChanged under Mono too (as .NET does for Checked).</summary>
+        public bool Checked { get { return box.Checked; } set { box.CheckState = value ? CheckState.Checked : CheckState.Unchecked; } }
         public CheckState CheckState { get { return box.CheckState; } set { box.CheckState = value; } }
         public Appearance Appearance { get { return box.Appearance; } set { box.Appearance = value; } }
         public ContentAlignment CheckAlign { get { return box.CheckAlign; } set { box.CheckAlign = value; } }
@@ -446,7 +458,7 @@ namespace DRAVEVIO.DTM500.Library
         protected override string ObjectName { get { return ObjectNameCheck; } }
         protected override int Cycle { get { return CycleTimeCheck; } }
         protected override object EditedValue { get { return box.Checked ? 1 : 0; } }
-        protected override void ShowItemValue(object value) { box.Checked = Convert.ToDouble(value ?? 0, CultureInfo.InvariantCulture) != 0; }
+        protected override void ShowItemValue(object value) { Checked = Convert.ToDouble(value ?? 0, CultureInfo.InvariantCulture) != 0; }
         protected override void RefreshTexts() { box.Text = Binding.Text(string.IsNullOrEmpty(CaptionTextID) ? CheckBoxText : CaptionTextID) ?? string.Empty; }
     }
 

@@ -1,11 +1,15 @@
 // The frame program, standing in for the FDT frame application that hosts the DTM: it starts the
-// DTM through the FDT manager stand-in, shows the DTM's menus (enabled by connect state) and its
-// other functions, the host settings (user level, language, FDT lock), and a device panel where a
-// tester plays the device: each item with its DTM and device value, both editable.
+// DTM through the FDT manager stand-in, shows the DTM's menus (enabled by connect state), the host
+// settings (user level, language, FDT lock), and a device panel where a tester plays the device:
+// each item with its DTM and device value, both editable, a filter on the item names, and the
+// failure of the next record with a chosen response. It calls the DTM's dataset services and shows
+// what they return, and, as a tester's aid, shows the last event the start-always applet raised
+// to its views.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using Jigfdt.Fdt100;
@@ -17,6 +21,15 @@ namespace Frame
         private readonly MenuStrip menuStrip = new MenuStrip();
         private readonly ToolStripMenuItem dtmMenu = new ToolStripMenuItem("DTM");
         private readonly ToolStripMenuItem hostMenu = new ToolStripMenuItem("Host");
+        private readonly ToolStripMenuItem datasetMenu = new ToolStripMenuItem("Datasets");
+        private readonly FlowLayoutPanel tools = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
+        private readonly TextBox filterBox = new TextBox { Width = 160 };
+        private readonly ComboBox failureBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 160 };
+        private readonly TextBox byte1Box = new TextBox { Width = 40, Text = "0" };
+        private readonly TextBox byte2Box = new TextBox { Width = 40, Text = "0" };
+        private readonly RecordState[] failures = { RecordState.Idle, RecordState.ComError, RecordState.ResponseError };
+        private readonly ToolStripStatusLabel eventLabel = new ToolStripStatusLabel();
+        private DatasetItem[] singleDataset;
         private readonly DataGridView panel = new DataGridView();
         private readonly ToolStripStatusLabel stateLabel = new ToolStripStatusLabel();
         private readonly Dictionary<string, DataGridViewRow> rows = new Dictionary<string, DataGridViewRow>();
@@ -33,6 +46,9 @@ namespace Frame
             menuStrip.Items.Add(dtmMenu);
             BuildHostMenu();
             menuStrip.Items.Add(hostMenu);
+            BuildDatasetMenu();
+            menuStrip.Items.Add(datasetMenu);
+            BuildTools();
 
             panel.Dock = DockStyle.Fill;
             panel.AllowUserToAddRows = false;
@@ -46,8 +62,9 @@ namespace Frame
             panel.Columns[2].Width = 250;
             panel.CellEndEdit += PanelCellEndEdit;
             StatusStrip status = new StatusStrip();
-            status.Items.Add(stateLabel);
+            status.Items.AddRange(new ToolStripItem[] { stateLabel, new ToolStripSeparator(), eventLabel });
             Controls.Add(panel);
+            Controls.Add(tools);
             Controls.Add(menuStrip);
             Controls.Add(status);
             MainMenuStrip = menuStrip;
@@ -56,16 +73,32 @@ namespace Frame
                 UpdateRow(item);
             Fdt.Items.ItemChanged += UpdateRow;
             Fdt.Items.CloseActivexRequested += CloseWindow;
+            Fdt.ActiveXControlRequested += (name, view, invokeId) => Host(name, view, invokeId);
+            FormClosing += delegate { Fdt.PrepareToRelease(); };
             Fdt.Items.MenuManager.MenusChanged += delegate { RefreshMenus(); };
             RefreshMenus();
             Fdt.Items.StartCycleTimer();
+
+            JALTAVAN.IAlwaysView always = Fdt.StartAlways as JALTAVAN.IAlwaysView;
+            if (always != null)
+            {
+                always.FrameCultureChanged += (sender, e) => eventLabel.Text = "FrameCultureChanged " + e.Countrycode;
+                always.UserLevelUpdate += (sender, e) => eventLabel.Text = "UserLevelUpdate " + e.UserLevel;
+                always.FullUploadCompleted += delegate { eventLabel.Text = "FullUploadCompleted"; };
+                always.FullDownloadCompleted += delegate { eventLabel.Text = "FullDownloadCompleted"; };
+            }
         }
 
         public FdtManager Fdt { get; private set; }
 
+        /// <summary>The access type the single data access services are called with.</summary>
+        public SingleDataAccessType SingleAccessType { get; set; }
+
         /// <summary>Runs a DTM menu as the user choosing it does.</summary>
         public void RunMenu(string name)
         {
+            string outcome = null;
+            eventLabel.Text = "";
             switch (name)
             {
                 case "Connect":
@@ -75,29 +108,155 @@ namespace Frame
                     Fdt.Disconnect();
                     break;
                 case "LoadFromDevice":
-                    Fdt.LoadFromDevice();
+                    outcome = "Upload: " + Fdt.LoadFromDevice();
                     break;
                 case "SaveToDevice":
-                    Fdt.SaveToDevice();
+                    outcome = "Download: " + Fdt.SaveToDevice();
                     break;
                 default:
                     if (Fdt.Functions.ContainsKey(name))
                         OpenFunction(name);
                     else
-                        stateLabel.Text = name + " is not offered by this frame";
+                        outcome = name + " is not offered by this frame";
                     break;
             }
             RefreshMenus();
+            if (outcome != null)
+                stateLabel.Text += " - " + outcome;
+            failureBox.SelectedIndex = Array.IndexOf(failures, Fdt.Items.Device.NextFailure);
+        }
+
+        /// <summary>Calls a dataset service of the DTM; the lines tell what it returned.</summary>
+        public List<string> CallService(string name)
+        {
+            IDTMStartAlwaysCallback dtm = Fdt.StartAlways;
+            DatasetItem[] dataset = new DatasetItem[0];
+            StatusInformation[] info = new StatusInformation[0];
+            List<string> lines = new List<string>();
+            bool result;
+            switch (name)
+            {
+                case "FetchDatasetforDiagnosisComparison":
+                    result = dtm.FetchDatasetforDiagnosisComparison(ref dataset);
+                    break;
+                case "CompareOnlineDiagnosisDataset":
+                    DatasetComparisonStatusFlag comparison = 0;
+                    result = dtm.CompareOnlineDiagnosisDataset(ref comparison, ref info);
+                    lines.Add("Status: " + comparison);
+                    break;
+                case "GetOnlineDeviceStatus":
+                    DeviceStatusFlag status = 0;
+                    result = dtm.GetOnlineDeviceStatus(ref status, ref info);
+                    lines.Add("Status: " + status);
+                    break;
+                case "VerifyDataset":
+                    result = dtm.VerifyDataset();
+                    break;
+                case "FetchDatasetforSingleDataAccess":
+                    result = dtm.FetchDatasetforSingleDataAccess(ref dataset, SingleAccessType);
+                    singleDataset = dataset;
+                    break;
+                case "VerifyDatasetandUpdateforSingleDataAccess":
+                    if (singleDataset == null)
+                        dtm.FetchDatasetforSingleDataAccess(ref singleDataset, SingleAccessType);
+                    // The frame passes on the parameters it was given, not the unfilled slots.
+                    DatasetItem[] verified = singleDataset.Where(d => d.Parameter != null).ToArray();
+                    result = dtm.VerifyDatasetandUpdateforSingleDataAccess(ref verified, ref info, SingleAccessType);
+                    break;
+                default:
+                    throw new ArgumentException("No dataset service " + name);
+            }
+            lines.Insert(0, "Returned: " + result);
+            lines.AddRange(info.Where(i => i.name != null).Select(i => i.index + " " + i.name + ": " + i.description));
+            lines.AddRange(dataset.Where(d => d.Parameter != null).Select(d => d.Parameter + " = " + d.Value));
+            return lines;
+        }
+
+        private void BuildDatasetMenu()
+        {
+            foreach (string service in new[] { "FetchDatasetforDiagnosisComparison", "CompareOnlineDiagnosisDataset", "GetOnlineDeviceStatus",
+                "VerifyDataset", "FetchDatasetforSingleDataAccess", "VerifyDatasetandUpdateforSingleDataAccess" })
+            {
+                string name = service;
+                datasetMenu.DropDownItems.Add(name, null, delegate { ShowResult(name, CallService(name)); });
+            }
+            ToolStripMenuItem types = new ToolStripMenuItem("Single data access type");
+            foreach (SingleDataAccessType type in Enum.GetValues(typeof(SingleDataAccessType)))
+            {
+                SingleDataAccessType chosen = type;
+                types.DropDownItems.Add(type.ToString(), null, delegate { SingleAccessType = chosen; singleDataset = null; });
+            }
+            types.DropDownOpening += delegate
+            {
+                foreach (ToolStripMenuItem entry in types.DropDownItems)
+                    entry.Checked = entry.Text == SingleAccessType.ToString();
+            };
+            datasetMenu.DropDownItems.Add(types);
+        }
+
+        private void ShowResult(string title, List<string> lines)
+        {
+            using (Form dialog = new Form { Text = title, Size = new Size(600, 450), StartPosition = FormStartPosition.CenterParent })
+            {
+                TextBox list = new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, WordWrap = false, ScrollBars = ScrollBars.Both,
+                    Font = new Font(FontFamily.GenericMonospace, 10) };
+                list.Lines = lines.ToArray();
+                dialog.Shown += delegate { list.Select(0, 0); };
+                Button ok = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+                dialog.Controls.Add(list);
+                dialog.Controls.Add(ok);
+                dialog.AcceptButton = ok;
+                dialog.ShowDialog(this);
+            }
+        }
+
+        /// <summary>The filter on the item names, and the failure the device gives the next record.</summary>
+        private void BuildTools()
+        {
+            failureBox.Items.AddRange(new object[] { "No failure", "Communication error", "Response error" });
+            failureBox.SelectedIndex = 0;
+            filterBox.TextChanged += delegate
+            {
+                panel.Rows.Clear();
+                rows.Clear();
+                foreach (AppletItem item in Fdt.Items.Items.OrderBy(i => i.Name))
+                    UpdateRow(item);
+            };
+            EventHandler failureChanged = delegate
+            {
+                int value;
+                Fdt.Items.Device.NextFailure = failures[Math.Max(0, failureBox.SelectedIndex)];
+                Fdt.Items.Device.FailureByte1 = int.TryParse(byte1Box.Text, out value) ? value : 0;
+                Fdt.Items.Device.FailureByte2 = int.TryParse(byte2Box.Text, out value) ? value : 0;
+            };
+            failureBox.SelectedIndexChanged += failureChanged;
+            byte1Box.TextChanged += failureChanged;
+            byte2Box.TextChanged += failureChanged;
+            foreach (Control control in new Control[] { Caption("Filter"), filterBox, Caption("Next record fails with"), failureBox,
+                Caption("byte 1"), byte1Box, Caption("byte 2"), byte2Box })
+                tools.Controls.Add(control);
+        }
+
+        private static Label Caption(string text)
+        {
+            return new Label { Text = text, AutoSize = true, Anchor = AnchorStyles.Left, Padding = new Padding(6, 0, 0, 0) };
         }
 
         /// <summary>Opens a function's view in a window of the frame; closing the window releases the view.</summary>
         public Control OpenFunction(string name)
         {
             string invokeId;
-            Control view = (Control)Fdt.OpenFunction(name, out invokeId);
+            return Host(name, Fdt.OpenFunction(name, out invokeId), invokeId);
+        }
+
+        /// <summary>Shows a view in a window of the frame; closing the window releases the view.</summary>
+        private Control Host(string name, object opened, string invokeId)
+        {
+            Control view = (Control)opened;
             // The views are laid out for a font of 6 x 13 pixels (AutoScaleDimensions), the Windows
             // frame's default; Mono's default font is wider, so the window gives them one that is not.
-            Form window = new Form { Text = name, ClientSize = view.Size, Font = new Font("Arial", 8.25f) };
+            Form window = new Form { Text = name, ClientSize = view.Size, KeyPreview = true, Font = new Font("Arial", 8.25f) };
+            window.KeyDown += (sender, e) => { if (e.KeyCode == Keys.F1) RequestHelp(window); };
             view.Dock = DockStyle.Fill;
             view.Visible = true; // the host shows the control it hosts, as an ActiveX container does
             window.Controls.Add(view);
@@ -109,8 +268,20 @@ namespace Frame
                     control.PrepareToRelease();
             };
             windows[invokeId] = window;
-            window.Show(this);
+            window.Show();
             return view;
+        }
+
+        /// <summary>F1: the focused control and its parents in turn are asked for help, as Windows does (Mono raises no HelpRequested).</summary>
+        private static void RequestHelp(Form window)
+        {
+            Control control = window;
+            while (control is ContainerControl && ((ContainerControl)control).ActiveControl != null)
+                control = ((ContainerControl)control).ActiveControl;
+            HelpEventArgs args = new HelpEventArgs(Cursor.Position);
+            MethodInfo raise = typeof(Control).GetMethod("OnHelpRequested", BindingFlags.NonPublic | BindingFlags.Instance);
+            for (; control != null && !args.Handled; control = control.Parent)
+                raise.Invoke(control, new object[] { args });
         }
 
         private void CloseWindow(string invokeId)
@@ -130,11 +301,11 @@ namespace Frame
                 entry.Click += delegate { RunMenu(name); };
                 dtmMenu.DropDownItems.Add(entry);
             }
-            // The DTM's functions that are no menu (views opened by their function name).
-            foreach (string function in Fdt.Functions.Keys.Where(f => Fdt.Items.MenuManager.GetMenu(f) == null && f != "StartAlways" && f != "HelpFile"))
+            // The DTM's other functions (views without a menu of their own), from its function list.
+            foreach (string function in Fdt.Functions.Keys.Where(f => f != "StartAlways" && f != "HelpFile" && Fdt.Items.MenuManager.GetMenu(f) == null))
             {
                 string name = function;
-                dtmMenu.DropDownItems.Add(new ToolStripMenuItem(name, null, delegate { RunMenu(name); }) { Name = name });
+                dtmMenu.DropDownItems.Add(new ToolStripMenuItem(name, null, delegate { RunMenu(name); }) { Name = name, Enabled = Fdt.IsConnected });
             }
             stateLabel.Text = Fdt.IsConnected ? "Connected" : "Not connected";
         }
@@ -163,6 +334,8 @@ namespace Frame
             DataGridViewRow row;
             if (!rows.TryGetValue(item.Name, out row))
             {
+                if (item.Name.IndexOf(filterBox.Text, StringComparison.OrdinalIgnoreCase) < 0)
+                    return;
                 row = panel.Rows[panel.Rows.Add(item.Name, "", "")];
                 row.Cells[2].ReadOnly = !item.IsDevice;
                 rows.Add(item.Name, row);
