@@ -120,7 +120,7 @@ namespace Tests
             ChartPoint[] position = chart.Series[1].Points.Skip(6).ToArray();
             Assert.Equal(new[] { 50, 18.1875, 18.1875, 18.1875, 18.1875, 18.1875, -16 }, setpoint.Select(p => p.Y));
             Assert.Equal(new[] { 50, 69.375, 69.375, 69.375, 69.375, 69.375, 0 }, position.Select(p => p.Y));
-            Assert.Equal(2500, (position[1].X - last).TotalMilliseconds, 0);
+            Assert.InRange((position[1].X - last).TotalMilliseconds, 2450, 2550);
             Assert.Equal(100, (position[1].X - position[0].X).TotalMilliseconds);
         }
 

@@ -876,7 +876,7 @@ namespace JALTAVAN
             this.dtgTrend1.AreaColor = Color.FromArgb(216, 228, 248);
             this.dtgTrend1.CaptionId = null;
             this.dtgTrend1.ChartBackColor = Color.FromArgb(216, 228, 248);
-            this.dtgTrend1.ConfigFilename = "ABB_TZIDC_HART_DiagTrendConfig.xml";
+            this.dtgTrend1.ConfigFilename = "DRAVEVIO_TZIDC_HART_DiagTrendConfig.xml";
             this.dtgTrend1.DrawGrid = false;
             this.dtgTrend1.EnableAutoSave = false;
             this.dtgTrend1.EnableAutoScroll = true;
