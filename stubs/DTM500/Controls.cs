@@ -306,8 +306,6 @@ namespace DRAVEVIO.DTM500.Library
         public bool VisibleLabel { get { return caption.Visible; } set { caption.Visible = value; } }
         public bool VisibleUnit { get { return unit.Visible; } set { unit.Visible = value; } }
         public bool OutputCurrent { get; set; }
-        /// <summary>The caption's text as shown.</summary>
-        public string CaptionText { get { return caption.Text; } }
 
         protected override void RefreshTexts()
         {

@@ -68,11 +68,6 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>The DTM's functions: name and the ProgId or full type name of its view.</summary>
         public IDictionary<string, string> Functions { get { return functions; } }
 
-        /// <summary>How often the DTM told the frame that its item list changed.</summary>
-        public int ItemListChanges { get; private set; }
-
-        public bool Released { get; private set; }
-
         /// <summary>Makes the class whose ProgId or full name is given, from the assemblies beside the program.</summary>
         public static object Create(string progIdOrTypeName)
         {
@@ -149,12 +144,18 @@ namespace DRAVEVIO.DTM500.Library
         /// </summary>
         public object OpenFunction(string function, out string invokeId)
         {
+            return Open(functions[function], function, out invokeId);
+        }
+
+        /// <summary>Makes a view by ProgId or type name and, for an ActiveX view, calls Init with a new invoke id.</summary>
+        private object Open(string view, string functionCall, out string invokeId)
+        {
             invokeId = "invoke-" + (++invokeCount);
-            object view = Create(functions[function]);
-            IDtmActiveXControl control = view as IDtmActiveXControl;
-            if (control != null && !control.Init(invokeId, function, this))
-                DebugTrace.LogError("FdtManager", "Init of " + function + " failed");
-            return view;
+            object made = Create(view);
+            IDtmActiveXControl control = made as IDtmActiveXControl;
+            if (control != null && !control.Init(invokeId, functionCall, this))
+                DebugTrace.LogError("FdtManager", "Init of " + functionCall + " failed");
+            return made;
         }
 
         private int invokeCount;
@@ -178,12 +179,12 @@ namespace DRAVEVIO.DTM500.Library
 
         public void ReleaseStartAlwaysViewRef()
         {
-            Released = true;
+            DebugTrace.LogError("FdtManager", "The DTM released its start-always view");
         }
 
         public void OnItemListChanged(ItemListtype type)
         {
-            ItemListChanges++;
+            DebugTrace.LogError("FdtManager", "The DTM's item list changed: " + type);
         }
 
         public void ProcessAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo)

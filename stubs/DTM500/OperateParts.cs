@@ -7,7 +7,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>Runs the sequence now, as DTGSVItems.ForceSequence does by name.</summary>
         public GeneralCodes Force()
         {
-            return Device.StartSequence(Identifier);
+            return Start();
         }
     }
 }

@@ -61,11 +61,8 @@ namespace DRAVEVIO.DTM500.Library
                 return;
             Items.SetValue(item, string.Empty);
             string name = (string)Items.Find(ViewNameItem).Value;
-            string invokeId = "invoke-" + (++invokeCount);
-            object view = Create(name);
-            IDtmActiveXControl control = view as IDtmActiveXControl;
-            if (control != null && !control.Init(invokeId, name, this))
-                DebugTrace.LogError("FdtManager", "Init of " + name + " failed");
+            string invokeId;
+            object view = Open(name, name, out invokeId);
             if (ActiveXControlRequested != null)
                 ActiveXControlRequested(name, view, invokeId);
         }
