@@ -178,7 +178,7 @@ namespace Tests
         }
 
         [Fact]
-        public void PrintWritesAPdfAndAboutOpensTheAboutViewWithTheDtmName()
+        public void PrintWritesAPdfAndAboutAsksForTheAboutView()
         {
             Control view = Frame.OpenFunction("Resets");
             DTGHeaderBar header = Find<DTGHeaderBar>(view, "dtgHeaderBar1");
@@ -190,8 +190,7 @@ namespace Tests
             Assert.True(Directory.GetFiles(pdfs).Length > before);
 
             header.AboutToolStripMenuItem.PerformClick();
-            DTGAbout about = Application.OpenForms.Cast<Form>().SelectMany(f => f.Controls.OfType<DTGAbout>()).Single();
-            Assert.Equal("JALTAVAN 1.0.0.0", Find<Label>(about, "AboutText").Text);
+            Assert.Equal("DRAVEVIO.DTM500.Library.DTGAbout", Items.Find(FdtManager.ViewNameItem).Value);
         }
     }
 

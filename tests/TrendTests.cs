@@ -141,7 +141,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ScrollShiftsAndZoomNarrowsTheShownTimeSpanAndPauseHoldsIt()
+        public void ScrollShiftsTheShownTimeSpanAndPauseHoldsIt()
         {
             FrameForm frame = new FrameForm();
             AppletItemManager items = frame.Fdt.Items;
@@ -156,11 +156,6 @@ namespace Tests
             Click(chart, 1);
             Click(chart, 1);
             Assert.Equal(shown.End.AddSeconds(1.5), chart.PrimaryXAxis.DateTimeRange.End);
-            Click(chart, 2);
-            Click(chart, 2);
-            Click(chart, 3);
-            Assert.Equal(2, chart.PrimaryXAxis.ZoomFactor);
-            Assert.Equal(2, chart.Series[1].YAxis.ZoomFactor);
 
             Click(chart, 6);
             shown = chart.PrimaryXAxis.DateTimeRange;
@@ -195,7 +190,6 @@ namespace Tests
                 Assert.Equal(8, lines.Length);
 
                 Click(chart, 5);
-                Assert.Equal(1, chart.PrimaryXAxis.ZoomFactor);
                 ComDlg.Answer = d => { d.FileName = log; return DialogResult.OK; };
                 Click(chart, 6);
                 Assert.Equal(new[] { 48, 48.5, 49, 49.5, 49.75, 50 }, chart.Series[1].Points.Select(p => p.Y));

@@ -794,6 +794,7 @@ namespace JALTAVAN
         /// </summary>
         private void btnStartSetPoint_Click(object sender, System.EventArgs e)
         {
+            objCtrlItemhandler.CommitDataChanges();
             svItems.PutItemValue("&&private&&CommunicationActive", true);
             if (objSeqDigSetPointValue == null)
             {

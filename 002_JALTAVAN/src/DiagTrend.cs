@@ -547,7 +547,6 @@ namespace JALTAVAN
         /// <returns></returns>
         public bool PrepareToRelease()
         {
-            ReleaseResources();
             return true;
         }
         #endregion

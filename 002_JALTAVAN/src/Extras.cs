@@ -91,12 +91,10 @@ namespace JALTAVAN
             dtgHeaderBar1.IdentficationToolStripMenuItem.Checked  = true;
             dtgHeaderBar1.ToolBarToolStripMenuItem.Click += new System.EventHandler(this.dTMToolBarToolStripMenuItem_Click);
             dtgHeaderBar1.HelpDTMToolStripMenuItem.Click += new System.EventHandler(dTMHelpDTMToolStripMenuItem_Click);
-            dtgHeaderBar1.HelpButtonClick += new System.EventHandler(dTMHelpDTMToolStripMenuItem_Click);
             dtgHeaderBar1.EnableButtonOptions = false;
             dtgHeaderBar1.VisibleButtonOptions = false;
             dtgHeaderBar1.PrintButtonClick += new System.EventHandler(dtgHeaderBar1_PrintButtonClick);
             dtgHeaderBar1.PrintToolStripMenuItem.Click += new System.EventHandler(dtgHeaderBar1_PrintButtonClick);
-            dtgHeaderBar1.PrintToolStripMenuItem.Click += new System.EventHandler(this.dtgHeaderBar1_PrintButtonClick);
             dtgHeaderBar1.CloseToolStripMenuItem.Click += new System.EventHandler(dTMCloseToolStripMenuItem_Click);
 
             this.dtgHeaderBar1.NewToolStripMenuItem.Visible = false;

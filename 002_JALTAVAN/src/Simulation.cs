@@ -29,7 +29,6 @@ namespace JALTAVAN
 
             this.dtgHeaderBar1.ToolBarToolStripMenuItem.Click += dTMToolBarToolStripMenuItem_Click;
             this.dtgHeaderBar1.HelpDTMToolStripMenuItem.Click += dTMHelpDTMToolStripMenuItem_Click;
-            this.dtgHeaderBar1.HelpButtonClick += dTMHelpDTMToolStripMenuItem_Click;
 
             // Navigation starts collapsed. MakeTree opens it only when there is more than one
             // child node.
@@ -925,7 +924,12 @@ namespace JALTAVAN
                 }
                 // The four switch selectors set their simulation switch bits in NotifyChanged.
                 foreach (string selector in new string[] { SVD_ANALOG_FEEDBACK, SVD_ALARM_OUTPUT, SVD_SWITCH_POINT_0, SVD_SWITCH_POINT_1 })
-                    svItems.Register(DataTypeId.TYPE_FLOAT, selector, false, DTGSVItemType.DTG_READWRITE);
+                {
+                    if (svItems.Register(DataTypeId.TYPE_FLOAT, selector, false, DTGSVItemType.DTG_READWRITE) == null)
+                    {
+                        DebugTrace.LogError(strComponentName, "Failed to Register " + selector);
+                    }
+                }
                 // These three handles feed the About request. A failed registration is reported,
                 // but the view still returns VIEW_OK.
                 GeneralCodes objResult = GeneralCodes.DTG_FAIL;

@@ -188,15 +188,20 @@ namespace DRAVEVIO.DTM500.Library
             Notify(item, true, 0);
         }
 
-        /// <summary>Reads the items that a view registered with a cycle time; a new cyclic registration is told of its first read.</summary>
+        /// <summary>
+        /// Reads the items that a view registered with a cycle time, and once those a view newly
+        /// registered for the device value; a new cyclic or device value registration is told of
+        /// its first read.
+        /// </summary>
         public void ReadCyclicItems()
         {
             if (!Device.Connected)
                 return;
-            foreach (AppletItem item in items.Values.Where(i => i.Registrations.Any(r => r.Cycle > 0)).ToList())
+            Func<AppletItem.Registration, bool> reads = r => r.Cycle > 0 || r.Shadow;
+            foreach (AppletItem item in items.Values.Where(i => i.Registrations.Any(r => r.Cycle > 0 || (r.Shadow && !r.Read))).ToList())
             {
-                bool first = item.Registrations.Any(r => r.Cycle > 0 && !r.Read);
-                item.Registrations.ForEach(r => r.Read |= r.Cycle > 0);
+                bool first = item.Registrations.Any(r => reads(r) && !r.Read);
+                item.Registrations.ForEach(r => r.Read |= reads(r));
                 Read(item, first);
             }
         }

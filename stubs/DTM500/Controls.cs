@@ -3,7 +3,7 @@
 // binds them to items by their object-name properties: a bound control shows the item's value
 // (the device value when it has a cycle time; a text box with a display item shows and edits
 // that one), keeps an edit until CommitParameterChange writes it or DiscardParameterChange drops
-// it. Small UserControls of WinForms controls with the members the DTM's files use; the many
+// it, and reports an entry that does not convert to its numeric item as invalid. Small UserControls of WinForms controls with the members the DTM's files use; the many
 // designer settings are plain properties.
 using System;
 using System.Collections.Generic;
@@ -86,6 +86,18 @@ namespace DRAVEVIO.DTM500.Library
         private string Shown { get { string name = DisplayName == null ? null : DisplayName(); return string.IsNullOrEmpty(name) ? objectName() : name; } }
         public bool Dirty { get; private set; }
         private bool Online { get { return cycle() > 0; } }
+
+        /// <summary>Whether the edit converts to its item (a number for a numeric item).</summary>
+        public bool Valid
+        {
+            get
+            {
+                AppletItemManager items = Items == null ? null : (AppletItemManager)Items.AppletItemManager;
+                AppletItem item = items == null ? null : items.Find(Shown);
+                object converted;
+                return item == null || items.Coerce(item, edited(), out converted);
+            }
+        }
 
         public string Text(string resourceId)
         {
@@ -215,7 +227,7 @@ namespace DRAVEVIO.DTM500.Library
         bool IRegUnregister.RefreshResourceString() { RefreshTexts(); return true; }
         bool IRegUnregister.CommitParameterChange() { return Binding.Commit(); }
         bool IRegUnregister.DiscardParameterChange() { return Binding.Discard(); }
-        DataState IRegUnregister.ControlDataChanged() { return Binding.Dirty ? DataState.DTG_DIRTY : DataState.DTG_CLEAN; }
+        DataState IRegUnregister.ControlDataChanged() { return !Binding.Dirty ? DataState.DTG_CLEAN : Binding.Valid ? DataState.DTG_DIRTY : DataState.DTG_INVALID; }
     }
 
     /// <summary>A text box bound to an item.</summary>
@@ -552,9 +564,10 @@ namespace DRAVEVIO.DTM500.Library
             return GeneralCodes.OK;
         }
 
+        /// <summary>Invalid when a control holds an entry that does not convert to its item, else dirty when one was edited.</summary>
         public DataState ControlDataModifiedStatus()
         {
-            return controls.Any(c => c.ControlDataChanged() != DataState.DTG_CLEAN) ? DataState.DTG_DIRTY : DataState.DTG_CLEAN;
+            return controls.Select(c => c.ControlDataChanged()).DefaultIfEmpty(DataState.DTG_CLEAN).Max();
         }
 
         public void RefreshResourceStrings()

@@ -1,6 +1,6 @@
 // Stand-in for the device and the framework's communication with it. The device holds the values
 // of the device parameters (initial values from Device.txt beside the program), the enumerations
-// of its description, and runs sequences: their records in order, then the read or the write. A
+// of its description, and runs sequences: a record, then the read or the write. A
 // sequence whose name says upload reads the device values; the others (downloads, writes, resets)
 // write the DTM values that changed since the last read or write. The next record can be made to
 // fail with a chosen response.
@@ -17,7 +17,6 @@ namespace DRAVEVIO.DTM500.Library
     {
         private readonly AppletItemManager manager;
         private readonly Dictionary<string, List<Enum_struct>> enumerations = new Dictionary<string, List<Enum_struct>>();
-        private readonly Dictionary<string, string[]> sequenceRecords = new Dictionary<string, string[]>();
         private readonly Dictionary<string, int[]> responses = new Dictionary<string, int[]>();
         private readonly Queue<string> queue = new Queue<string>();
         private readonly HashSet<string> autoAdjusted = new HashSet<string>();
@@ -52,8 +51,8 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>
         /// Reads the device description: "name value" lines give a parameter and its value ("r" after
-        /// it: read only), "@enum name value text-id" an enumeration entry, "@records sequence record..."
-        /// the records a sequence runs, "@item name value" an item of the DTM's own with its initial value.
+        /// it: read only), "@enum name value text-id" an enumeration entry, "@item name value" an item of
+        /// the DTM's own with its initial value.
         /// </summary>
         public void Load(string path)
         {
@@ -69,8 +68,6 @@ namespace DRAVEVIO.DTM500.Library
                         enumerations[parts[1]] = new List<Enum_struct>();
                     enumerations[parts[1]].Add(new Enum_struct { Value = int.Parse(parts[2], CultureInfo.InvariantCulture), sString = parts[3] });
                 }
-                else if (parts[0] == "@records")
-                    sequenceRecords[parts[1]] = parts.Skip(2).ToArray();
                 else if (parts[0] == "@item")
                 {
                     Match text = Regex.Match(line, "^\\S+\\s+\\S+\\s+\"([^\"]*)\"$");
@@ -133,15 +130,8 @@ namespace DRAVEVIO.DTM500.Library
             manager.SetValue(state, (int)Sequence.SequenceRun);
             if (!upload && !aborted)
                 manager.SetValue(state, (int)Sequence.SEQ_DOWNLOAD_WRITE);
-            string[] records;
-            if (!sequenceRecords.TryGetValue(name, out records))
-                records = new[] { upload ? "HART_CMD_151R" : "HART_CMD_130W" };
-            foreach (string record in records)
-            {
-                if (aborted)
-                    break;
-                RunRecord(record);
-            }
+            if (!aborted)
+                RunRecord(upload ? "HART_CMD_151R" : "HART_CMD_130W");
             if (!aborted)
             {
                 if (upload)

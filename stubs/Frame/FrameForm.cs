@@ -2,9 +2,10 @@
 // DTM through the FDT manager stand-in, shows the DTM's menus (enabled by connect state), the host
 // settings (user level, language, FDT lock), and a device panel where a tester plays the device:
 // each item with its DTM and device value, both editable, a filter on the item names, and the
-// failure of the next record with a chosen response. It calls the DTM's dataset services and shows
-// what they return, and, as a tester's aid, shows the last event the start-always applet raised
-// to its views.
+// failure of the next record with a chosen response. It serves the framework's Print and About
+// menus, starts the sequences the DTM registered (as the framework's pages do), calls the DTM's
+// dataset services and shows what they return, and, as a tester's aid, shows the last event the
+// start-always applet raised to its views. A view it releases is destroyed as the framework does.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -22,6 +23,7 @@ namespace Frame
         private readonly ToolStripMenuItem dtmMenu = new ToolStripMenuItem("DTM");
         private readonly ToolStripMenuItem hostMenu = new ToolStripMenuItem("Host");
         private readonly ToolStripMenuItem datasetMenu = new ToolStripMenuItem("Datasets");
+        private readonly ToolStripMenuItem sequenceMenu = new ToolStripMenuItem("Sequences");
         private readonly FlowLayoutPanel tools = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
         private readonly TextBox filterBox = new TextBox { Width = 160 };
         private readonly ComboBox failureBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 160 };
@@ -48,6 +50,7 @@ namespace Frame
             menuStrip.Items.Add(hostMenu);
             BuildDatasetMenu();
             menuStrip.Items.Add(datasetMenu);
+            menuStrip.Items.Add(sequenceMenu);
             BuildTools();
 
             panel.Dock = DockStyle.Fill;
@@ -112,6 +115,17 @@ namespace Frame
                     break;
                 case "SaveToDevice":
                     outcome = "Download: " + Fdt.SaveToDevice();
+                    break;
+                case "Print":
+                    // The framework prints the DTM's parameters through its print view.
+                    IView print = new DTMPrintView();
+                    Fdt.Items.fncRegisterView(print);
+                    outcome = "Print: " + print.Show();
+                    break;
+                case "About":
+                    // The framework opens its About view as it does when a view asks for it.
+                    Fdt.Items.SetValue(FdtManager.ViewNameItem, typeof(DTGAbout).FullName);
+                    Fdt.Items.SetValue(FdtManager.OperationItem, FdtManager.OpenActiveXControlRequest);
                     break;
                 default:
                     if (Fdt.Functions.ContainsKey(name))
@@ -254,8 +268,8 @@ namespace Frame
         {
             Control view = (Control)opened;
             // The views are laid out for a font of 6 x 13 pixels (AutoScaleDimensions), the Windows
-            // frame's default; Mono's default font is wider, so the window gives them one that is not.
-            Form window = new Form { Text = name, ClientSize = view.Size, KeyPreview = true, Font = new Font("Arial", 8.25f) };
+            // frame's default; Mono's default font is larger, so the window gives them one of that size.
+            Form window = new HostWindow { Text = name, ClientSize = view.Size, KeyPreview = true, Font = new Font("Arial Narrow", 8.5f) };
             window.KeyDown += (sender, e) => { if (e.KeyCode == Keys.F1) RequestHelp(window); };
             view.Dock = DockStyle.Fill;
             view.Visible = true; // the host shows the control it hosts, as an ActiveX container does
@@ -266,6 +280,13 @@ namespace Frame
                 IDtmActiveXControl control = view as IDtmActiveXControl;
                 if (control != null)
                     control.PrepareToRelease();
+                // Then, as the framework does, the view is destroyed and its registrations dropped.
+                IView released = view as IView;
+                if (released != null)
+                {
+                    released.Destroy();
+                    Fdt.Items.fncUnRegisterView(released);
+                }
             };
             windows[invokeId] = window;
             window.Show();
@@ -308,6 +329,18 @@ namespace Frame
                 dtmMenu.DropDownItems.Add(new ToolStripMenuItem(name, null, delegate { RunMenu(name); }) { Name = name, Enabled = Fdt.IsConnected });
             }
             stateLabel.Text = Fdt.IsConnected ? "Connected" : "Not connected";
+            // The sequences the DTM registered, which the framework's pages start.
+            sequenceMenu.DropDownItems.Clear();
+            foreach (string item in Fdt.Items.Items.Select(i => i.Name).Where(n => n.StartsWith(DTGSequence.StatePrefix)).OrderBy(n => n))
+            {
+                string sequence = item.Substring(DTGSequence.StatePrefix.Length);
+                sequenceMenu.DropDownItems.Add(new ToolStripMenuItem(sequence, null, delegate
+                {
+                    GeneralCodes result = Fdt.Items.Device.StartSequence(sequence);
+                    RefreshMenus();
+                    stateLabel.Text += " - " + sequence + ": " + result;
+                }) { Name = sequence, Enabled = Fdt.IsConnected });
+            }
         }
 
         private void BuildHostMenu()
@@ -356,6 +389,18 @@ namespace Frame
             if (result != GeneralCodes.OK)
                 stateLabel.Text = "Not a value for " + item.Name;
             UpdateRow(item);
+        }
+
+        /// <summary>
+        /// A window of the frame. Mono's modal dialogs disable the other windows through their
+        /// Enabled property, which tells every control in them; Windows disables a window without
+        /// telling its controls, so the window hides that change from the view it hosts.
+        /// </summary>
+        private sealed class HostWindow : Form
+        {
+            protected override void OnEnabledChanged(EventArgs e)
+            {
+            }
         }
     }
 }
