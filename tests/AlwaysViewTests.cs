@@ -93,6 +93,18 @@ namespace Tests
         }
 
         [Fact]
+        public void J3_AnUploadSequenceOfTheFrameworksPagesAdjustsTheValuesItRead()
+        {
+            FrameForm frame = Frames.Connected();
+            frame.Device("KP_UP", 55);
+
+            Assert.Equal(GeneralCodes.OK, frame.Fdt.Items.Device.StartSequence("Parametrize_Upload_V3"));
+
+            Assert.Equal(55.0, frame.Value("KP_UP"));
+            Assert.Equal(5.5, frame.Number("KP_UP_FLOAT"), 9);
+        }
+
+        [Fact]
         public void J4_SaveToDeviceWritesTheTypedValuesAndReportsTheDownload()
         {
             FrameForm frame = Frames.Connected();

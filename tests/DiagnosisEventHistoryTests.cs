@@ -28,9 +28,10 @@ namespace Tests
         }
 
         [Fact]
-        public void LoadListsTheDeviceEventsWhichSortSaveAndPrint()
+        public void LoadListsTheDeviceEventsWhichSortSaveAndPrintUnlessTheFdtIsLocked()
         {
             FrameForm frame = new FrameForm();
+            frame.Fdt.UserLevel = SV4USER.DTM_USER_LEVEL_AMS;
             Control view;
             ListView list = Load(frame, out view);
             Assert.Contains("UploadEventHistory", frame.Fdt.Items.Device.SequencesRun);
@@ -48,6 +49,12 @@ namespace Tests
                 File.ReadAllLines(csv));
 
             AssertPrints(view, "btnPrint");
+
+            Button[] buttons = { Find<Button>(view, "btnSave"), Find<Button>(view, "btnPrint") };
+            frame.Fdt.Locked = true;
+            Assert.All(buttons, b => Assert.False(b.Enabled));
+            frame.Fdt.Locked = false;
+            Assert.All(buttons, b => Assert.True(b.Enabled));
         }
 
         [Fact]

@@ -43,9 +43,11 @@ namespace Tests
             Assert.Equal(1.0, items.Find("gMode_TargetMode").DeviceValue);
 
             items.Device.SequencesRun.Clear();
+            Find<DTGLabelTextUnit>(view, "dtgLabelTextUnit6").Text = "37.5";
             Find<Button>(view, "btnStartSetPoint").PerformClick();
             Assert.Equal(new[] { "WriteProtect_off_W", "SetpointMode_W", "DigitalSetpointValue_W" }, items.Device.SequencesRun);
             Assert.Equal(1.0, items.Find("Setpoint_Source").DeviceValue);
+            Assert.Equal(3750.0, items.Find("Digital_Setpoint").DeviceValue);
 
             Find<Button>(view, "btnStpMnl").PerformClick();
             Assert.Equal(0.0, items.Find("Setpoint_Source").DeviceValue);
@@ -78,17 +80,19 @@ namespace Tests
         }
 
         [Fact]
-        public void RangeBarsArePlacedFromTheValveAndTravelRangesReadFromTheDevice()
+        public void RangeBarsArePlacedFromTheValveAndTravelRangesUploadedBeforeTheViewOpens()
         {
             FrameForm frame = new FrameForm();
             AppletItemManager items = frame.Fdt.Items;
-            Control view = OpenOperate(frame);
             items.SetDeviceValue(items.Find("Ventilbereich_min"), 1000);
             items.SetDeviceValue(items.Find("Ventilbereich_max"), 9000);
             items.SetDeviceValue(items.Find("Travelrange_min"), 2500);
             items.SetDeviceValue(items.Find("Travelrange_max"), 7500);
-
+            frame.RunMenu("Connect");
             frame.RunMenu("LoadFromDevice");
+
+            Control view = OpenOperate(frame);
+            items.ReadCyclicItems();
 
             int basis = Find<Panel>(view, "pnlBasis").Width;
             Panel valve = Find<Panel>(view, "pnlValueRange"), travel = Find<Panel>(view, "pnlTravelRange");

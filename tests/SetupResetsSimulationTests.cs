@@ -249,6 +249,18 @@ namespace Tests
         }
 
         [Fact]
+        public void AnEntryThatIsNoNumberBringsTheInvalidDataQuestionAndYesDropsIt()
+        {
+            view = Frame.OpenFunction("Simulation");
+            DTGLabelTextUnit position = Find<DTGLabelTextUnit>(view, "txtSimulatedPosition");
+            position.Text = "abc";
+            Press("Button3");
+            Assert.Equal("The entered data is invalid. Discard the changes?", Dlg.Shown.Single());
+            Assert.Equal("0.0", position.Text);
+            Assert.Equal(0.0, Items.Find("SIM_POSITION").Value);
+        }
+
+        [Fact]
         public void SimulationOffAndTheDtmReleaseSwitchTheSimulationOff()
         {
             view = Frame.OpenFunction("Simulation");
@@ -294,7 +306,7 @@ namespace Tests
             Assert.Equal("Help topic 1045 in JALTAVAN.chm", DlgHelp.LastShown);
             foreach (string function in new[] { "Resets", "Simulation" })
                 Find<DTGHeaderBar>(Frame.OpenFunction(function), "dtgHeaderBar1").HeaderBarToolStripHelpButton.PerformClick();
-            Assert.Equal(new[] { "Help topic 1045 in JALTAVAN.chm", "Help topic 1040 in JALTAVAN.chm", "Help topic 1059 in JALTAVAN.chm" }, Dlg.Shown.Distinct());
+            Assert.Equal(new[] { "Help topic 1045 in JALTAVAN.chm", "Help topic 1040 in JALTAVAN.chm", "Help topic 1059 in JALTAVAN.chm" }, Dlg.Shown);
         }
     }
 }

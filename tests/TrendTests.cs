@@ -22,12 +22,13 @@ namespace Tests
             return (T)view.Controls.Find(name, true).Single();
         }
 
-        /// <summary>Connects as a service user, opens the trend and presses Start.</summary>
+        /// <summary>Connects as a service user, opens the trend, shows its second curve (the position) and presses Start.</summary>
         private static Control Start(FrameForm frame)
         {
             frame.Fdt.UserLevel = SV4USER.SERVICE;
             frame.RunMenu("Connect");
             Control view = frame.OpenFunction("DiagTrend");
+            Click(Find<CheckBox>(view, "chkVisibleCurve2"));
             Find<Button>(view, "btnStart").PerformClick();
             return view;
         }
@@ -48,13 +49,29 @@ namespace Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
         }
 
+        /// <summary>A user's entry in a range box and the move to the next; a message box is a real modal one, closed as a user would.</summary>
+        private static void Enter(Control box, string text)
+        {
+            box.Text = text;
+            using (Timer close = new Timer { Interval = 100 })
+            {
+                close.Tick += delegate
+                {
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                        dialog.Close();
+                };
+                close.Start();
+                typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
+            }
+        }
+
         private static void SetDevice(AppletItemManager items, string name, object value)
         {
             items.SetDeviceValue(items.Find(name), value);
         }
 
         [Fact]
-        public void StartPlotsTheBufferedSamplesAsSetpointAndPositionAndStopReleasesThem()
+        public void StartPlotsTheBufferedSamplesAsSetpointAndPositionStopReleasesThemAndTheFdtLockLocksBoth()
         {
             FrameForm frame = new FrameForm();
             AppletItemManager items = frame.Fdt.Items;
@@ -77,25 +94,35 @@ namespace Tests
             SetDevice(items, "PVSV6", 1966560);
             items.ReadCyclicItems();
             Assert.Equal(6, chart.Series[1].Points.Count);
+
+            Button[] buttons = { Find<Button>(view, "btnStart"), Find<Button>(view, "btnStop") };
+            frame.Fdt.Locked = true;
+            Assert.All(buttons, b => Assert.False(b.Enabled));
+            frame.Fdt.Locked = false;
+            Assert.All(buttons, b => Assert.True(b.Enabled));
         }
         [Fact]
-        public void TheTrendControlShowsItsConfiguredCurvesAndKeepsItsSettingsInItsItem()
+        public void TheTrendControlShowsItsConfiguredCurvesAndARejectedRangeKeepsTheLastAcceptedOne()
         {
             FrameForm frame = new FrameForm();
-            AppletItemManager items = frame.Fdt.Items;
             Control view = Start(frame);
             ChartControl chart = Chart(view);
             Assert.Equal(new[] { "Setpoint", "Position" }, chart.Series.Select(s => s.Name));
-            Assert.Equal(new[] { 0.0, 100 }, new[] { chart.Series[1].YAxis.Range.Min, chart.Series[1].YAxis.Range.Max });
-
             Click(Find<CheckBox>(view, "chkVisibleCurve2"));
             Assert.False(chart.Series[1].Visible);
-            ((Form)view.Parent).Close();
-            Assert.Equal("# #0#1%0#0%1#", items.Find("&&private&&DiagTrendSettings").Value);
+            Click(Find<CheckBox>(view, "chkVisibleCurve2"));
+            Assert.True(chart.Series[1].Visible);
 
-            view = frame.OpenFunction("DiagTrend");
-            Assert.False(Find<CheckBox>(view, "chkVisibleCurve2").Checked);
-            Assert.False(Chart(view).Series[1].Visible);
+            Control min1 = Find<Control>(view, "dtgtxtMinRange1"), max2 = Find<Control>(view, "dtgtxtMaxRange2");
+            Enter(min1, "-70");
+            Enter(max2, "40");
+            int shown = Dlg.Shown.Count;
+            Enter(min1, "200");
+            Enter(max2, "");
+            Assert.Equal(new[] { "The minimum must be less than the maximum.", "The minimum must be less than the maximum." }, Dlg.Shown.Skip(shown));
+            Assert.Equal(new[] { "-70", "40" }, new[] { min1.Text, max2.Text });
+            Assert.Equal(new[] { -70.0, 100, 0, 40 }, new[] { chart.Series[0].YAxis.Range.Min, chart.Series[0].YAxis.Range.Max,
+                chart.Series[1].YAxis.Range.Min, chart.Series[1].YAxis.Range.Max });
         }
 
         [Fact]

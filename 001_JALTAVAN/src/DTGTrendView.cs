@@ -429,7 +429,6 @@ namespace JALTAVAN
                 {
                     nResult = objAppletItemManager.fncRegisterViewAtAppletItem(objDTGTrend.ObjectNameTrend, false, lViewHandle, ref intTrendDataHdl, 0, 0);
                     nResult = objAppletItemManager.fncRegisterViewAtAppletItem("&&private&&UseDefaultSettings", false, lViewHandle, ref intViewSettingsHdl, 0, 0);
-                    ((IView)this).NotifyChanged(intViewSettingsHdl, false, 0, 0);
                 }
                 intViewHandle = lViewHandle;
 

@@ -440,6 +440,18 @@ namespace JALTAVAN
         {
             this.objAppManager = clsAppletItemManager;
             svItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
+            if (this.svItems.RegisterFDTItems() == false)
+            {
+                DebugTrace.LogError(strComponentName, "Failed to Register the FDT items");
+            }
+            if (this.svItems.Register(DataTypeId.ULong, "&&private&&PreparetoReleaseComm", false, DTGSVItemType.Official) == null)
+            {
+                DebugTrace.LogError(strComponentName, "Failed to Register &&private&&PreparetoReleaseComm");
+            }
+            if (this.svItems.Register(DataTypeId.ULong, "&&private&&PreparetoRelease", false, DTGSVItemType.Official) == null)
+            {
+                DebugTrace.LogError(strComponentName, "Failed to Register &&private&&PreparetoRelease");
+            }
             btnStart.Enabled = true;
             btnStop.Enabled = false;
             // The chart stays disabled until Start registers the cyclic values.
@@ -885,7 +897,7 @@ namespace JALTAVAN
             this.dtgTrend1.Location = new Point(17, 65);
             this.dtgTrend1.LogFilename = "";
             this.dtgTrend1.Name = "dtgTrend1";
-            this.dtgTrend1.ObjectNameTrend = "&&private&&DiagTrendSettings";
+            this.dtgTrend1.ObjectNameTrend = null;
             this.dtgTrend1.SavePath = null;
             this.dtgTrend1.Size = new Size(645, 430);
             this.dtgTrend1.StatusType = default(enmStatusType);

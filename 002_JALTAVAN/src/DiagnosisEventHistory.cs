@@ -209,6 +209,10 @@ namespace JALTAVAN
                 {
                     DebugTrace.LogError("DRAVEVIO DTM TZIDC-HART->Diagnosis->History", "Failed to                                     Register SOFTW_REV");
                 }
+                if (dtgItems.RegisterFDTItems() == false)
+                {
+                    DebugTrace.LogError("DRAVEVIO DTM TZIDC-HART->Diagnosis->History", "Failed to Register the FDT items");
+                }
 
                 clsAppletItemManager.fncRegisterView(this);
                 // The sequence manager is built on the same item collection, so sequences see the
