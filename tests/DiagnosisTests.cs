@@ -97,7 +97,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ConfigurationChecksFollowTheAlarmBitsOfAnUploadAndAClickIsDownloaded()
+        public void ConfigurationFollowsTheUserLevelAndTheAlarmBitsKeepsADownloadedClickAndDropsOneNotDownloaded()
         {
             FrameForm frame = new FrameForm();
             AppletItemManager items = frame.Fdt.Items;
@@ -105,6 +105,10 @@ namespace Tests
             frame.RunMenu("Connect");
             Control view = frame.OpenFunction("Diagnosis");
             TreeView tree = Tree(view, "digConfigTree");
+            frame.Fdt.UserLevel = SV4USER.OPERATOR;
+            Assert.False(tree.Enabled);
+            frame.Fdt.UserLevel = SV4USER.MAINTENANCE;
+            Assert.True(tree.Enabled);
 
             Upload(frame, "Alarm_Config_Bits", 17);
             Assert.Equal(new[] { "Positioning Time Out", "Leakage Detected" }, Checked(tree));
@@ -116,6 +120,10 @@ namespace Tests
             items.SetDeviceValue(items.Find("upkp"), 36);
             items.ReadCyclicItems();
             Assert.Equal(36, double.Parse(Find<DTGLabelTextUnit>(view, "dtgKPUPVal").Text));
+
+            tree.Nodes.Find("Setpoint Invalid", true).Single().Checked = false;
+            view.FindForm().Close();
+            Assert.Equal(19.0, items.Find("Alarm_Config_Bits").Value);
         }
 
         [Fact]

@@ -9,12 +9,17 @@ namespace JALTAVAN
     /// <summary>
     /// The Diagnosis view, the ActiveX view of the Diagnosis menu. It holds the overview and the
     /// configuration panels side by side, registers them with the applet item manager, starts them
-    /// (InitializeOverview, InitializeConfig) and is the IResource parent they forward to.
+    /// (InitializeOverview, InitializeConfig), binds the configuration panel's controls through its
+    /// item handler, is the IResource parent they forward to, passes the user level and the frame
+    /// language on to them, shows the help topic of the panel that asks for it and cleans the
+    /// configuration up when released.
     /// </summary>
     public sealed class Diagnosis : UserControl, IDtmActiveXControl, IView, IResource
     {
         private readonly DiagnosisOverview overview = new DiagnosisOverview();
         private readonly DiagnosisConfiguration configuration = new DiagnosisConfiguration();
+        private readonly DTGCtrlItemHandler dtgCtrlItemHandler1 = new DTGCtrlItemHandler();
+        private DTGSVItems svItems;
         private IFDTManagerCallback objFDTManagerRef;
         private IAlwaysView objAlwaysView;
         private IAppletItemManager objAppManager;
@@ -25,7 +30,16 @@ namespace JALTAVAN
             configuration.Location = new Point(overview.Width, 0);
             Controls.Add(overview);
             Controls.Add(configuration);
-            Size = new Size(overview.Width + configuration.Width, overview.Height);
+            Size = new Size(overview.Width + configuration.Width, Math.Max(overview.Height, configuration.Height));
+            foreach (Control panel in new Control[] { overview, configuration })
+            {
+                Control asking = panel;
+                asking.HelpRequested += (sender, e) =>
+                {
+                    new DlgHelp().ShowHelp(asking, objAlwaysView.GetCountryCode, svItems.FetchHelpFileName());
+                    e.Handled = true;
+                };
+            }
         }
 
         #region IDtmActiveXControl
@@ -48,6 +62,11 @@ namespace JALTAVAN
             objAppManager.fncRegisterView(configuration);
             overview.InitializeOverview(objAlwaysView);
             configuration.InitializeConfig(objAlwaysView);
+            dtgCtrlItemHandler1.Register(objAppManager, this);
+            // The panels have no Apply button: the bell box's state is taken into its item at once.
+            ((DTGCheckBox)configuration.Controls.Find("dtgAlarmBellOn", true)[0]).CheckStateChanged += delegate { dtgCtrlItemHandler1.CommitDataChanges(); };
+            objAlwaysView.UserLevelUpdate += OnUserLevelUpdate;
+            objAlwaysView.FrameCultureChanged += OnFrameCultureChanged;
             return true;
         }
 
@@ -55,14 +74,32 @@ namespace JALTAVAN
         {
             if (objAppManager != null)
             {
+                objAlwaysView.UserLevelUpdate -= OnUserLevelUpdate;
+                objAlwaysView.FrameCultureChanged -= OnFrameCultureChanged;
+                // Rolls back an alarm configuration that was not downloaded, before the panel drops its items.
+                configuration.CleanUp();
+                dtgCtrlItemHandler1.UnRegister();
                 foreach (IView panel in new IView[] { overview, configuration })
                 {
                     panel.Destroy();
                     objAppManager.fncUnRegisterView(panel);
                 }
                 objAppManager.fncUnRegisterView(this);
+                svItems.Dispose();
             }
             return true;
+        }
+
+        private void OnUserLevelUpdate(object sender, UserLevelArgs e)
+        {
+            configuration.ApplyUserAccess();
+        }
+
+        private void OnFrameCultureChanged(object sender, FrameCultureArgs e)
+        {
+            overview.UpdateDisplay(objAlwaysView);
+            configuration.UpdateDisplay();
+            dtgCtrlItemHandler1.RefreshResourceStrings();
         }
 
         #endregion
@@ -71,6 +108,7 @@ namespace JALTAVAN
 
         ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
         {
+            svItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
             return ViewResult.OK;
         }
 
