@@ -3,8 +3,9 @@
 // binds them to items by their object-name properties: a bound control shows the item's value
 // (the device value when it has a cycle time; a text box with a display item shows and edits
 // that one), keeps an edit until CommitParameterChange writes it or DiscardParameterChange drops
-// it, and reports an entry that does not convert to its numeric item as invalid. Small UserControls of WinForms controls with the members the DTM's files use; the many
-// designer settings are plain properties.
+// it, and reports an entry that does not convert to its numeric item as invalid. Small
+// UserControls of WinForms controls with the members the DTM's files use; the many designer
+// settings are plain properties.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
