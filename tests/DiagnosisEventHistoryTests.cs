@@ -58,6 +58,20 @@ namespace Tests
         }
 
         [Fact]
+        public void AClosedHistoryLetsALanguageChangeReachAViewOpenedLater()
+        {
+            FrameForm frame = new FrameForm();
+            frame.RunMenu("Connect");
+            frame.OpenFunction("DiagnosisEventHistory").FindForm().Close();
+            CheckBox recording = Find<CheckBox>(frame.OpenFunction("Diagnosis"), "chkDiagnosisRecording");
+            recording.Text = "";
+
+            frame.Fdt.CountryCode = 1031;
+
+            Assert.Equal("Diagnosis recording", recording.Text);
+        }
+
+        [Fact]
         public void EventCodesGetTheirEventConditionCauseActionAndIcon()
         {
             Control view;

@@ -127,6 +127,21 @@ namespace Tests
         }
 
         [Fact]
+        public void ALimitTypedIntoItsBoxReachesItsItemWhenTheBoxIsLeft()
+        {
+            FrameForm frame = new FrameForm();
+            frame.Fdt.UserLevel = SV4USER.MAINTENANCE;
+            frame.RunMenu("Connect");
+            DTGLabelTextUnit box = Find<DTGLabelTextUnit>(frame.OpenFunction("Diagnosis"), "dtgLblTxtKpUpLowAlarm");
+
+            box.Text = "15";
+            typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
+            frame.RunMenu("SaveToDevice");
+
+            Assert.Equal(15.0, frame.Fdt.Items.Find("upKp_alarmlimitlow").DeviceValue);
+        }
+
+        [Fact]
         public void TheWorstStatusOfTheAlarmsIsCarriedUpToTheHealthNodeAndBackDown()
         {
             FrameForm frame = new FrameForm();

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using Jigfdt.Fdt100;
@@ -63,8 +64,11 @@ namespace JALTAVAN
             overview.InitializeOverview(objAlwaysView);
             configuration.InitializeConfig(objAlwaysView);
             dtgCtrlItemHandler1.Register(objAppManager, this);
-            // The panels have no Apply button: the bell box's state is taken into its item at once.
+            // The panels have no Apply button: the bell box's state is taken into its item at once, a box's edit when the box is left.
             ((DTGCheckBox)configuration.Controls.Find("dtgAlarmBellOn", true)[0]).CheckStateChanged += delegate { dtgCtrlItemHandler1.CommitDataChanges(); };
+            foreach (Control group in configuration.Controls)
+                foreach (DTGLabelTextUnit box in group.Controls.OfType<DTGLabelTextUnit>())
+                    box.Leave += delegate { dtgCtrlItemHandler1.CommitDataChanges(); };
             objAlwaysView.UserLevelUpdate += OnUserLevelUpdate;
             objAlwaysView.FrameCultureChanged += OnFrameCultureChanged;
             return true;

@@ -111,6 +111,11 @@ namespace JALTAVAN
         /// </summary>
         ViewResult IView.Destroy()
         {
+            if (this.objAlwaysView != null)
+            {
+                this.objAlwaysView.FrameCultureChanged -= new EventHandler<FrameCultureArgs>(this.objAlwaysView_CultureChanged);
+                this.objAlwaysView.UserLevelUpdate -= new EventHandler<UserLevelArgs>(this.objAlwaysView_UserLevelUpdate);
+            }
             if (this.dtgItems != null)
             {
                 this.dtgItems.AppletItemManager.fncUnRegisterView(this);

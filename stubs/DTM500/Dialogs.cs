@@ -148,11 +148,15 @@ namespace DRAVEVIO.DTM500.Library
             {
                 document.PrintPage += (sender, e) =>
                 {
+                    // Mono's printer graphics take the margin figures (hundredths of an inch) as points: the page is drawn in points.
+                    e.Graphics.PageUnit = GraphicsUnit.Point;
+                    RectangleF page = new RectangleF(e.MarginBounds.X * 0.72f, e.MarginBounds.Y * 0.72f,
+                        e.MarginBounds.Width * 0.72f, e.MarginBounds.Height * 0.72f);
                     using (Font font = new Font(FontFamily.GenericSansSerif, 9))
                     {
-                        float y = e.MarginBounds.Top;
-                        for (; next < lines.Length && y < e.MarginBounds.Bottom; next++, y += font.GetHeight(e.Graphics))
-                            e.Graphics.DrawString(lines[next], font, Brushes.Black, e.MarginBounds.Left, y);
+                        float y = page.Top;
+                        for (; next < lines.Length && y < page.Bottom; next++, y += font.GetHeight(e.Graphics))
+                            e.Graphics.DrawString(lines[next], font, Brushes.Black, page.Left, y);
                     }
                     e.HasMorePages = next < lines.Length;
                 };
