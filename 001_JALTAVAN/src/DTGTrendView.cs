@@ -363,12 +363,18 @@ namespace JALTAVAN
                     strTimeValue = "";
                     objAppletItemManager.fncGetStringValue(intLogPathHandle, ref strTimeValue);
                     strTimeValue = strTimeValue.Replace("\0", ""); //Remove nulls that were being returned here
+                    objDTGTrend.SavePath = strTimeValue;
                 }
                 else if (lAppletItemHandle == intAutoSaveHandle)
                 {
                     strTimeValue = "";
                     objAppletItemManager.fncGetStringValue(intAutoSaveHandle, ref strTimeValue);
                     strTimeValue = strTimeValue.Replace("\0", ""); //Remove nulls that were being returned here
+                    bool blnAutoSave;
+                    if (bool.TryParse(strTimeValue, out blnAutoSave))
+                    {
+                        objDTGTrend.EnableAutoSave = blnAutoSave;
+                    }
                 }
                 else if (lAppletItemHandle == intTimeStampHandle)
                 {
@@ -833,6 +839,9 @@ namespace JALTAVAN
                             {
                                 objDTGTrend.SetDevMinValue(sObjectItem, strValue);
                             }
+                            break;
+                        case PlotterObjectType.ObjectNameStatus:
+                            objDTGTrend.SetDevStatusValue(sObjectItem, strValue);
                             break;
                     }
                     // if value coming in is invalid, and it hasn't been re-registered previously, see if it is now ok and re-register it..
