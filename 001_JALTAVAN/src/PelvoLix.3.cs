@@ -82,17 +82,22 @@ namespace JALTAVAN
 			intResult = Register();
 
             // When called off the UI thread, InitiliseTrend is only queued. In that case
-            // blnRegistered and blnInitializationInProcess below are set before it runs.
+            // blnRegistered and blnInitializationInProcess are set after it runs.
             if (this.InvokeRequired)
             {
-                this.BeginInvoke(new MethodInvoker(InitiliseTrend));
+                this.BeginInvoke(new MethodInvoker(delegate
+                {
+                    InitiliseTrend();
+                    blnRegistered = true;
+                    blnInitializationInProcess = false;
+                }));
             }
             else
             {
                 InitiliseTrend();
+                blnRegistered = true;
+                blnInitializationInProcess = false;
             }
-            blnRegistered = true;
-            blnInitializationInProcess = false;
 
             return intResult;
         }
@@ -268,14 +273,16 @@ namespace JALTAVAN
                     }
                     else
                     {
-                        // Curve 1 clears and removes its axis in every mode, not only outside
-                        // analysis mode. The old samples are dropped, so showing the curve again
-                        // starts empty.
-                        chartControl1.Series[intCurveNumber].Points.Clear();
-                        ChartAxis objRemoveChartAxis = chartControl1.Series[intCurveNumber].ActualYAxis;
-                        // Each show adds a new axis, so hide removes the one in use. This keeps
-                        // one Y axis per visible curve instead of letting axes pile up.
-                        chartControl1.Axes.Remove(objRemoveChartAxis);
+                        // Curve 1 clears and removes its axis only outside analysis mode. The old
+                        // samples are dropped, so showing the curve again starts empty.
+                        if (false == blnAnalysisMode)
+                        {
+                            chartControl1.Series[intCurveNumber].Points.Clear();
+                            ChartAxis objRemoveChartAxis = chartControl1.Series[intCurveNumber].ActualYAxis;
+                            // Each show adds a new axis, so hide removes the one in use. This keeps
+                            // one Y axis per visible curve instead of letting axes pile up.
+                            chartControl1.Axes.Remove(objRemoveChartAxis);
+                        }
 
 
                         cmbCurve1.Enabled = false;
@@ -299,6 +306,7 @@ namespace JALTAVAN
                     dtgtxtMaxRange1.Enabled = true;
                     dtgtxtValue1.Enabled = true;
                     pictureBox1.Visible = true;
+                    chartControl1.Series[intCurveNumber].Visible = true;
                     // In analysis mode, only the input controls are enabled and no axis is built.
                     if (false == blnAnalysisMode)
                     {
