@@ -455,10 +455,10 @@ namespace JALTAVAN
                     }
                 }
             }
-            // The refresh timer is started only when no listed curve supplies shadow updates, no
-            // custom time is set, and the timer is not already running. blnTimerEnabled mirrors
+            // The refresh timer runs only when no listed curve supplies shadow updates and no
+            // custom time is set. blnTimerEnabled mirrors
             // every start and stop made here.
-            if (!blnTimer && !blnCustomTime && !tmrUpdate.Enabled)
+            if (!blnTimer && !blnCustomTime)
             {
                 tmrUpdate.Start();
                 blnTimerEnabled = true;
