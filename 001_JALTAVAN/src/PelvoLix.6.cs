@@ -593,6 +593,7 @@ namespace JALTAVAN
                     // Without a filter, the arrays get one slot for every child node of the first
                     // Parameters node.
                     paraCounCheck = nodesTemp[0].ChildNodes.Count;
+                    arlFileredValues = null;
                 }
 
                 objCurveProp = new TrendCurveProp[paraCounCheck];
