@@ -24,10 +24,12 @@ namespace JALTAVAN
         private void HideControls(int ConfigedCurves)
         {
             int curves = ConfigedCurves;
-            // Row 1 is never touched. Cases 1–4 only hide the rows above the count and never show
-            // any row. Rows are made visible again only by the default branch. Any count other
-            // than 1–4, such as 0, a negative value, or 5 and more, reaches it and shows all five
-            // rows.
+            // Row 1 is never touched. Cases 1–4 first show all rows through the default branch,
+            // then hide the rows above the count. Any count other
+            // than 1–4, such as 0, a negative value, or 5 and more, reaches only the default
+            // branch and shows all five rows.
+            if ((curves >= 1) && (curves <= 4))
+                HideControls(0);
             switch (curves)
             {
                 case 1:
@@ -223,8 +225,8 @@ namespace JALTAVAN
             {
                 // Parsing uses the current culture. A null string throws ArgumentNullException,
                 // which derives from ArgumentException and is mapped to 2 below. Text that is not
-                // an integer, or that overflows Int32, throws FormatException or
-                // OverflowException, neither of which is caught here.
+                // an integer throws FormatException, also mapped to 2 below. Text that overflows
+                // Int32 throws OverflowException, which is not caught here.
                 int intQualVal = Int32.Parse(strStatus, objCurrentCultureInfo);
 
                 //If Expanded Status
@@ -289,6 +291,11 @@ namespace JALTAVAN
                 return 2;
             }
             catch (ArgumentException ex)
+            {
+                objDebugger.DTGTraceMessage(COMPONENTNAME, Severity.Error, ex.Message + ex.StackTrace);
+                return 2;
+            }
+            catch (FormatException ex)
             {
                 objDebugger.DTGTraceMessage(COMPONENTNAME, Severity.Error, ex.Message + ex.StackTrace);
                 return 2;
@@ -497,21 +504,17 @@ namespace JALTAVAN
         /// </summary>
         private bool AllowUpdate()
         {
-            // Returns true only when the seconds component of the time since the previous call is
-            // above one.
+            // Returns true only when the time since the last allowed update is above one second.
             DateTime dtTimeCurr = DateTime.Now;
             TimeSpan tsSpan = dtTimeCurr - dtTimeOld;
-            // The stamp is renewed on every call, including refused ones. The gap is therefore
-            // measured from the previous call, not from the last allowed update, so calls that
-            // keep arriving under two seconds apart keep returning false.
-            dtTimeOld = dtTimeCurr;
-            // TimeSpan.Seconds is only the seconds component (0–59), not TotalSeconds. A 1.5 s gap
-            // gives 1 and is refused, 2.3 s gives 2 and is allowed, and 60.5 s gives 0 and is
-            // refused as well.
-            if (tsSpan.Seconds <= 1)             
+            // The whole elapsed time is compared, so long gaps are allowed as well.
+            if (tsSpan.TotalSeconds <= 1)             
             {
                 return false;
             }
+            // The stamp is renewed only on allowed calls, so the gap is measured from the last
+            // allowed update.
+            dtTimeOld = dtTimeCurr;
             return true;
         }
 
