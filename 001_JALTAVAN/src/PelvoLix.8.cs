@@ -136,7 +136,7 @@ namespace JALTAVAN
             catch (Exception ex)
             {
                 objDebugger.DTGTraceMessage(COMPONENTNAME, Severity.TYPEERROR, ex.Message + ex.StackTrace);
-                throw ex.InnerException;
+                throw;
             }
         }
 
@@ -260,7 +260,7 @@ namespace JALTAVAN
             catch (Exception ex)
             {
                 objDebugger.DTGTraceMessage(COMPONENTNAME, Severity.TYPEERROR, ex.Message + ex.StackTrace);
-                throw ex.InnerException;
+                throw;
             }
         }
 
@@ -928,7 +928,7 @@ namespace JALTAVAN
             catch (Exception ex)
             {
                 objDebugger.DTGTraceMessage(COMPONENTNAME, Severity.TYPEERROR, ex.Message + ex.StackTrace);
-                throw ex.InnerException;
+                throw;
             }
         }
 
