@@ -138,6 +138,17 @@ namespace JALTAVAN
                             return;
                         }
                     }
+                    catch (UnauthorizedAccessException)
+                    {
+                        drResult = DialogResult.None;
+                        drResult = objDlg.DTGMessageBox(TextFromResource(RES_FILE_WRITE_ERROR), MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
+                            MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, TextFromResource(TREND), "", 0);
+
+                        if (drResult == DialogResult.OK)
+                        {
+                            return;
+                        }
+                    }
                     StringBuilder strbldVal = new StringBuilder();
                     string strLogTrendData = string.Empty;
                     try
@@ -382,6 +393,13 @@ namespace JALTAVAN
                     {
                         objDebugger.DTGTraceMessage(COMPONENTNAME, DRAVEVIO.DTM500.Library.Severity.Error, (err5.Message + err5.StackTrace));
                     }
+                    finally
+                    {
+                        if (fs != null)
+                        {
+                            fs.Close();
+                        }
+                    }
                 }
             }
         }
@@ -457,7 +475,7 @@ namespace JALTAVAN
                 string[] arr_strUnitandValue = new string[2];
                 char[] charSemicolon = new char[] { ';' };
                 char[] charSpace = new char[] { ' ' };
-                using (FileStream fs = new FileStream(fName, FileMode.Open))
+                using (FileStream fs = new FileStream(fName, FileMode.Open, FileAccess.Read))
                 {
                     StreamReader sr = new StreamReader(fs);
 
