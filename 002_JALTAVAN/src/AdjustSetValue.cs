@@ -858,8 +858,15 @@ namespace JALTAVAN
             // again, this time in the stop direction.
             blnAllowSequence = true;
             blnStartManualSetPoint = false;
-            // This relies on objSeqWriteProtectOFF having been registered by an earlier start
-            // click made while blnAllowSequence was true.
+            // The sequences are registered on first use, as in the start click, and then reused.
+            if (objSeqWriteProtectOFF == null)
+            {
+                objSeqWriteProtectOFF = objSequenceManger.RegisterSequence("WriteProtect_off_W", 000);
+            }
+            if (objSeqSetpointMode == null)
+            {
+                objSeqSetpointMode = objSequenceManger.RegisterSequence("SetpointMode_W", 000);
+            }
             retCode = objSeqWriteProtectOFF.Start();
             if (retCode != DRAVEVIO.DTM500.Library.GeneralCodes.OK)
             {
