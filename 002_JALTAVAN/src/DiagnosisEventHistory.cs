@@ -859,22 +859,22 @@ namespace JALTAVAN
                         // milliseconds, so one count stands for 100 ms. For example, timeValue
                         // 5000 and event time 4200 give 500000 - 420000 = 80000 ms, and the row is
                         // shown 80 s before the display time.
-                        int firsttimeStamp = Convert.ToInt32(eventTime, this.objAlwaysView.CurrentFrameCulture);
+                        long firsttimeStamp = Convert.ToInt64(eventTime, this.objAlwaysView.CurrentFrameCulture);
 
 
-                        // The product is an int, so only counts up to 21474836 fit without
-                        // overflow.
-                        int subseVal = firsttimeStamp * 100;
+                        // The product is a long, so the full range of device counts fits
+                        // without overflow.
+                        long subseVal = firsttimeStamp * 100;
 
 
-                        int timeValueinMs = Convert.ToInt32(timeVal, this.objAlwaysView.CurrentFrameCulture);
+                        long timeValueinMs = Convert.ToInt64(timeVal, this.objAlwaysView.CurrentFrameCulture);
 
-                        int timeValinMs = timeValueinMs * 100;
+                        long timeValinMs = timeValueinMs * 100;
 
 
                         // If the event time count is larger than timeValue, the result is negative
                         // and the row is stamped after the display time.
-                        int result = timeValinMs - subseVal;
+                        long result = timeValinMs - subseVal;
 
 
                         System.Globalization.CultureInfo cultureInfo = objAlwaysView.CurrentFrameCulture;
@@ -934,7 +934,7 @@ namespace JALTAVAN
                             prntlstviewDiagEventHistory.Items.Insert(0, Item);
                         }
                         prntlstviewDiagEventHistory.Refresh();
-                        // This runs after every inserted row, so Print and Save become enabled as
+                        // This runs after every inserted row, so Print and Save are updated as
                         // soon as the first row exists.
                         this.ListViewupdated();
                     }
@@ -1098,14 +1098,13 @@ namespace JALTAVAN
         }
 
         /// <summary>
-        /// Print and Save are enabled exactly when the list has rows; an empty list disables both.
+        /// When the list has rows, Print and Save follow the user level and FDT lock; an empty list disables both.
         /// </summary>
         private void ListViewupdated()
         {
             if (this.prntlstviewDiagEventHistory.Items.Count > 0)
             {
-                btnPrint.Enabled = true;
-                btnSave.Enabled = true;
+                this.ApplyUserAccess();
             }
             else
             {
