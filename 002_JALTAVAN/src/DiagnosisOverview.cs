@@ -272,8 +272,9 @@ namespace JALTAVAN
                             tags.MessageCondition[value].diagAction.Replace(',', ';'),
                             DateTime.Now.ToString().Replace(',', ';')}
                                         );
-                        // The list is kept to about 50 rows. At 100 rows, indices 99 down to 49
-                        // are removed (51 rows), leaving 49. The insert below then brings the
+                        item.Tag = DateTime.Now;
+                        // The list is kept to about 50 rows. At 100 rows, the 51 oldest rows
+                        // are removed, leaving 49. The insert below then brings the
                         // count to 50.
                         if (prntlstviewDiagnosisRec.Items.Count >= 100)
                         {
@@ -282,11 +283,17 @@ namespace JALTAVAN
                              // Sorting goes through the column-click handler, so it uses and
                              // changes the sorter's state. Column 4 sorts ascending if it is not
                              // the current sort column; otherwise the current order is reversed.
-                             // Which 49 rows survive depends on the resulting order.
+                             // The rows removed are chosen by their recorded time, not by this order.
                              prntlstviewDiagnosisRec_ColumnClick(new object(), eT);
-                            for (int i = prntlstviewDiagnosisRec.Items.Count - 1; i >= 49; i--)
+                            List<ListViewItem> byAge = new List<ListViewItem>();
+                            foreach (ListViewItem row in prntlstviewDiagnosisRec.Items)
                             {
-                                prntlstviewDiagnosisRec.Items.RemoveAt(i);
+                                byAge.Add(row);
+                            }
+                            byAge.Sort(delegate(ListViewItem a, ListViewItem b) { return ((DateTime)a.Tag).CompareTo((DateTime)b.Tag); });
+                            for (int i = 0; i < byAge.Count - 49; i++)
+                            {
+                                prntlstviewDiagnosisRec.Items.Remove(byAge[i]);
                             }
                         }
                         // The new row goes in at the top, after trimming, so it is never among the
@@ -364,6 +371,7 @@ namespace JALTAVAN
 
         private void btnSave_Click(object sender, EventArgs e)
         {
+            StreamWriter streamWriter = null;
             try
             {
                 ICComDlg objDialog = dtgItems.Dialog.ComDlg;
@@ -381,7 +389,7 @@ namespace JALTAVAN
 
                 // The StreamWriter(string) constructor overwrites an existing file and writes
                 // UTF-8.
-                StreamWriter streamWriter = new StreamWriter(filepath);
+                streamWriter = new StreamWriter(filepath);
 
                 // The header uses the same resource keys as the column captions in UpdateDisplay,
                 // so it lines up with the five fields of each row.
@@ -426,6 +434,23 @@ namespace JALTAVAN
             {
                 DebugTrace.LogError("DRAVEVIO DTM TZIDC-HART->Diagnosis->Overview", "Exception Occured in                            btnSave_Click :" + ie.Message);
                 DebugTrace.LogError("DRAVEVIO DTM TZIDC-HART->Diagnosis->Overview", "Stack Trace :" + ie.StackTrace);
+            }
+            catch (IOException io)
+            {
+                DebugTrace.LogError("DRAVEVIO DTM TZIDC-HART->Diagnosis->Overview", "Exception Occured in                            btnSave_Click :" + io.Message);
+                DebugTrace.LogError("DRAVEVIO DTM TZIDC-HART->Diagnosis->Overview", "Stack Trace :" + io.StackTrace);
+            }
+            catch (UnauthorizedAccessException ua)
+            {
+                DebugTrace.LogError("DRAVEVIO DTM TZIDC-HART->Diagnosis->Overview", "Exception Occured in                            btnSave_Click :" + ua.Message);
+                DebugTrace.LogError("DRAVEVIO DTM TZIDC-HART->Diagnosis->Overview", "Stack Trace :" + ua.StackTrace);
+            }
+            finally
+            {
+                if (null != streamWriter)
+                {
+                    streamWriter.Close();
+                }
             }
         }
         /// <summary>
