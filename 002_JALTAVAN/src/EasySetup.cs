@@ -416,6 +416,7 @@ namespace JALTAVAN
 
         private void dtgButtonControl1_OkButtonClick(object sender, EventArgs e)
         {
+            SaveChanges();
             this.svItems.CloseActivex(strInvokeID);
         }
 
@@ -501,6 +502,7 @@ namespace JALTAVAN
                 {
                     if (this.blnWriteActive == true)
                     {
+                        this.blnWriteActive = false;
                         this.sequenceManager.UnRegisterSequence(seqConfigAutoStroke.Identifier);
                         GeneralCodes resultCode = objAlwaysView.StartSequence("Upload");
                         if (resultCode != GeneralCodes.Ok)
@@ -588,7 +590,10 @@ namespace JALTAVAN
                         if (b2 > 200)
                         {
                             this.objDlg.DTGMessageBox(this.objAlwaysView.LoadResString("DTM_AUTOADJUST_FAILED"), MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, 0, objAlwaysView.LoadResString("DTM_EASYSETUP"), "", 0);
-                            StopAutostrokeClick();
+                            if (InvokeRequired)
+                                this.BeginInvoke(new MethodInvoker(StopAutostrokeClick));
+                            else
+                                StopAutostrokeClick();
                         }
                         else if (b2 == 200)
                         {
