@@ -552,6 +552,11 @@ namespace JALTAVAN
                     dtgCtrlItemHandler1.UnRegister();
                 }
                 objFDTManagerRef = null;
+                if (objAlwaysView != null)
+                {
+                    objAlwaysView.FrameCultureChanged -= objAlwaysView_CultureChanged;
+                    objAlwaysView.UserLevelUpdate -= objAlwaysView_UserLevelUpdate;
+                }
                 objAlwaysView = null;
                 dtgCtrlItemHandler1 = null;
                 blnDisposed = true;
