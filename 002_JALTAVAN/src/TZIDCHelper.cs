@@ -110,9 +110,16 @@ namespace JALTAVAN
             RadTreeNode menulist = new RadTreeNode(menutext);
             string func = string.Empty;
             FillTree(menulist, rootName, ref func);
-            // Tag is set after FillTree, so direct leaf children of the root copied the Tag that
-            // existed before this line, not func.
+            // Tag is set after FillTree, so direct leaf children of the root, which copied the
+            // empty Tag, are given func here as well.
             menulist.Tag = func;
+            foreach (RadTreeNode child in menulist.Nodes)
+            {
+                if (child.Tag == null)
+                {
+                    child.Tag = func;
+                }
+            }
             radTreeView.Nodes.Add(menulist);
         }
 
