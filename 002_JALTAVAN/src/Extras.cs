@@ -734,6 +734,11 @@ namespace JALTAVAN
                 if (this.blnDisposed) return;
                 if (dtgCtrlItemHandler1 != null) dtgCtrlItemHandler1.UnRegister();
                 objFDTManagerRef = null;
+                if (objAlwaysView != null)
+                {
+                    objAlwaysView.FrameCultureChanged -= objAlwaysView_CultureChanged;
+                    objAlwaysView.UserLevelUpdate -= objAlwaysView_UserLevelUpdate;
+                }
                 objAlwaysView = null;
                 dtgCtrlItemHandler1 = null;
                 blnDisposed = true;
