@@ -39,7 +39,7 @@ namespace JALTAVAN
         private string DATE_FMT_YEAR_MS = "dd/MM/yy HH:mm:ssfff";
         private int intTimestampSinceLastTimeUP = 0;
         private Stopwatch stpWatchDiagTrend;
-        private int intTimeValue207 = 0;
+        private long intTimeValue207 = 0;
         /// <summary>
         /// These hold the six setpoint and position values of the latest batch, in the same order
         /// as PVSV1 to PVSV6.
@@ -95,16 +95,13 @@ namespace JALTAVAN
             {
                 string strTimestamp = string.Empty;
                 string strTrendDateTime = string.Empty;
-                int intTimeStampDiagTrendValue = Convert.ToInt32(this.svItems.GetItemCurrentValue("timeStampValueTrend", true), this.objAlwaysView.CurrentFrameCulture);
+                long intTimeStampDiagTrendValue = Convert.ToInt64(this.svItems.GetItemCurrentValue("timeStampValueTrend", true), this.objAlwaysView.CurrentFrameCulture);
                 // The device time stamp is scaled by 100 to milliseconds, the same scale applied
                 // to timeValue in NotifyChanged.
-                int intTimeStampDiagTrendValueMilliSec = intTimeStampDiagTrendValue * 100;
+                long intTimeStampDiagTrendValueMilliSec = intTimeStampDiagTrendValue * 100;
                 long longElapsedMilliSec = this.stpWatchDiagTrend.ElapsedMilliseconds;
-                // Convert.ToInt32 throws OverflowException once the sum passes int.MaxValue, which
-                // is about 24.8 days in milliseconds. The general catch below then logs it, and
-                // nothing is pushed for that batch.
-                int intElapsedTimeMilliSec = Convert.ToInt32((intTimeValue207) + (longElapsedMilliSec));
-                int intTrendTimeMilliSec = intElapsedTimeMilliSec - intTimeStampDiagTrendValueMilliSec;
+                long intElapsedTimeMilliSec = (intTimeValue207) + (longElapsedMilliSec);
+                long intTrendTimeMilliSec = intElapsedTimeMilliSec - intTimeStampDiagTrendValueMilliSec;
                 DateTime currentDateTime = DateTime.Now;
                 ////change default time string to custom format                
                 string strNowTime = currentDateTime.ToString(DATE_FMT_YEAR_MS);
@@ -392,7 +389,7 @@ namespace JALTAVAN
                             {
                                 break;
                             }
-                            this.intTimeValue207 = Convert.ToInt32(this.svItems.GetItemCurrentValue("timeValue", true), this.objAlwaysView.CurrentFrameCulture);
+                            this.intTimeValue207 = Convert.ToInt64(this.svItems.GetItemCurrentValue("timeValue", true), this.objAlwaysView.CurrentFrameCulture);
                             this.svItems.UnRegister(this.svItems.GetItemByName("timeValue"));
                             // The time base is captured once per start. timeValue is unregistered
                             // right after the read, and the stopwatch measures time since then.
@@ -545,6 +542,11 @@ namespace JALTAVAN
         {
             // Items are released before the chart is unregistered and disposed.
             UnRegisterCyclicValues();
+            if (objAlwaysView != null)
+            {
+                objAlwaysView.FrameCultureChanged -= objAlwaysView_CultureChanged;
+                objAlwaysView.UserLevelUpdate -= objAlwaysView_UserLevelUpdate;
+            }
             if (dtgTrend1 != null)
             {
                 IRegUnregister clsReg = dtgTrend1;
