@@ -53,6 +53,8 @@ namespace Tests
             Button[] buttons = { Find<Button>(view, "btnSave"), Find<Button>(view, "btnPrint") };
             frame.Fdt.Locked = true;
             Assert.All(buttons, b => Assert.False(b.Enabled));
+            Find<Button>(view, "btnLoadData").PerformClick();
+            Assert.All(buttons, b => Assert.False(b.Enabled));
             frame.Fdt.Locked = false;
             Assert.All(buttons, b => Assert.True(b.Enabled));
         }

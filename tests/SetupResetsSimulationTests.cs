@@ -99,7 +99,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ApplyStopAndSaveSettingsWriteTheChosenSettingsThroughTheirSequences()
+        public void OkApplyStopAndSaveSettingsWriteTheChosenSettingsThroughTheirSequences()
         {
             Control view = Frame.OpenFunction("EasySetUp");
             int since = Items.Device.SequencesRun.Count;
@@ -114,6 +114,10 @@ namespace Tests
             Click(view, "btnStartAutoStroke");
             Click(view, "btnStopAutoStroke");
             Assert.Equal(new[] { "StartAutoStroke", "ConfigAutoStroke_SaveSettings", "StartAutoStroke", "DownloadAutoStroke" }, Run(since));
+
+            Find<DTGLblCmbUnit>(view, "lcuActuatorType").SelectedIndex = 0;
+            Find<Button>(view.Controls.Find("dtgButtonControl1", true)[0], "Button1").PerformClick();
+            Assert.Equal(0.0, Device("Actuator_Type"));
         }
 
         [Fact]
@@ -293,6 +297,19 @@ namespace Tests
             Assert.Equal("1110+", access());
             Frame.Fdt.Locked = true;
             Assert.Equal("0001-", access());
+        }
+
+        [Fact]
+        public void AClosedResetsOrSimulationViewLetsALanguageChangeReachAViewOpenedLater()
+        {
+            foreach (string function in new[] { "Resets", "Simulation" })
+                Frame.OpenFunction(function).FindForm().Close();
+            CheckBox recording = Find<CheckBox>(Frame.OpenFunction("Diagnosis"), "chkDiagnosisRecording");
+            recording.Text = "";
+
+            Frame.Fdt.CountryCode = 1031;
+
+            Assert.Equal("Diagnosis recording", recording.Text);
         }
     }
 
