@@ -33,10 +33,10 @@ namespace JALTAVAN
         internal ArrayList[] arlObjectItemCollection;
         private bool blnFirstNotify = true;
 
-        private PelvoLix objDTGTrend;
+        private DTGTrend objDTGTrend;
         internal IAppletItemManager objAppletItemManager;
 
-        internal PelvoLix SetControlRef
+        internal DTGTrend SetControlRef
         {
             set
             {
@@ -71,12 +71,12 @@ namespace JALTAVAN
             }
             catch (NullReferenceException objException)
             {
-                PelvoLix.objDebugger.DTGTraceMessage(CLASS_NAME, Severity.SeverityError, objException.Message + objException.StackTrace);
+                DTGTrend.objDebugger.DTGTraceMessage(CLASS_NAME, Severity.SeverityError, objException.Message + objException.StackTrace);
                 throw;
             }
             catch (ObjectDisposedException objException)
             {
-                PelvoLix.objDebugger.DTGTraceMessage(CLASS_NAME, Severity.SeverityError, objException.Message + objException.StackTrace);
+                DTGTrend.objDebugger.DTGTraceMessage(CLASS_NAME, Severity.SeverityError, objException.Message + objException.StackTrace);
                 throw;
             }
         }
@@ -206,12 +206,12 @@ namespace JALTAVAN
             }
             catch (NullReferenceException objException)
             {
-                PelvoLix.objDebugger.DTGTraceMessage(CLASS_NAME, Severity.SeverityError, objException.Message + objException.StackTrace);
+                DTGTrend.objDebugger.DTGTraceMessage(CLASS_NAME, Severity.SeverityError, objException.Message + objException.StackTrace);
                 throw;
             }
             catch (IndexOutOfRangeException objException)
             {
-                PelvoLix.objDebugger.DTGTraceMessage(CLASS_NAME, Severity.SeverityError, objException.Message + objException.StackTrace);
+                DTGTrend.objDebugger.DTGTraceMessage(CLASS_NAME, Severity.SeverityError, objException.Message + objException.StackTrace);
                 throw;
             }
         }
@@ -411,13 +411,13 @@ namespace JALTAVAN
                     catch (FormatException objException)
                     {
                         objDTGTrend.blnWrongdateFormat = true;
-                        PelvoLix.objDebugger.DTGTraceMessage(CLASS_NAME, Severity.SeverityError, objException.Message + objException.StackTrace);
+                        DTGTrend.objDebugger.DTGTraceMessage(CLASS_NAME, Severity.SeverityError, objException.Message + objException.StackTrace);
                     }
                 }
             }
             catch (NullReferenceException objException)
             {
-                PelvoLix.objDebugger.DTGTraceMessage(CLASS_NAME, Severity.SeverityError, objException.Message + objException.StackTrace);
+                DTGTrend.objDebugger.DTGTraceMessage(CLASS_NAME, Severity.SeverityError, objException.Message + objException.StackTrace);
                 throw;
             }
 
@@ -459,7 +459,7 @@ namespace JALTAVAN
             }
             catch (NullReferenceException objException)
             {
-                PelvoLix.objDebugger.DTGTraceMessage(CLASS_NAME, Severity.SeverityError, objException.Message + objException.StackTrace);
+                DTGTrend.objDebugger.DTGTraceMessage(CLASS_NAME, Severity.SeverityError, objException.Message + objException.StackTrace);
                 throw;
             }
         }
@@ -500,7 +500,7 @@ namespace JALTAVAN
 
         private bool blnRegistered;
 
-        private PelvoLix objDTGTrend;
+        private DTGTrend objDTGTrend;
         private IAppletItemManager objAppletItemManager;
         private DRAVEVIO.DTM500.Library.IDlg objDlg;
         private CultureInfo objDefaultCultureInfo;
@@ -638,21 +638,21 @@ namespace JALTAVAN
             }
             catch (NullReferenceException objException)
             {
-                PelvoLix.objDebugger.DTGTraceMessage(COMPONENTNAME, Severity.SeverityError, objException.Message + objException.StackTrace);
+                DTGTrend.objDebugger.DTGTraceMessage(COMPONENTNAME, Severity.SeverityError, objException.Message + objException.StackTrace);
                 throw;
             }
             catch (ArithmeticException objException)
             {
-                PelvoLix.objDebugger.DTGTraceMessage(COMPONENTNAME, Severity.SeverityError, objException.Message + objException.StackTrace);
+                DTGTrend.objDebugger.DTGTraceMessage(COMPONENTNAME, Severity.SeverityError, objException.Message + objException.StackTrace);
                 throw;
             }
             catch (InvalidCastException objException)
             {
-                PelvoLix.objDebugger.DTGTraceMessage(COMPONENTNAME, Severity.SeverityError, objException.Message + objException.StackTrace);
+                DTGTrend.objDebugger.DTGTraceMessage(COMPONENTNAME, Severity.SeverityError, objException.Message + objException.StackTrace);
             }
             catch (ArgumentException objException)
             {
-                PelvoLix.objDebugger.DTGTraceMessage(COMPONENTNAME, Severity.SeverityError, objException.Message + objException.StackTrace);
+                DTGTrend.objDebugger.DTGTraceMessage(COMPONENTNAME, Severity.SeverityError, objException.Message + objException.StackTrace);
             }
 
             return nResult;
@@ -725,19 +725,19 @@ namespace JALTAVAN
             }
             catch (NullReferenceException objException)
             {
-                PelvoLix.objDebugger.DTGTraceMessage(COMPONENTNAME, Severity.SeverityError, objException.Message + objException.StackTrace);
+                DTGTrend.objDebugger.DTGTraceMessage(COMPONENTNAME, Severity.SeverityError, objException.Message + objException.StackTrace);
                 throw;
             }
             catch (IndexOutOfRangeException objException)
             {
-                PelvoLix.objDebugger.DTGTraceMessage(COMPONENTNAME, Severity.SeverityError, objException.Message + objException.StackTrace);
+                DTGTrend.objDebugger.DTGTraceMessage(COMPONENTNAME, Severity.SeverityError, objException.Message + objException.StackTrace);
                 throw;
             }
 
             return nResult;
         }
 
-        internal PelvoLix ControlPropertyRef
+        internal DTGTrend ControlPropertyRef
         {
             set
             {
@@ -861,18 +861,18 @@ namespace JALTAVAN
             }
             catch (NullReferenceException objException)
             {
-                PelvoLix.objDebugger.DTGTraceMessage(COMPONENTNAME, Severity.SeverityError, objException.Message + objException.StackTrace);
+                DTGTrend.objDebugger.DTGTraceMessage(COMPONENTNAME, Severity.SeverityError, objException.Message + objException.StackTrace);
                 throw;
             }
             catch (InvalidCastException objException)
             {
                 //Thrown when value coming fromthe plotter is invalid
-                PelvoLix.objDebugger.DTGTraceMessage(COMPONENTNAME, Severity.SeverityError, objException.Message + objException.StackTrace);
+                DTGTrend.objDebugger.DTGTraceMessage(COMPONENTNAME, Severity.SeverityError, objException.Message + objException.StackTrace);
             }
             catch (ArgumentException objException)
             {
                 //Thrown when value coming fromthe plotter is invalid
-                PelvoLix.objDebugger.DTGTraceMessage(COMPONENTNAME, Severity.SeverityError, objException.Message + objException.StackTrace);
+                DTGTrend.objDebugger.DTGTraceMessage(COMPONENTNAME, Severity.SeverityError, objException.Message + objException.StackTrace);
             }
 
             return nReturn;

@@ -837,7 +837,7 @@ namespace JALTAVAN
         private IContainer components = null;
         private Button btnStart;
         private Button btnStop;
-        private PelvoLix dtgTrend1;
+        private DTGTrend dtgTrend1;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -859,7 +859,7 @@ namespace JALTAVAN
         {
             this.btnStart = new Button();
             this.btnStop = new Button();
-            this.dtgTrend1 = new PelvoLix();
+            this.dtgTrend1 = new DTGTrend();
             this.SuspendLayout();
             // 
             // btnStart

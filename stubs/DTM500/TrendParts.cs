@@ -1,4 +1,4 @@
-// Stand-ins for the parts of the DTM framework library that the trend control (PelvoLix,
+// Stand-ins for the parts of the DTM framework library that the trend control (DTGTrend,
 // DTGTrendView) calls: the debugger trace, the severities, the status type, the item formats, the
 // device description manager (IDDManager: the DTM's general files, an item's data type and format,
 // enumerations), the applet item manager's DD manager and integer read, and the DTM's own items

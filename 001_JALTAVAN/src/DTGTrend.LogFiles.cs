@@ -12,8 +12,8 @@ using System.Globalization;
 
 namespace JALTAVAN 
 {
-    #region class PelvoLix
-    public sealed partial class PelvoLix : System.Windows.Forms.UserControl, DRAVEVIO.DTM500.Library.IRegUnregister, DRAVEVIO.DTM500.Library.IContextHelp
+    #region class DTGTrend
+    public sealed partial class DTGTrend : System.Windows.Forms.UserControl, DRAVEVIO.DTM500.Library.IRegUnregister, DRAVEVIO.DTM500.Library.IContextHelp
     {
         #region Private Functions
 
@@ -1048,7 +1048,7 @@ namespace JALTAVAN
 
         #endregion //Private Functions
 
-    }//End of PelvoLix
-    #endregion //PelvoLix
+    }//End of DTGTrend
+    #endregion //DTGTrend
 
 }//End of namespace

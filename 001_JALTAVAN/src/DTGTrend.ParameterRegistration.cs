@@ -11,7 +11,7 @@ namespace JALTAVAN
     /// <summary>
     /// User Control For Displaying Trend Values Based on the component configuration done via DIA Tool.
     /// </summary>
-    public sealed partial class PelvoLix : System.Windows.Forms.UserControl, IRegUnregister, IContextHelp
+    public sealed partial class DTGTrend : System.Windows.Forms.UserControl, IRegUnregister, IContextHelp
     {
         #region Private Methods
         /// <summary>

@@ -13,7 +13,7 @@ namespace JALTAVAN
     /// <summary>
     /// UserControl for DTGTrend applet
     /// </summary>
-    public sealed partial class PelvoLix : UserControl, IRegUnregister, IContextHelp
+    public sealed partial class DTGTrend : UserControl, IRegUnregister, IContextHelp
     {
         //#################  Private Functions  ####################
         #region Private Functions

@@ -16,10 +16,10 @@ using DRAVEVIO.DTM500.Library;
 namespace JALTAVAN
 {
     /// <summary>
-    /// PelvoLix, It displays the trend data for the Digital Inputs and Analog Inputs, Trend data is displayed based
+    /// DTGTrend, It displays the trend data for the Digital Inputs and Analog Inputs, Trend data is displayed based
     /// on the Time Scope selected in terms of year or month or hour or day etc.
     /// </summary>
-    public sealed partial class PelvoLix : System.Windows.Forms.UserControl, 
+    public sealed partial class DTGTrend : System.Windows.Forms.UserControl, 
     DRAVEVIO.DTM500.Library.IRegUnregister,DRAVEVIO.DTM500.Library.IContextHelp
     {
         #region Private Methods
@@ -300,8 +300,8 @@ namespace JALTAVAN
                 {
                     // The image shows the action the next click performs: pause while scrolling,
                     // play while stopped. The bitmap is read from an embedded resource located by
-                    // the PelvoLix type.
-                    objToolBarItem.Image = new Bitmap(typeof(PelvoLix), BMP_PAUSE);
+                    // the DTGTrend type.
+                    objToolBarItem.Image = new Bitmap(typeof(DTGTrend), BMP_PAUSE);
                     // blnAutoScrollActive mirrors blnAutoScroll here so SetToolTip can choose the
                     // start or stop text.
                     blnAutoScrollActive = true;
@@ -309,7 +309,7 @@ namespace JALTAVAN
                 }
                 else
                 {
-                    objToolBarItem.Image = new Bitmap(typeof(PelvoLix), BMP_PLAY);
+                    objToolBarItem.Image = new Bitmap(typeof(DTGTrend), BMP_PLAY);
                     blnAutoScrollActive = false;
 
                 } 

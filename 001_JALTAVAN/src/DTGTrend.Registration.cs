@@ -12,9 +12,9 @@ using Syncfusion.Windows.Forms.Chart;
 namespace JALTAVAN
 {
 	/// <summary>
-	/// Summary description for PelvoLix.
+	/// Summary description for DTGTrend.
 	/// </summary>
-	public sealed partial class PelvoLix : System.Windows.Forms.UserControl, IRegUnregister, IContextHelp
+	public sealed partial class DTGTrend : System.Windows.Forms.UserControl, IRegUnregister, IContextHelp
 	{
 		#region Events
 

@@ -8,7 +8,7 @@ namespace JALTAVAN
     /// <summary>
     /// This plots Instantaneous trend values
     /// </summary>
-    public sealed partial class PelvoLix : UserControl, IRegUnregister, IContextHelp
+    public sealed partial class DTGTrend : UserControl, IRegUnregister, IContextHelp
     {
         /// <summary>
         /// Object to help traces
@@ -514,7 +514,7 @@ namespace JALTAVAN
             toolTip1.SetToolTip((Control)sender, TextFromResource("PelvoLix_PATH_TOOLTIP"));
         }
 
-        private void PelvoLix_EnabledChanged(object sender, EventArgs e)
+        private void DTGTrend_EnabledChanged(object sender, EventArgs e)
         {
         }
     }

@@ -13,7 +13,7 @@ namespace JALTAVAN
     /// The designer half of the trend control: its controls, their layout and handlers, and the
     /// fields and constants the other parts share.
     /// </summary>
-    public sealed partial class PelvoLix
+    public sealed partial class DTGTrend
     {
         #region Constants
         private const string COMPONENTNAME = "PelvoLix";
@@ -450,14 +450,14 @@ namespace JALTAVAN
             this.imlIcons.ColorDepth = ColorDepth.Depth32Bit;
             this.imlIcons.ImageSize = new Size(16, 16);
             // 
-            // PelvoLix
+            // DTGTrend
             // 
             this.Controls.Add(this.grpTrendArea);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.grpTrendValues);
             this.Name = "PelvoLix";
             this.Size = new Size(645, 430);
-            this.EnabledChanged += new EventHandler(this.PelvoLix_EnabledChanged);
+            this.EnabledChanged += new EventHandler(this.DTGTrend_EnabledChanged);
             this.MouseHover += new EventHandler(this.fraTop_MouseHover);
             this.lblScale.MouseHover += new EventHandler(this.fraCycletime_MouseHover);
             this.grpTrendValues.ResumeLayout(false);

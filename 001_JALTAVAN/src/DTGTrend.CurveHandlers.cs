@@ -12,7 +12,7 @@ using DRAVEVIO.DTM500.Library;
 
 namespace JALTAVAN
 {
-	public sealed partial class PelvoLix : System.Windows.Forms.UserControl, DRAVEVIO.DTM500.Library.IRegUnregister, DRAVEVIO.DTM500.Library.IContextHelp
+	public sealed partial class DTGTrend : System.Windows.Forms.UserControl, DRAVEVIO.DTM500.Library.IRegUnregister, DRAVEVIO.DTM500.Library.IContextHelp
 	{
         #region Applet Interface Methods
 

@@ -16,7 +16,7 @@ using System.Drawing.Drawing2D;
 
 namespace JALTAVAN
 {
-    public sealed partial class PelvoLix : System.Windows.Forms.UserControl, DRAVEVIO.DTM500.Library.IRegUnregister, DRAVEVIO.DTM500.Library.IContextHelp
+    public sealed partial class DTGTrend : System.Windows.Forms.UserControl, DRAVEVIO.DTM500.Library.IRegUnregister, DRAVEVIO.DTM500.Library.IContextHelp
     {
         /// <summary>
         /// This function is to Hide the controls

@@ -10,7 +10,7 @@ namespace JALTAVAN
     using Syncfusion.Windows.Forms.Chart;
     using Syncfusion.Drawing;
 
-    public sealed partial class PelvoLix : UserControl, IRegUnregister, IContextHelp
+    public sealed partial class DTGTrend : UserControl, IRegUnregister, IContextHelp
     {
         #region internalmethods
 

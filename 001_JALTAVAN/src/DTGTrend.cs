@@ -12,7 +12,7 @@ using DRAVEVIO.DTM500.Library;
 
 namespace JALTAVAN
 {
-	public sealed partial class PelvoLix : System.Windows.Forms.UserControl, IRegUnregister, IContextHelp
+	public sealed partial class DTGTrend : System.Windows.Forms.UserControl, IRegUnregister, IContextHelp
 	{
 		private int intXAxisIntervals = 5;
 		private int intYAxisIntervals = 5;
@@ -85,7 +85,7 @@ namespace JALTAVAN
 
 		private DateTime dtHistoryStartTime = System.DateTime.Now;
 
-		public PelvoLix()
+		public DTGTrend()
 		{
 			//
 			// Required for designer support

@@ -12,7 +12,7 @@ namespace JALTAVAN
     /// User can see trend of the process values for diffrent time range
     /// between two teams.
     /// </summary>
-    public sealed partial class PelvoLix : UserControl, DRAVEVIO.DTM500.Library.IRegUnregister, DRAVEVIO.DTM500.Library.IContextHelp
+    public sealed partial class DTGTrend : UserControl, DRAVEVIO.DTM500.Library.IRegUnregister, DRAVEVIO.DTM500.Library.IContextHelp
     {
         #region Public method
         /// <summary>
