@@ -60,11 +60,11 @@ namespace JALTAVAN
             // While this flag is set, the combo handlers return at once, so filling the combos
             // does not register parameters or reset axes.
             blnInitializationInProcess = true;
-            IDDManager ithis = clsAppletItemManager.DDManagInst;
+            IDDManager objDDManager = clsAppletItemManager.DDManagInst;
             objAppletItemManager = clsAppletItemManager;
             
             //To Get the Helpfile path
-            ithis.GetGeneralFilename(HELP_FILE, out strPath);
+            objDDManager.GetGeneralFilename(HELP_FILE, out strPath);
             IDlg objIdlg = Dlg.GetInstance;
             strPath = Path.Combine(objIdlg.GetInstallationRoot, strPath);
 

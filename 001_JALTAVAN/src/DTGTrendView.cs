@@ -96,7 +96,7 @@ namespace JALTAVAN
         {
             if (parameterIndex < 0)
                 return;
-            SVDObjects objTrendObjEsV = null;
+            SVDObjects objTrendObject = null;
             GeneralCodes nResult = GeneralCodes.Failed;
 
             try
@@ -112,94 +112,94 @@ namespace JALTAVAN
                 //Start for Plotter value
                 if (!string.IsNullOrEmpty(objDTGTrend.objCurveProp[parameterIndex].ObjectNameValue))
                 {
-                    objTrendObjEsV = new SVDObjects();
-                    objTrendObjEsV.ObjItemName = objDTGTrend.objCurveProp[parameterIndex].ObjectNameValue;
+                    objTrendObject = new SVDObjects();
+                    objTrendObject.ObjItemName = objDTGTrend.objCurveProp[parameterIndex].ObjectNameValue;
                     // short.Parse throws on a non-numeric or out-of-range cycle time (above
                     // 32767). That exception is not among the ones caught below.
-                    objTrendObjEsV.CycleTime = short.Parse(objDTGTrend.objCurveProp[parameterIndex].CycleTimeValue, objDTGTrend.objCurrentCultureInfo);
-                    nResult = objAppletItemManager.fncRegisterView(objTrendObjEsV);
+                    objTrendObject.CycleTime = short.Parse(objDTGTrend.objCurveProp[parameterIndex].CycleTimeValue, objDTGTrend.objCurrentCultureInfo);
+                    nResult = objAppletItemManager.fncRegisterView(objTrendObject);
                     if (nResult == GeneralCodes.OK)
                     {
-                        objTrendObjEsV.ControlPropertyRef = this.objDTGTrend;
-                        objTrendObjEsV.ObjectItem_Typ = PlotterObjectType.ObjectNameValue;
-                        objTrendObjEsV.ObjectItem_nr = (short)parameterIndex;
-                        if (objTrendObjEsV.RegisterObjItem(objDTGTrend.objCurveProp[parameterIndex].Shadow, objTrendObjEsV.CycleTime) == GeneralCodes.Failed)
+                        objTrendObject.ControlPropertyRef = this.objDTGTrend;
+                        objTrendObject.ObjectItem_Typ = PlotterObjectType.ObjectNameValue;
+                        objTrendObject.ObjectItem_nr = (short)parameterIndex;
+                        if (objTrendObject.RegisterObjItem(objDTGTrend.objCurveProp[parameterIndex].Shadow, objTrendObject.CycleTime) == GeneralCodes.Failed)
                         {
                             // Clearing the name makes later checks on ObjectNameValue treat the
                             // curve as having no value item.
                             objDTGTrend.objCurveProp[parameterIndex].ObjectNameValue = "";
                         }
-                        arlObjectItemCollection[parameterIndex].Add(objTrendObjEsV);
+                        arlObjectItemCollection[parameterIndex].Add(objTrendObject);
                     }
                     //End for Plotter value.........................
 
                     //Start for Plotter Status
-                    objTrendObjEsV = new SVDObjects();
-                    objTrendObjEsV.ObjItemName = objDTGTrend.objCurveProp[parameterIndex].ObjectNameStatus;
+                    objTrendObject = new SVDObjects();
+                    objTrendObject.ObjItemName = objDTGTrend.objCurveProp[parameterIndex].ObjectNameStatus;
                     // The status item is given cycle time 1. Unit, min and max use 0, which
                     // RegisterObjItem registers without cyclic polling.
-                    objTrendObjEsV.CycleTime = 1;
-                    nResult = objAppletItemManager.fncRegisterView(objTrendObjEsV);
+                    objTrendObject.CycleTime = 1;
+                    nResult = objAppletItemManager.fncRegisterView(objTrendObject);
                     // Unlike the value, min and max items, the control reference is set before the
                     // result is checked, so even an unregistered status object can reach the
                     // chart.
-                    objTrendObjEsV.ControlPropertyRef = this.objDTGTrend;
+                    objTrendObject.ControlPropertyRef = this.objDTGTrend;
                     if (nResult == GeneralCodes.OK)
                     {
-                        objTrendObjEsV.ObjectItem_Typ = PlotterObjectType.ObjectNameStatus;
-                        objTrendObjEsV.ObjectItem_nr = (short)parameterIndex;
-                        objTrendObjEsV.RegisterObjItem(objDTGTrend.objCurveProp[parameterIndex].Shadow, Convert.ToInt16(objDTGTrend.objCurveProp[parameterIndex].CycleTimeValue, objDTGTrend.objCurrentCultureInfo));
-                        arlObjectItemCollection[parameterIndex].Add(objTrendObjEsV);
+                        objTrendObject.ObjectItem_Typ = PlotterObjectType.ObjectNameStatus;
+                        objTrendObject.ObjectItem_nr = (short)parameterIndex;
+                        objTrendObject.RegisterObjItem(objDTGTrend.objCurveProp[parameterIndex].Shadow, Convert.ToInt16(objDTGTrend.objCurveProp[parameterIndex].CycleTimeValue, objDTGTrend.objCurrentCultureInfo));
+                        arlObjectItemCollection[parameterIndex].Add(objTrendObject);
                     }
                     //End for plotter status.....................
 
 
                     //Start for plotter unit
-                    objTrendObjEsV = new SVDObjects();
-                    objTrendObjEsV.ObjItemName = objDTGTrend.objCurveProp[parameterIndex].ObjectNameUnit;
-                    objTrendObjEsV.CycleTime = 0;
-                    nResult = objAppletItemManager.fncRegisterView(objTrendObjEsV);
-                    objTrendObjEsV.ControlPropertyRef = this.objDTGTrend;
+                    objTrendObject = new SVDObjects();
+                    objTrendObject.ObjItemName = objDTGTrend.objCurveProp[parameterIndex].ObjectNameUnit;
+                    objTrendObject.CycleTime = 0;
+                    nResult = objAppletItemManager.fncRegisterView(objTrendObject);
+                    objTrendObject.ControlPropertyRef = this.objDTGTrend;
                     if (nResult == GeneralCodes.OK)
                     {
-                        objTrendObjEsV.ObjectItem_Typ = PlotterObjectType.ObjectNameUnit;
-                        objTrendObjEsV.ObjectItem_nr = (short)parameterIndex;
-                        objTrendObjEsV.RegisterObjItem(objDTGTrend.objCurveProp[parameterIndex].Shadow, Convert.ToInt16(objDTGTrend.objCurveProp[parameterIndex].CycleTimeValue, objDTGTrend.objCurrentCultureInfo));
-                        arlObjectItemCollection[parameterIndex].Add(objTrendObjEsV);
+                        objTrendObject.ObjectItem_Typ = PlotterObjectType.ObjectNameUnit;
+                        objTrendObject.ObjectItem_nr = (short)parameterIndex;
+                        objTrendObject.RegisterObjItem(objDTGTrend.objCurveProp[parameterIndex].Shadow, Convert.ToInt16(objDTGTrend.objCurveProp[parameterIndex].CycleTimeValue, objDTGTrend.objCurrentCultureInfo));
+                        arlObjectItemCollection[parameterIndex].Add(objTrendObject);
                     }
                     //End for plotter unit.....................
 
 
                     //Start  - Set Minimum Value
-                    objTrendObjEsV = new SVDObjects();
-                    objTrendObjEsV.ObjItemName = objDTGTrend.objCurveProp[parameterIndex].ObjectNameMin;
-                    objTrendObjEsV.CycleTime = 0;
-                    nResult = objAppletItemManager.fncRegisterView(objTrendObjEsV);
+                    objTrendObject = new SVDObjects();
+                    objTrendObject.ObjItemName = objDTGTrend.objCurveProp[parameterIndex].ObjectNameMin;
+                    objTrendObject.CycleTime = 0;
+                    nResult = objAppletItemManager.fncRegisterView(objTrendObject);
                     if (nResult == GeneralCodes.OK)
                     {
-                        objTrendObjEsV.ControlPropertyRef = this.objDTGTrend;
-                        objTrendObjEsV.ObjectItem_Typ = PlotterObjectType.ObjectNameMin;
-                        objTrendObjEsV.ObjectItem_nr = (short)parameterIndex;
+                        objTrendObject.ControlPropertyRef = this.objDTGTrend;
+                        objTrendObject.ObjectItem_Typ = PlotterObjectType.ObjectNameMin;
+                        objTrendObject.ObjectItem_nr = (short)parameterIndex;
                         // Limits are registered non-shadow with no cycle time. They update only
                         // when the manager notifies a change.
-                        objTrendObjEsV.RegisterObjItem(false, 0);
-                        arlObjectItemCollection[parameterIndex].Add(objTrendObjEsV);
+                        objTrendObject.RegisterObjItem(false, 0);
+                        arlObjectItemCollection[parameterIndex].Add(objTrendObject);
                     }
                     //End - Set Minimum Value..........
 
 
                     //Start  - Set Maximum Value
-                    objTrendObjEsV = new SVDObjects();
-                    objTrendObjEsV.ObjItemName = objDTGTrend.objCurveProp[parameterIndex].ObjectNameMax;
-                    objTrendObjEsV.CycleTime = 0;
-                    nResult = objAppletItemManager.fncRegisterView(objTrendObjEsV);
+                    objTrendObject = new SVDObjects();
+                    objTrendObject.ObjItemName = objDTGTrend.objCurveProp[parameterIndex].ObjectNameMax;
+                    objTrendObject.CycleTime = 0;
+                    nResult = objAppletItemManager.fncRegisterView(objTrendObject);
                     if (nResult == GeneralCodes.OK)
                     {
-                        objTrendObjEsV.ControlPropertyRef = this.objDTGTrend;
-                        objTrendObjEsV.ObjectItem_Typ = PlotterObjectType.ObjectNameMax;
-                        objTrendObjEsV.ObjectItem_nr = (short)parameterIndex;
-                        objTrendObjEsV.RegisterObjItem(false, 0);
-                        arlObjectItemCollection[parameterIndex].Add(objTrendObjEsV);
+                        objTrendObject.ControlPropertyRef = this.objDTGTrend;
+                        objTrendObject.ObjectItem_Typ = PlotterObjectType.ObjectNameMax;
+                        objTrendObject.ObjectItem_nr = (short)parameterIndex;
+                        objTrendObject.RegisterObjItem(false, 0);
+                        arlObjectItemCollection[parameterIndex].Add(objTrendObject);
                     }
                     //End - Set Maximum Value.........    
                 }
@@ -295,15 +295,15 @@ namespace JALTAVAN
         /// </summary>                
         private GeneralCodes RegisterForCultureInfo()
         {
-            GeneralCodes CCNR = GeneralCodes.Failed;
+            GeneralCodes nResult = GeneralCodes.Failed;
 
             // If the country code item or its value is missing, intCountryCode keeps its default
             // of 1033 and the thread culture is not changed.
-            CCNR = objAppletItemManager.GetItemHandle("&&private&&CountryCode", out intPrivCountryCodeHdl);
-            if (CCNR == GeneralCodes.OK)
+            nResult = objAppletItemManager.GetItemHandle("&&private&&CountryCode", out intPrivCountryCodeHdl);
+            if (nResult == GeneralCodes.OK)
             {
-                CCNR = objAppletItemManager.GetUIntValue(intPrivCountryCodeHdl, ref intCountryCode);
-                if (CCNR == GeneralCodes.OK)
+                nResult = objAppletItemManager.GetUIntValue(intPrivCountryCodeHdl, ref intCountryCode);
+                if (nResult == GeneralCodes.OK)
                 {
                     objDTGTrend.objCurrentCultureInfo = new CultureInfo(intCountryCode);
                     // The thread culture is changed for all later parsing and formatting on this
@@ -312,7 +312,7 @@ namespace JALTAVAN
                 }
             }
 
-            return CCNR;
+            return nResult;
         }
 
         //Write the data into the RC Table
@@ -629,10 +629,10 @@ namespace JALTAVAN
                 // The data type and format are read after the ISVAL check above. On the first call
                 // the format is still NONE from subInit, so the format read here only affects
                 // later NotifyChanged calls.
-                IDDManager fprgDDManagInst = objAppletItemManager.DDManagInst;
-                fprgDDManagInst.GetEntryHandleByName("OBJECT", strObjItemName, out intApplItemUnitPrecHandle);
+                IDDManager objDDManager = objAppletItemManager.DDManagInst;
+                objDDManager.GetEntryHandleByName("OBJECT", strObjItemName, out intApplItemUnitPrecHandle);
 
-                fprgDDManagInst.GetObjectDataTypeInfo(intApplItemUnitPrecHandle, out strUnitPrec, out enmObjItemDataTypeID, out intApplItemScaleHandle, out enmObjItemFormatID, out strLocalScale);
+                objDDManager.GetObjectDataTypeInfo(intApplItemUnitPrecHandle, out strUnitPrec, out enmObjItemDataTypeID, out intApplItemScaleHandle, out enmObjItemFormatID, out strLocalScale);
 
                 nResult = GeneralCodes.OK;
             }
@@ -694,22 +694,22 @@ namespace JALTAVAN
 
             try
             {
-                IDDManager fprgDDManagInst = objAppletItemManager.DDManagInst;
+                IDDManager objDDManager = objAppletItemManager.DDManagInst;
 
-                nResult = fprgDDManagInst.GetEntryHandleByName("OBJECT", sName, out intHandle);
+                nResult = objDDManager.GetEntryHandleByName("OBJECT", sName, out intHandle);
                 if (nResult == GeneralCodes.OK)
                 {
-                    nResult = fprgDDManagInst.GetObjectDataTypeInfo(intHandle, out strTmp, out nDataTypeID, out iTmp, out nFormatID, out strFormatName);
+                    nResult = objDDManager.GetObjectDataTypeInfo(intHandle, out strTmp, out nDataTypeID, out iTmp, out nFormatID, out strFormatName);
                 }
 
                 if (nResult == GeneralCodes.OK)
                 {
-                    nResult = fprgDDManagInst.GetEntryHandleByName("ENUMERATION", strFormatName, out intHandleEnum);
+                    nResult = objDDManager.GetEntryHandleByName("ENUMERATION", strFormatName, out intHandleEnum);
                 }
 
                 if (nResult == GeneralCodes.OK)
                 {
-                    nResult = fprgDDManagInst.GetEnumerationData(intHandleEnum, out sName, out dictResult);
+                    nResult = objDDManager.GetEnumerationData(intHandleEnum, out sName, out dictResult);
                 }
 
                 // The index is parsed with the OS culture, not the trend culture. A non-numeric

@@ -927,7 +927,7 @@ namespace JALTAVAN
         /// </summary>
         private void DrawPanels()
         {
-            int dblLellValALwaysViewPX = 0;
+            int intRangeLeftPX = 0;
             //Adjust the Alarm_Max & Alarm_Min and set it within the Ventil Bench
 
             appletItemManager.fncGetUInt(svItems.GetItemByName(SVD_VENTILEBENCH_MAX).ItemHandle, ref dblAlarmMax, true);
@@ -948,9 +948,9 @@ namespace JALTAVAN
             // to 378.
             this.pnlValueRange.Width = Convert.ToInt32((intVentilMax * this.pnlValueRange.Parent.Width / 10000 - this.pnlValueRange.Left), objAlwaysView.CurrentFrameCulture);
 
-            dblLellValALwaysViewPX = grpValueRange.Left + pnlBasis.Left + pnlValueRange.Left;
-            this.lblVentilMin.Left = dblLellValALwaysViewPX - Convert.ToInt32(lblVentilMin.Width / 2, objAlwaysView.CurrentFrameCulture);
-            this.lblVentilMax.Left = dblLellValALwaysViewPX + pnlValueRange.Width - Convert.ToInt32(lblVentilMax.Width / 2);
+            intRangeLeftPX = grpValueRange.Left + pnlBasis.Left + pnlValueRange.Left;
+            this.lblVentilMin.Left = intRangeLeftPX - Convert.ToInt32(lblVentilMin.Width / 2, objAlwaysView.CurrentFrameCulture);
+            this.lblVentilMax.Left = intRangeLeftPX + pnlValueRange.Width - Convert.ToInt32(lblVentilMax.Width / 2);
 
             //left pos of pnlTravelRange
             this.pnlTravelRange.Left = Convert.ToInt32((intTravelMin * this.pnlTravelRange.Parent.Width / 10000), objAlwaysView.CurrentFrameCulture);
@@ -960,14 +960,14 @@ namespace JALTAVAN
 
             // This is the screen x of the travel-range start in groupBox2 coordinates. It adds
             // each parent's offset so the labels can be centred on the bar edges.
-            dblLellValALwaysViewPX = grpValueRange.Left + pnlBasis.Left + pnlTravelRange.Parent.Left + pnlTravelRange.Left;
-            this.lblHubMin.Left = dblLellValALwaysViewPX - Convert.ToInt32(lblHubMin.Width / 2, objAlwaysView.CurrentFrameCulture);
-            this.lblHubMax.Left = dblLellValALwaysViewPX + pnlTravelRange.Width - Convert.ToInt32(lblHubMax.Width / 2, objAlwaysView.CurrentFrameCulture);
+            intRangeLeftPX = grpValueRange.Left + pnlBasis.Left + pnlTravelRange.Parent.Left + pnlTravelRange.Left;
+            this.lblHubMin.Left = intRangeLeftPX - Convert.ToInt32(lblHubMin.Width / 2, objAlwaysView.CurrentFrameCulture);
+            this.lblHubMax.Left = intRangeLeftPX + pnlTravelRange.Width - Convert.ToInt32(lblHubMax.Width / 2, objAlwaysView.CurrentFrameCulture);
 
             // The min switch-point icon sits just left of its point, and the max icon starts at
             // its point. The math is integer: width 300 and alarm 10 give 30 px.
-            picMin.Left = dblLellValALwaysViewPX + (pnlTravelRange.Width * dblFieldAlarmMin / 100) - picMin.Width;
-            picMax.Left = dblLellValALwaysViewPX + (pnlTravelRange.Width * dblFieldAlarmMax / 100);
+            picMin.Left = intRangeLeftPX + (pnlTravelRange.Width * dblFieldAlarmMin / 100) - picMin.Width;
+            picMax.Left = intRangeLeftPX + (pnlTravelRange.Width * dblFieldAlarmMax / 100);
         }
 
         #region IResource interface

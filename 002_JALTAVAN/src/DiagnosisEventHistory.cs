@@ -864,7 +864,7 @@ namespace JALTAVAN
 
                         // The product is a long, so the full range of device counts fits
                         // without overflow.
-                        long subseVal = firsttimeStamp * 100;
+                        long firsttimeStampinMs = firsttimeStamp * 100;
 
 
                         long timeValueinMs = Convert.ToInt64(timeVal, this.objAlwaysView.CurrentFrameCulture);
@@ -874,7 +874,7 @@ namespace JALTAVAN
 
                         // If the event time count is larger than timeValue, the result is negative
                         // and the row is stamped after the display time.
-                        long result = timeValinMs - subseVal;
+                        long result = timeValinMs - firsttimeStampinMs;
 
 
                         System.Globalization.CultureInfo cultureInfo = objAlwaysView.CurrentFrameCulture;

@@ -938,20 +938,20 @@ namespace JALTAVAN
                 // These three handles feed the About request. A failed registration is reported,
                 // but the view still returns VIEW_OK.
                 GeneralCodes objResult = GeneralCodes.DTG_FAIL;
-                Boolean blnpara2 = false;
-                objResult = objAppManager.fncRegisterViewAtAppletItem("&&private_FDT&&FDT_InvokeId", blnpara2, lViewHandle, ref FDTInvokeIdHdl, 0, 0);
+                Boolean blnShadow = false;
+                objResult = objAppManager.fncRegisterViewAtAppletItem("&&private_FDT&&FDT_InvokeId", blnShadow, lViewHandle, ref FDTInvokeIdHdl, 0, 0);
                 if (objResult != GeneralCodes.DTG_OK)
                 {
                     objDlg.DTGErrorMsg("DTGIdentify", SeverityLevel.DTG_ERROR, "Registering appletitems" +
                     "                         inside ActiveX &&private_FDT&&FDT_InvokeId FAILED");
                 }
-                objResult = objAppManager.fncRegisterViewAtAppletItem("&&private_FDT&&ActiveX_Viewname", blnpara2, lViewHandle, ref FDTActiveXViewNameHdl, 0, 0);
+                objResult = objAppManager.fncRegisterViewAtAppletItem("&&private_FDT&&ActiveX_Viewname", blnShadow, lViewHandle, ref FDTActiveXViewNameHdl, 0, 0);
                 if (objResult != GeneralCodes.DTG_OK)
                 {
                     objDlg.DTGErrorMsg("DTGIdentify", SeverityLevel.DTG_ERROR, "Registering appletitems" +
                     "                         inside ActiveX &&private_FDT&&ActiveX_Viewname FAILED");
                 }
-                objResult = objAppManager.fncRegisterViewAtAppletItem("&&private_FDT&&FDT_Operation", blnpara2, lViewHandle, ref FDTOperationHdl, 0, 0);
+                objResult = objAppManager.fncRegisterViewAtAppletItem("&&private_FDT&&FDT_Operation", blnShadow, lViewHandle, ref FDTOperationHdl, 0, 0);
                 if (objResult != GeneralCodes.DTG_OK)
                 {
                     objDlg.DTGErrorMsg("DTGIdentify", SeverityLevel.DTG_ERROR, "Registering appletitems" +

@@ -516,17 +516,17 @@ namespace JALTAVAN
                 {
                    dtgItems.PutItemValue("&&private&&PRINT_FILE", "DRAVEVIO DTM TZIDC-HART V3 Print.xml");
                 }
-				mueeResponseCode = dtgItems.GetEnumerationData("enmResponseCode");
+				responseCodeEntries = dtgItems.GetEnumerationData("enmResponseCode");
 			}
 			else if (intSoftwareRev >= 20)
 			{
 				dtgItems.PutItemValue("&&private&&PRINT_FILE", "DRAVEVIO DTM TZIDC-HART V2 Print.xml");
-				mueeResponseCode = dtgItems.GetEnumerationData("enmResponseCodeV2V1");
+				responseCodeEntries = dtgItems.GetEnumerationData("enmResponseCodeV2V1");
 			}
 			else
 			{
 				dtgItems.PutItemValue("&&private&&PRINT_FILE", "DRAVEVIO DTM TZIDC-HART V11 Print.xml");			
-				mueeResponseCode = dtgItems.GetEnumerationData("enmResponseCodeV2V1");
+				responseCodeEntries = dtgItems.GetEnumerationData("enmResponseCodeV2V1");
 			}
 		}
 

@@ -326,10 +326,10 @@ namespace JALTAVAN
 
                                 string strErrorMessage = string.Empty;
                                 #region Respponse Code Decoding Logic
-                                // If no entry of mueeResponseCode matches, strErrorMessage stays
+                                // If no entry of responseCodeEntries matches, strErrorMessage stays
                                 // empty. In the tolerant branches that means no dialog is shown
                                 // and the record is neither repeated, ignored nor aborted.
-                                for (int i = 0; i < mueeResponseCode.Length; i++)
+                                for (int i = 0; i < responseCodeEntries.Length; i++)
                                 {
                                     string strString;
                                     // In the communication error path, the lookup uses byte 2 of
@@ -338,9 +338,9 @@ namespace JALTAVAN
                                     // matches, and the check for 64 further on depends on it.
                                     strString = Convert.ToString(intRecResponse[2]);
                                     intResp = Convert.ToInt32(strString);
-                                    if (intResp == mueeResponseCode[i].Value)
+                                    if (intResp == responseCodeEntries[i].Value)
                                     {
-                                        strErrorMessage = objResourseServer.GetStringFromFile(mueeResponseCode[i].sString, "DRAVEVIO DTM TZIDC-HARTResources");
+                                        strErrorMessage = objResourseServer.GetStringFromFile(responseCodeEntries[i].sString, "DRAVEVIO DTM TZIDC-HARTResources");
                                         break;
 
 
@@ -615,17 +615,17 @@ namespace JALTAVAN
                                 string strErrorMessage = string.Empty;
 
                                 #region Response Code Decoding
-                                for (int i = 0; i < mueeResponseCode.Length; i++)
+                                for (int i = 0; i < responseCodeEntries.Length; i++)
                                 {
                                     string strString;
                                     // Here the code is read from byte 1, not byte 2, so the value
                                     // is the same for every pass of the loop.
                                     strString = Convert.ToString(intRecResponse[1]);
                                     intResp = Convert.ToInt32(strString);
-                                    DebugTrace.LogError("Jordan:DRAVEVIO DTM TZIDC-HART StartAlways View", "intResp == mueeResponseCode[i].Value :-)" + mueeResponseCode[i].Value + "Res Value-" + strString);
-                                    if (intResp == mueeResponseCode[i].Value)
+                                    DebugTrace.LogError("Jordan:DRAVEVIO DTM TZIDC-HART StartAlways View", "intResp == mueeResponseCode[i].Value :-)" + responseCodeEntries[i].Value + "Res Value-" + strString);
+                                    if (intResp == responseCodeEntries[i].Value)
                                     {
-                                        strErrorMessage = objResourseServer.GetStringFromFile(mueeResponseCode[i].sString, "DRAVEVIO DTM TZIDC-HARTResources");
+                                        strErrorMessage = objResourseServer.GetStringFromFile(responseCodeEntries[i].sString, "DRAVEVIO DTM TZIDC-HARTResources");
                                         DebugTrace.LogError("Jordan:DRAVEVIO DTM TZIDC-HART StartAlways View", "strErrorMessage :-)" + strErrorMessage);
                                         break;
                                     }

@@ -213,14 +213,14 @@ namespace JALTAVAN
                     return (true);
                 }
                 // for StatusBit
-                DTGSVItem objstatus_omItem = dtgItems.GetItemByName("ALARM_CODE");
+                DTGSVItem objAlarmCodeItem = dtgItems.GetItemByName("ALARM_CODE");
 
                 // If ALARM_CODE is not already known, it is registered as a float before its value
                 // is read. Its current value is then converted to an integer using the frame
                 // culture.
-                if (objstatus_omItem == null)
+                if (objAlarmCodeItem == null)
                 {
-                    objstatus_omItem = dtgItems.Register(DataTypeId.dtFloat, "ALARM_CODE", true, DTGSVItemType.GSVT_SIMPLE);
+                    objAlarmCodeItem = dtgItems.Register(DataTypeId.dtFloat, "ALARM_CODE", true, DTGSVItemType.GSVT_SIMPLE);
                 }
 
                 status = Convert.ToInt32(dtgItems.GetItemCurrentValue("ALARM_CODE"), objCurrentFrameCulture);

@@ -21,7 +21,7 @@ namespace JALTAVAN
                 DebugTrace.LogError("DRAVEVIO DTM TZIDC-HART StartAlways View", "dtgItems is null in                                   IDTMStartAlwaysCallback.VerifyDataset");
                 return true;
             }
-            bool bres = true;
+            bool blnPassed = true;
             try
             {
                 Double dblItemValue;
@@ -36,28 +36,28 @@ namespace JALTAVAN
                     // converts to 0, which passes every range that starts at 0.
                     dblItemValue = Convert.ToDouble(dtgItems.GetItemCurrentValue("SV_Lower_Range"), objCurrentFrameCulture);
                     if ((dblItemValue < 0) || (dblItemValue > 20))
-                        bres = false;
+                        blnPassed = false;
                     dtgItems.UnRegister(dtgItems.GetItemByName("SV_Lower_Range"));
                 }
                 if (dtgItems.Register(DataTypeId.Float, "SV_Upper_Range", false, DTGSVItemType.Parameter) != null)
                 {
                     dblItemValue = Convert.ToDouble(dtgItems.GetItemCurrentValue("SV_Upper_Range"), objCurrentFrameCulture);
                     if ((dblItemValue < 0) || (dblItemValue > 20))
-                        bres = false;
+                        blnPassed = false;
                     dtgItems.UnRegister(dtgItems.GetItemByName("SV_Upper_Range"));
                 }
                 if (dtgItems.Register(DataTypeId.Unsigned16, "dnSpeedCtrl", false, DTGSVItemType.Parameter) != null)
                 {
                     dblItemValue = Convert.ToDouble(dtgItems.GetItemCurrentValue("dnSpeedCtrl"), objCurrentFrameCulture);
                     if ((dblItemValue < 0) || (dblItemValue > 200))
-                        bres = false;
+                        blnPassed = false;
                     dtgItems.UnRegister(dtgItems.GetItemByName("dnSpeedCtrl"));
                 }
                 if (dtgItems.Register(DataTypeId.Unsigned16, "upSpeedCtrl", false, DTGSVItemType.Parameter) != null)
                 {
                     dblItemValue = Convert.ToDouble(dtgItems.GetItemCurrentValue("upSpeedCtrl"), objCurrentFrameCulture);
                     if ((dblItemValue < 0) || (dblItemValue > 200))
-                        bres = false;
+                        blnPassed = false;
                     dtgItems.UnRegister(dtgItems.GetItemByName("upSpeedCtrl"));
                 }
                 if (dtgItems.Register(DataTypeId.Float, "readBack_min_mA", false, DTGSVItemType.Parameter) != null)
@@ -66,28 +66,28 @@ namespace JALTAVAN
                     // Both read-back limits must lie from 4 to 20, so a null value (read as 0)
                     // fails here, unlike most checks.
                     if ((dblItemValue < 4) || (dblItemValue > 20))
-                        bres = false;
+                        blnPassed = false;
                     dtgItems.UnRegister(dtgItems.GetItemByName("readBack_min_mA"));
                 }
                 if (dtgItems.Register(DataTypeId.Float, "readBack_max_mA", false, DTGSVItemType.Parameter) != null)
                 {
                     dblItemValue = Convert.ToDouble(dtgItems.GetItemCurrentValue("readBack_max_mA"), objCurrentFrameCulture);
                     if ((dblItemValue < 4) || (dblItemValue > 20))
-                        bres = false;
+                        blnPassed = false;
                     dtgItems.UnRegister(dtgItems.GetItemByName("readBack_max_mA"));
                 }
                 if (dtgItems.Register(DataTypeId.Float, "Alarm_Min", false, DTGSVItemType.Parameter) != null)
                 {
                     dblItemValue = Convert.ToDouble(dtgItems.GetItemCurrentValue("Alarm_Min"), objCurrentFrameCulture);
                     if ((dblItemValue < 0) || (dblItemValue > 100))
-                        bres = false;
+                        blnPassed = false;
                     dtgItems.UnRegister(dtgItems.GetItemByName("Alarm_Min"));
                 }
                 if (dtgItems.Register(DataTypeId.Float, "Alarm_Max", false, DTGSVItemType.Parameter) != null)
                 {
                     dblItemValue = Convert.ToDouble(dtgItems.GetItemCurrentValue("Alarm_Max"), objCurrentFrameCulture);
                     if ((dblItemValue < 0) || (dblItemValue > 100))
-                        bres = false;
+                        blnPassed = false;
                     dtgItems.UnRegister(dtgItems.GetItemByName("Alarm_Max"));
                 }
                 if (dtgItems.Register(DataTypeId.Unsigned16, "KP_DN", false, DTGSVItemType.Parameter) != null)
@@ -95,7 +95,7 @@ namespace JALTAVAN
                     dblItemValue = Convert.ToDouble(dtgItems.GetItemCurrentValue("KP_DN"), objCurrentFrameCulture);
                     // A value of 0 fails here because the lower bound is 1.
                     if ((dblItemValue < 1) || (dblItemValue > 4000))
-                        bres = false;
+                        blnPassed = false;
                     dtgItems.UnRegister(dtgItems.GetItemByName("KP_DN"));
                 }
                 if (dtgItems.Register(DataTypeId.Unsigned16, "TV_UP", false, DTGSVItemType.Parameter) != null)
@@ -103,28 +103,28 @@ namespace JALTAVAN
                     dblItemValue = Convert.ToDouble(dtgItems.GetItemCurrentValue("TV_UP"), objCurrentFrameCulture);
                     // Both values must lie from 10 to 800, so 9 fails and 800 passes.
                     if ((dblItemValue < 10) || (dblItemValue > 800))
-                        bres = false;
+                        blnPassed = false;
                     dtgItems.UnRegister(dtgItems.GetItemByName("TV_UP"));
                 }
                 if (dtgItems.Register(DataTypeId.Unsigned16, "TV_DN", false, DTGSVItemType.Parameter) != null)
                 {
                     dblItemValue = Convert.ToDouble(dtgItems.GetItemCurrentValue("TV_DN"), objCurrentFrameCulture);
                     if ((dblItemValue < 10) || (dblItemValue > 800))
-                        bres = false;
+                        blnPassed = false;
                     dtgItems.UnRegister(dtgItems.GetItemByName("TV_DN"));
                 }
                 if (dtgItems.Register(DataTypeId.Unsigned16, "GO_PULS_UP", false, DTGSVItemType.Parameter) != null)
                 {
                     dblItemValue = Convert.ToDouble(dtgItems.GetItemCurrentValue("GO_PULS_UP"), objCurrentFrameCulture);
                     if ((dblItemValue < 0) || (dblItemValue > 200))
-                        bres = false;
+                        blnPassed = false;
                     dtgItems.UnRegister(dtgItems.GetItemByName("GO_PULS_UP"));
                 }
                 if (dtgItems.Register(DataTypeId.Unsigned16, "GO_PULS_DN", false, DTGSVItemType.Parameter) != null)
                 {
                     dblItemValue = Convert.ToDouble(dtgItems.GetItemCurrentValue("GO_PULS_DN"), objCurrentFrameCulture);
                     if ((dblItemValue < 0) || (dblItemValue > 200))
-                        bres = false;
+                        blnPassed = false;
                     dtgItems.UnRegister(dtgItems.GetItemByName("GO_PULS_DN"));
                 }
                 if (dtgItems.Register(DataTypeId.Float, "deadband_percent", false, DTGSVItemType.Parameter) != null)
@@ -132,7 +132,7 @@ namespace JALTAVAN
                     dblItemValue = Convert.ToDouble(dtgItems.GetItemCurrentValue("deadband_percent"), objCurrentFrameCulture);
                     // The lower bound excludes zero. For example, 0.01 passes and 0.005 fails.
                     if ((dblItemValue < 0.01) || (dblItemValue > 10))
-                        bres = false;
+                        blnPassed = false;
                     dtgItems.UnRegister(dtgItems.GetItemByName("deadband_percent"));
                 }
                 if (dtgItems.Register(DataTypeId.Float, "Tolerance_percent", false, DTGSVItemType.Parameter) != null)
@@ -140,7 +140,7 @@ namespace JALTAVAN
                     dblItemValue = Convert.ToDouble(dtgItems.GetItemCurrentValue("Tolerance_percent"), objCurrentFrameCulture);
                     // For example, 0.3 and 10.2 pass, while 0.29 and 10.3 fail.
                     if ((dblItemValue < 0.3) || (dblItemValue > 10.2))
-                        bres = false;
+                        blnPassed = false;
                     dtgItems.UnRegister(dtgItems.GetItemByName("Tolerance_percent"));
                 }
                 if (dtgItems.Register(DataTypeId.Float, "shutclose_percent", false, DTGSVItemType.Parameter) != null)
@@ -149,14 +149,14 @@ namespace JALTAVAN
                     // The close limit (0 to 45) and the open limit (55 to 100) cannot overlap, so
                     // when both are valid the close limit is below the open limit.
                     if((dblItemValue<0) || (dblItemValue > 45))
-                        bres = false;
+                        blnPassed = false;
                     dtgItems.UnRegister(dtgItems.GetItemByName("shutclose_percent"));
                 }
                 if (dtgItems.Register(DataTypeId.Float, "shutopen_percent", false, DTGSVItemType.Parameter) != null)
                 {
                     dblItemValue = Convert.ToDouble(dtgItems.GetItemCurrentValue("shutopen_percent"), objCurrentFrameCulture);
                     if ((dblItemValue < 55) || (dblItemValue > 100))
-                        bres = false;
+                        blnPassed = false;
                     dtgItems.UnRegister(dtgItems.GetItemByName("shutopen_percent"));
                 }
                 // Unlike the other registrations, this one passes the extra argument 0x0B, and so
@@ -165,7 +165,7 @@ namespace JALTAVAN
                 {
                     dblItemValue = Convert.ToDouble(dtgItems.GetItemCurrentValue("deadAngleOpen_percent"), objCurrentFrameCulture);
                     if ((dblItemValue < 55) || (dblItemValue > 100))
-                        bres = false;
+                        blnPassed = false;
                     dtgItems.UnRegister(dtgItems.GetItemByName("deadAngleOpen_percent"));
                 }
                 if (dtgItems.Register(DataTypeId.Float, "deadAngleClose_percent", false, 0x0B, DTGSVItemType.Parameter) != null)
@@ -174,35 +174,35 @@ namespace JALTAVAN
                     // This uses the same 0 to 45 range as shutclose_percent, and the open
                     // counterpart uses 55 to 100.
                     if((dblItemValue<0) || (dblItemValue > 45))
-                        bres = false;
+                        blnPassed = false;
                     dtgItems.UnRegister(dtgItems.GetItemByName("deadAngleClose_percent"));
                 }
                 if (dtgItems.Register(DataTypeId.Float, "Ventilbereich_min_percent", false, DTGSVItemType.Parameter) != null)
                 {
                     dblItemValue = Convert.ToDouble(dtgItems.GetItemCurrentValue("Ventilbereich_min_percent"), objCurrentFrameCulture);
                     if ((dblItemValue < 0) || (dblItemValue > 100))
-                        bres = false;
+                        blnPassed = false;
                     dtgItems.UnRegister(dtgItems.GetItemByName("Ventilbereich_min_percent"));
                 }
                 if (dtgItems.Register(DataTypeId.Float, "Ventilbereich_max_percent", false, DTGSVItemType.Parameter) != null)
                 {
                     dblItemValue = Convert.ToDouble(dtgItems.GetItemCurrentValue("Ventilbereich_max_percent"), objCurrentFrameCulture);
                     if ((dblItemValue < 0) || (dblItemValue > 100))
-                        bres = false;
+                        blnPassed = false;
                     dtgItems.UnRegister(dtgItems.GetItemByName("Ventilbereich_max_percent"));
                 }
                 if (dtgItems.Register(DataTypeId.Float, "Travelrange_min_percent", false, DTGSVItemType.Parameter) != null)
                 {
                     dblItemValue = Convert.ToDouble(dtgItems.GetItemCurrentValue("Travelrange_min_percent"), objCurrentFrameCulture);
                     if ((dblItemValue < 0) || (dblItemValue > 100))
-                        bres = false;
+                        blnPassed = false;
                     dtgItems.UnRegister(dtgItems.GetItemByName("Travelrange_min_percent"));
                 }
                 if (dtgItems.Register(DataTypeId.Float, "Travelrange_max_percent", false, DTGSVItemType.Parameter) != null)
                 {
                     dblItemValue = Convert.ToDouble(dtgItems.GetItemCurrentValue("Travelrange_max_percent"), objCurrentFrameCulture);
                     if ((dblItemValue < 0) || (dblItemValue > 100))
-                        bres = false;
+                        blnPassed = false;
                     dtgItems.UnRegister(dtgItems.GetItemByName("Travelrange_max_percent"));
                 }
 
@@ -211,12 +211,12 @@ namespace JALTAVAN
                     dblItemValue = Convert.ToDouble(dtgItems.GetItemCurrentValue("SIM_POSITION"), objCurrentFrameCulture);
                     // This is the widest range in the method. Any value from 0 to 10000 passes.
                     if ((dblItemValue < 0) || (dblItemValue > 10000))
-                        bres = false;
+                        blnPassed = false;
                     dtgItems.UnRegister(dtgItems.GetItemByName("SIM_POSITION"));
                 }
                 // The outcome is logged on the error channel whether the data set is valid or not.
-                DebugTrace.LogError("DRAVEVIO DTM TZIDC-HART StartAlways View", "Robin VerifyDataset:" + bres);
-                return bres;
+                DebugTrace.LogError("DRAVEVIO DTM TZIDC-HART StartAlways View", "Robin VerifyDataset:" + blnPassed);
+                return blnPassed;
             }
             catch (NullReferenceException)
             {

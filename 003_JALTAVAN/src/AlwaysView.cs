@@ -37,7 +37,7 @@ namespace JALTAVAN
         private int intSoftwareRev;
         private DTGSequence currentSequence = null;
         private DTGRecord currentRecord = null;
-        private Enum_struct[] mueeResponseCode;
+        private Enum_struct[] responseCodeEntries;
         /// <summary>
         /// This holds 128 response code texts, indexed 0 to 127. Any index outside that range
         /// throws.
