@@ -339,9 +339,7 @@ namespace JALTAVAN
             // halves go to the even neighbour. So 14.5 s becomes 14 and 15.5 s becomes 16, and a
             // difference just over a span limit can compare as equal to it. The result is negative
             // when dtEndTime is earlier than dtStrartTime.
-            long ltimeDifference = Convert.ToInt64(duration.TotalSeconds);
-
-            return ltimeDifference;
+            return Convert.ToInt64(duration.TotalSeconds);
         }
 
         /// <summary>

@@ -65,9 +65,7 @@ namespace JALTAVAN
 
             try
             {
-                DRAVEVIO.DTM500.Library.GeneralCodes nResult = objAppletItemManager.fncRegisterView(this);
-                
-                return nResult;
+                return objAppletItemManager.fncRegisterView(this);
             }
             catch (NullReferenceException objException)
             {
@@ -783,8 +781,7 @@ namespace JALTAVAN
 
         ViewResult IView.Destroy()
         {
-            ViewResult nResult = Destroy();
-            return nResult;
+            return Destroy();
         }
 
         ViewResult IView.Hide()

@@ -949,8 +949,8 @@ namespace JALTAVAN
             this.pnlValueRange.Width = Convert.ToInt32((intVentilMax * this.pnlValueRange.Parent.Width / 10000 - this.pnlValueRange.Left), objAlwaysView.CurrentFrameCulture);
 
             intRangeLeftPX = grpValueRange.Left + pnlBasis.Left + pnlValueRange.Left;
-            this.lblVentilMin.Left = intRangeLeftPX - Convert.ToInt32(lblVentilMin.Width / 2, objAlwaysView.CurrentFrameCulture);
-            this.lblVentilMax.Left = intRangeLeftPX + pnlValueRange.Width - Convert.ToInt32(lblVentilMax.Width / 2);
+            this.lblVentilMin.Left = intRangeLeftPX - lblVentilMin.Width / 2;
+            this.lblVentilMax.Left = intRangeLeftPX + pnlValueRange.Width - lblVentilMax.Width / 2;
 
             //left pos of pnlTravelRange
             this.pnlTravelRange.Left = Convert.ToInt32((intTravelMin * this.pnlTravelRange.Parent.Width / 10000), objAlwaysView.CurrentFrameCulture);
@@ -961,8 +961,8 @@ namespace JALTAVAN
             // This is the screen x of the travel-range start in groupBox2 coordinates. It adds
             // each parent's offset so the labels can be centred on the bar edges.
             intRangeLeftPX = grpValueRange.Left + pnlBasis.Left + pnlTravelRange.Parent.Left + pnlTravelRange.Left;
-            this.lblHubMin.Left = intRangeLeftPX - Convert.ToInt32(lblHubMin.Width / 2, objAlwaysView.CurrentFrameCulture);
-            this.lblHubMax.Left = intRangeLeftPX + pnlTravelRange.Width - Convert.ToInt32(lblHubMax.Width / 2, objAlwaysView.CurrentFrameCulture);
+            this.lblHubMin.Left = intRangeLeftPX - lblHubMin.Width / 2;
+            this.lblHubMax.Left = intRangeLeftPX + pnlTravelRange.Width - lblHubMax.Width / 2;
 
             // The min switch-point icon sits just left of its point, and the max icon starts at
             // its point. The math is integer: width 300 and alarm 10 give 30 px.

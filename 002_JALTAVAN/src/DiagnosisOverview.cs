@@ -461,7 +461,7 @@ namespace JALTAVAN
         {
             if (null != dtgItems)
             {
-                dtgItems.AppletItemManager.fncUnRegisterView((IView)diagOverviewTree);
+                dtgItems.AppletItemManager.fncUnRegisterView(diagOverviewTree);
                 dtgItems.Dispose();
                 dtgItems = null;
             }
@@ -493,7 +493,7 @@ namespace JALTAVAN
                     DebugTrace.LogError("DRAVEVIO DTM TZIDC-HART->Diagnosis->Overview", "Failed to retrieve any items                    using DTGSVItems ");
                     return ViewResult.DataManager_Error;
                 }
-                clsAppletItemManager.fncRegisterView((IView)diagOverviewTree);
+                clsAppletItemManager.fncRegisterView(diagOverviewTree);
                 if (null == dtgItems.Register(DataTypeId.Enumeration, "ALARM_BELL_ENABLE", false, DTGSVItemType.SvCommandItem))
                 {
                     // A failed registration is only logged; the method still returns View_OK.

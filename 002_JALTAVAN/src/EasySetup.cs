@@ -694,7 +694,6 @@ namespace JALTAVAN
         {
             try
             {
-                ViewResult rese = ViewResult.Nok;
                 this.objAppManager = clsAppletItemManager;
                 this.svItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
                 this.sequenceManager = new DTGSequenceManager(this.svItems);
@@ -702,7 +701,7 @@ namespace JALTAVAN
                 this.objDlg = this.svItems.Dialog;
                 if (this.svItems.RegisterFDTItems() == false)
                 {
-                    return rese;
+                    return ViewResult.Nok;
                 }
                 if (this.svItems.Register(DataTypeId.Char, "&&private&&CurrentSource", false, DTGSVItemType.Official) == null)
                 {

@@ -608,7 +608,7 @@ namespace JALTAVAN
 
             IView PrintView = new DTMPrintView();
             // The print view is shown only if the applet manager accepts its registration.
-            rctn = this.objAppManager.fncRegisterView((IView)PrintView);
+            rctn = this.objAppManager.fncRegisterView(PrintView);
             if (rctn == GeneralCodes.Success)
             {
                 PrintView.Show();
@@ -762,7 +762,7 @@ namespace JALTAVAN
                 // svItems only once, because svItems is set to null afterwards.
                 if (svItems != null)
                 {
-                    svItems.AppletItemManager.fncUnRegisterView((IView)(this));
+                    svItems.AppletItemManager.fncUnRegisterView(this);
                     svItems.Dispose();
                     svItems = null;
                 }
@@ -1151,9 +1151,7 @@ namespace JALTAVAN
             if (objAlwaysView == null)
                 return ResourceId;
 
-            string stretval = ((IResource)objAlwaysView).GetTextFromResource(ResourceId);
-            
-            return stretval;
+            return ((IResource)objAlwaysView).GetTextFromResource(ResourceId);
         }
 
         /// <summary>
@@ -1260,7 +1258,7 @@ namespace JALTAVAN
             try
             {
                 // A null host node fails initialisation before anything is registered.
-                if (dtm == (Jigfdt.Fdt100.IDtm)null)
+                if (dtm == null)
                 {
                     return false;
                 }

@@ -53,9 +53,7 @@ namespace JALTAVAN
             // itself.
             if (node.HasChildNodes == true)
             {
-                XmlNode xnd = node.SelectSingleNode(strNodeNamePath);
-
-                return xnd;
+                return node.SelectSingleNode(strNodeNamePath);
             }
 
             return null;

@@ -143,7 +143,7 @@ namespace JALTAVAN
 						case "MFR_ID":
 						case "MFR_DEVICE_TYPE":
 						{
-							((object)this.dtgItems.GetItemCurrentValue("MFR_ID")).ToString();
+							this.dtgItems.GetItemCurrentValue("MFR_ID").ToString();
 							// The display ID is built only from MFR_DEVICE_TYPE, written as
 							// lowercase hex with a "0x" prefix, so 0xA5 shows as "0xa5". It is
 							// rebuilt when either MFR_ID or MFR_DEVICE_TYPE changes.

@@ -838,7 +838,7 @@ namespace JALTAVAN
             catch (Exception ex)         
             {
                 currentRecord.DoAction(RecordState.Disposing);
-                DebugTrace.LogError("Jordan:DRAVEVIO DTM TZIDC-HART StartAlways View", "Failed to Register" + ex.Message.ToString());
+                DebugTrace.LogError("Jordan:DRAVEVIO DTM TZIDC-HART StartAlways View", "Failed to Register" + ex.Message);
             }
         }
         #endregion 
