@@ -44,36 +44,36 @@ namespace JALTAVAN
                 {
                     chartControl1.PrimaryXAxis.DateTimeFormat = DATE_FMT_SEC;
                     // 15 s window with a 5 s interval gives 3 intervals.
-                    chartControl1.PrimaryXAxis.DateTimeRange = new ChartDateTimeRange(dt.AddSeconds(-15), dt, 5, ChartDateTimeIntervalType.Seconds);
+                    chartControl1.PrimaryXAxis.DateTimeRange = new ChartDateTimeRange(dt.AddSeconds(-SECONDS_15), dt, 5, ChartDateTimeIntervalType.Seconds);
                 }
                 else if (timedifference >= SECONDS_15 && timedifference < MINUTE)
                 {
                     chartControl1.PrimaryXAxis.DateTimeFormat = DATE_FMT_SEC;
-                    chartControl1.PrimaryXAxis.DateTimeRange = new ChartDateTimeRange(dt.AddSeconds(-60), dt, 5, ChartDateTimeIntervalType.Seconds);
+                    chartControl1.PrimaryXAxis.DateTimeRange = new ChartDateTimeRange(dt.AddSeconds(-MINUTE), dt, 5, ChartDateTimeIntervalType.Seconds);
                 }
                 else if ((timedifference >= MINUTE) && (timedifference < HOUR))
                 {
                     chartControl1.PrimaryXAxis.DateTimeFormat = "MMM-dd HH:mm";
                     // 3600 s is one hour; a 5 minute interval gives 12 intervals.
-                    chartControl1.PrimaryXAxis.DateTimeRange = new ChartDateTimeRange(dt.AddSeconds(-3600), dt, 5, ChartDateTimeIntervalType.Minutes);
+                    chartControl1.PrimaryXAxis.DateTimeRange = new ChartDateTimeRange(dt.AddSeconds(-HOUR), dt, 5, ChartDateTimeIntervalType.Minutes);
                 }
                 else if ((timedifference >= HOUR) && (timedifference < DAY))
                 {
                     chartControl1.PrimaryXAxis.DateTimeFormat = "MMM-dd HH:mm";
                     // 86400 s is one day; a 2 hour interval gives 12 intervals.
-                    chartControl1.PrimaryXAxis.DateTimeRange = new ChartDateTimeRange(dt.AddSeconds(-86400), dt, 2, ChartDateTimeIntervalType.Hours);
+                    chartControl1.PrimaryXAxis.DateTimeRange = new ChartDateTimeRange(dt.AddSeconds(-DAY), dt, 2, ChartDateTimeIntervalType.Hours);
                 }
                 else if ((timedifference >= DAY) && (timedifference < WEEK))
                 {
                     chartControl1.PrimaryXAxis.DateTimeFormat = DATE_FMT_MONTH_DAY;
                     // 604800 s is seven days, one tick per day.
-                    chartControl1.PrimaryXAxis.DateTimeRange = new ChartDateTimeRange(dt.AddSeconds(-604800), dt, 1, ChartDateTimeIntervalType.Days);
+                    chartControl1.PrimaryXAxis.DateTimeRange = new ChartDateTimeRange(dt.AddSeconds(-WEEK), dt, 1, ChartDateTimeIntervalType.Days);
                 }
                 else if ((timedifference >= WEEK) && (timedifference < MONTH))
                 {
                     chartControl1.PrimaryXAxis.DateTimeFormat = DATE_FMT_MONTH_DAY;
                     // 2592000 s is 30 days, one tick per week.
-                    chartControl1.PrimaryXAxis.DateTimeRange = new ChartDateTimeRange(dt.AddSeconds(-2592000), dt, 1, ChartDateTimeIntervalType.Weeks);
+                    chartControl1.PrimaryXAxis.DateTimeRange = new ChartDateTimeRange(dt.AddSeconds(-MONTH), dt, 1, ChartDateTimeIntervalType.Weeks);
                 }
                 else if ((timedifference >= MONTH) && (timedifference < YEAR))
                 {
@@ -126,37 +126,37 @@ namespace JALTAVAN
                     else if (timedifference >= 1 && timedifference < SECONDS_15)
                     {
                         chartControl1.PrimaryXAxis.DateTimeFormat = DATE_FMT_SEC;
-                        chartControl1.PrimaryXAxis.DateTimeRange = new ChartDateTimeRange(dt.AddSeconds(-15), dt, 5, ChartDateTimeIntervalType.Seconds);
+                        chartControl1.PrimaryXAxis.DateTimeRange = new ChartDateTimeRange(dt.AddSeconds(-SECONDS_15), dt, 5, ChartDateTimeIntervalType.Seconds);
                         cmbXAxisFormat.SelectedIndex = 1;
                     }
                     else if (timedifference >= SECONDS_15 && timedifference < MINUTE)
                     {
                         chartControl1.PrimaryXAxis.DateTimeFormat = DATE_FMT_SEC;
-                        chartControl1.PrimaryXAxis.DateTimeRange = new ChartDateTimeRange(dt.AddSeconds(-60), dt, 5, ChartDateTimeIntervalType.Seconds);
+                        chartControl1.PrimaryXAxis.DateTimeRange = new ChartDateTimeRange(dt.AddSeconds(-MINUTE), dt, 5, ChartDateTimeIntervalType.Seconds);
                         cmbXAxisFormat.SelectedIndex = 2;
                     }
                     else if ((timedifference >= MINUTE) && (timedifference < HOUR))
                     {
                         chartControl1.PrimaryXAxis.DateTimeFormat = "MMM-dd HH:mm";
-                        chartControl1.PrimaryXAxis.DateTimeRange = new ChartDateTimeRange(dt.AddSeconds(-3600), dt, 5, ChartDateTimeIntervalType.Minutes);
+                        chartControl1.PrimaryXAxis.DateTimeRange = new ChartDateTimeRange(dt.AddSeconds(-HOUR), dt, 5, ChartDateTimeIntervalType.Minutes);
                         cmbXAxisFormat.SelectedIndex = 3;
                     }
                     else if ((timedifference >= HOUR) && (timedifference < DAY))
                     {
                         chartControl1.PrimaryXAxis.DateTimeFormat = "MMM-dd HH:mm";
-                        chartControl1.PrimaryXAxis.DateTimeRange = new ChartDateTimeRange(dt.AddSeconds(-86400), dt, 2, ChartDateTimeIntervalType.Hours);
+                        chartControl1.PrimaryXAxis.DateTimeRange = new ChartDateTimeRange(dt.AddSeconds(-DAY), dt, 2, ChartDateTimeIntervalType.Hours);
                         cmbXAxisFormat.SelectedIndex = 4;
                     }
                     else if ((timedifference >= DAY) && (timedifference < WEEK))
                     {
                         chartControl1.PrimaryXAxis.DateTimeFormat = DATE_FMT_MONTH_DAY;
-                        chartControl1.PrimaryXAxis.DateTimeRange = new ChartDateTimeRange(dt.AddSeconds(-604800), dt, 1, ChartDateTimeIntervalType.Days);
+                        chartControl1.PrimaryXAxis.DateTimeRange = new ChartDateTimeRange(dt.AddSeconds(-WEEK), dt, 1, ChartDateTimeIntervalType.Days);
                         cmbXAxisFormat.SelectedIndex = 5;
                     }
                     else if ((timedifference >= WEEK) && (timedifference < MONTH))
                     {
                         chartControl1.PrimaryXAxis.DateTimeFormat = DATE_FMT_MONTH_DAY;
-                        chartControl1.PrimaryXAxis.DateTimeRange = new ChartDateTimeRange(dt.AddSeconds(-2592000), dt, 1, ChartDateTimeIntervalType.Weeks);
+                        chartControl1.PrimaryXAxis.DateTimeRange = new ChartDateTimeRange(dt.AddSeconds(-MONTH), dt, 1, ChartDateTimeIntervalType.Weeks);
                         cmbXAxisFormat.SelectedIndex = 5;
                     }
                     else if ((timedifference >= MONTH) && (timedifference < YEAR))

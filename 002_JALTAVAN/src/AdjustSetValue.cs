@@ -1019,7 +1019,7 @@ namespace JALTAVAN
         #region IContextHelp interface
         int IContextHelp.ContextHelpID
         {
-            get { return 1058; }
+            get { return Constants.ADJUST_SETVALUE_HELPINDEX; }
         }
         #endregion
 

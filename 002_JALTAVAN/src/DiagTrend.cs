@@ -116,7 +116,7 @@ namespace JALTAVAN
                 object objBufferStateCheckValue = this.svItems.GetItemCurrentValue("bufferStateTrend", true);
                 int intBufferStateCheckValue = Convert.ToInt32(objBufferStateCheckValue, this.objAlwaysView.CurrentFrameCulture);
                 // With buffer state 17 no samples are pushed, and only the empty flag is set.
-                if (intBufferStateCheckValue != 17)
+                if (intBufferStateCheckValue != DiagConstants.DIAG_BUFFER_STATE_17_DO_NOTHING)
                 {
                     if (!blnFirstTimeBufferEmpty)
                     {

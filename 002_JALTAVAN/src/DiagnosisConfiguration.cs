@@ -459,7 +459,7 @@ namespace JALTAVAN
 
         int IContextHelp.ContextHelpID
         {
-            get { return 1067; }
+            get { return Constants.DIAGNOSIS_CONFIG_HELPINDEX; }
         }
         /// <summary>
         /// Visible changed event

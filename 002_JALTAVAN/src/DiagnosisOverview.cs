@@ -579,7 +579,7 @@ namespace JALTAVAN
             get
             {
                 // Fixed help topic ID returned for this panel.
-                return 1062;
+                return Constants.DIAGNOSIS_OVERVIEW_HELPINDEX;
             }
         }
 

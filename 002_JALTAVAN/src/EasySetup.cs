@@ -850,7 +850,7 @@ namespace JALTAVAN
         {
             get
             {
-                return 1045;
+                return Constants.EASYSETUP_HELPINDEX;
             }
         }
         #endregion IContexHelp Related Properties

@@ -1355,7 +1355,7 @@ namespace JALTAVAN
         {
             get
             {
-                return 1040;
+                return Constants.EXTRAS_HELPINDEX;
             }
         }
 

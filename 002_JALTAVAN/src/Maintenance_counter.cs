@@ -96,8 +96,7 @@ namespace JALTAVAN
             get
             {
                 // Fixed help topic id for this panel.
-                int ContextId = 1052;
-                return ContextId;
+                return Constants.HELPINDEX_MAITENANCE_COUNTER;
             }
         }
 

@@ -1283,7 +1283,7 @@ namespace JALTAVAN
         {
             get
             {
-                return 1059;
+                return Constants.SIMULATION_HELPINDEX;
             }
         }
 

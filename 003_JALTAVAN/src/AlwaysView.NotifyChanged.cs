@@ -126,7 +126,7 @@ namespace JALTAVAN
 							double originalTemperature = temperature;
 							// Celsius to Fahrenheit. For example, 25 °C gives 1.8 * 25 + 32 = 77
 							// °F. The original Celsius value is kept so it can be printed as well.
-							temperature = 1.8 * temperature + 32.0;
+							temperature = Constants.FAHRENHEIT_MUL_FACTOR * temperature + Constants.FAHRENHEIT_ADD_FACTOR;
 							this.dtgItems.PutItemValue("TV_FAR", temperature);
 							displayText = string.Format(this.objCurrentFrameCulture, "{0:0.00}", new object[]
 							{
@@ -326,7 +326,7 @@ namespace JALTAVAN
 									// mapped to percent over 4–20 mA: 6.25 * mA - 25, so 4 mA
 									// gives 0 % and 20 mA gives 100 %, and 12 mA gives 50 %. Unit
 									// code 57 takes the reverse path.
-									if (Convert.ToByte(svUnits, this.objCurrentFrameCulture) == 39)
+									if (Convert.ToByte(svUnits, this.objCurrentFrameCulture) == Constants.HART_UNIT_mA)
 									{
 										this.dtgItems.PutItemValue("SV_shadow_mA", svValue);
 										double svMilliAmp = Convert.ToDouble(svValue);
@@ -343,7 +343,7 @@ namespace JALTAVAN
 										});
 										this.dtgItems.PutItemValue("SV_shadow_Percent_Print", displayText);
 									}
-									else if (Convert.ToByte(svUnits, this.objCurrentFrameCulture) == 57)
+									else if (Convert.ToByte(svUnits, this.objCurrentFrameCulture) == Constants.HART_UNIT_PERCENT)
 									{
 										this.dtgItems.PutItemValue("SV_shadow_Percent", svValue);
 										// Percent back to mA: 0.16 * % + 4, so 50 % gives 12 mA.

@@ -389,7 +389,7 @@ namespace JALTAVAN
                                             if (intSoftwareRev < 20)
                                             {
                                                 if ((intCommand == 198) || (intCommand == 199) || (intCommand == 200) ||
-                                                    (intCommand == 201) || (intCommand == 158) || (intCommand == 138) || intResp == 64)
+                                                    (intCommand == 201) || (intCommand == 158) || (intCommand == 138) || intResp == Constants.GEN_COMMAND_NOT_IMPLEMENTED)
                                                 {
                                                     intResp = 0;
                                                     IgnoreRecord();
@@ -429,7 +429,7 @@ namespace JALTAVAN
                                             {
                                                 DebugTrace.LogError("Jordan:DRAVEVIO DTM TZIDC-HART StartAlways View", "version :-)" + intSoftwareRev);
                                                 #region For v3.0 DD
-                                                if (intResp == 64)
+                                                if (intResp == Constants.GEN_COMMAND_NOT_IMPLEMENTED)
                                                 {
                                                     intResp = 0;
                                                     // Call ignore method
@@ -473,7 +473,7 @@ namespace JALTAVAN
                                                 #region For v2.0 DD
                                                 if ((intCommand == 138) ||//controller commands
                                                     (intCommand == 158) ||//burst mode not supported
-                                                    (intResp == 64)
+                                                    (intResp == Constants.GEN_COMMAND_NOT_IMPLEMENTED)
                                                     )
                                                 {
                                                     // Set response code to 0 to ignore the record
@@ -656,7 +656,7 @@ namespace JALTAVAN
                                             if (intSoftwareRev < 20)
                                             {
                                                 if ((intCommand == 198) || (intCommand == 199) || (intCommand == 200) ||
-                                                    (intCommand == 201) || (intCommand == 158) || (intCommand == 138) || intResp == 64)
+                                                    (intCommand == 201) || (intCommand == 158) || (intCommand == 138) || intResp == Constants.GEN_COMMAND_NOT_IMPLEMENTED)
                                                 {
                                                     intResp = 0;
                                                     IgnoreRecord();
@@ -696,7 +696,7 @@ namespace JALTAVAN
                                             {
                                                 DebugTrace.LogError("Jordan:DRAVEVIO DTM TZIDC-HART StartAlways View", "Version:-)" + intSoftwareRev + intCommand);
                                                 #region For v3.0 DD
-                                                if (intResp == 64)
+                                                if (intResp == Constants.GEN_COMMAND_NOT_IMPLEMENTED)
                                                 {
                                                     intResp = 0;
                                                     // Call ignore method
@@ -742,7 +742,7 @@ namespace JALTAVAN
                                                 #region For v2.0 DD
                                                 if ((intCommand == 138) ||//controller commands
                                                     (intCommand == 158) ||//burst mode not supported
-                                                    (intResp == 64)
+                                                    (intResp == Constants.GEN_COMMAND_NOT_IMPLEMENTED)
                                                     )
                                                 {
                                                     // Set response code to 0 to ignore the record
