@@ -64,7 +64,7 @@ namespace Tests
     public class AlwaysViewTests
     {
         [Fact]
-        public void J3_LoadFromDeviceTakesTheDeviceValuesAndDerivesTheShownItems()
+        public void LoadFromDeviceTakesTheDeviceValuesAndDerivesTheShownItems()
         {
             FrameForm frame = Frames.Connected();
             int uploads = 0;
@@ -93,7 +93,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J3_AnUploadSequenceOfTheFrameworksPagesAdjustsTheValuesItRead()
+        public void AnUploadSequenceOfTheFrameworksPagesAdjustsTheValuesItRead()
         {
             FrameForm frame = Frames.Connected();
             frame.Device("KP_UP", 55);
@@ -105,7 +105,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J4_SaveToDeviceWritesTheTypedValuesAndReportsTheDownload()
+        public void SaveToDeviceWritesTheTypedValuesAndReportsTheDownload()
         {
             FrameForm frame = Frames.Connected();
             int downloads = 0;
@@ -124,7 +124,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J5_ACommunicationErrorShowsTheResponseTextAndAbortStopsTheUpload()
+        public void ACommunicationErrorShowsTheResponseTextAndAbortStopsTheUpload()
         {
             FrameForm frame = Frames.Connected();
             int uploads = 0;
@@ -144,7 +144,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J6_TheFramesLanguageAndUserLevelReachTheViews()
+        public void TheFramesLanguageAndUserLevelReachTheViews()
         {
             FrameForm frame = new FrameForm();
             List<object> events = new List<object>();
@@ -162,7 +162,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J7_TheDiagnosisDatasetServicesShowWhatTheyReturn()
+        public void TheDiagnosisDatasetServicesShowWhatTheyReturn()
         {
             FrameForm frame = Frames.Connected();
             frame.Device("ALARM_CODE", 5);
@@ -180,7 +180,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J8_SingleDataAccessReadsTheDeviceOrTheDtmValuesAndVerifiesThem()
+        public void SingleDataAccessReadsTheDeviceOrTheDtmValuesAndVerifiesThem()
         {
             FrameForm frame = Frames.Connected();
             frame.Device("KP_UP", 50);

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The diagnosis trend (J15) and its trend control (J18), with the samples of Device.txt.</summary>
+    /// <summary>The diagnosis trend and its trend control, with the samples of Device.txt.</summary>
     public class TrendTests
     {
         private const string Stamp = "dd/MM/yy HH:mm:ssfff";

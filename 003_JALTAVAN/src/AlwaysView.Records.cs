@@ -348,7 +348,7 @@ namespace JALTAVAN
                                 }
                                 #endregion
 
-                                #region DTM Error Handling  #region Olms00263365
+                                #region DTM Error Handling
                                 // The record is repeated while the error counter is not zero before the error is handled.
 
                                 if (dblErrorCounter != 0)
@@ -632,7 +632,7 @@ namespace JALTAVAN
                                 }
                                 #endregion
 
-                                #region DTM Error Handling  #region Olms00263365
+                                #region DTM Error Handling
                                 if (dblErrorCounter != 0)
                                 {
                                     dblErrorCounter--;
