@@ -166,6 +166,7 @@ namespace Tests
                 Click(view, button);
             Assert.Empty(Run(since));
             Assert.Equal(3, Dlg.Shown.Count);
+            Assert.Equal(0.0, Items.Find("&&private&&CommunicationActive").Value);
         }
 
         [Fact]

@@ -395,9 +395,9 @@ namespace JALTAVAN
                 //strating a sequnce
                 GeneralCodes returncode;
 
-                // Communication is flagged active before the confirmation prompt. If the sequence
-                // fails to start the flag is cleared again. If it starts, the flag is cleared when
-                // NotifyChanged sees the sequence end.
+                // Communication is flagged active before the confirmation prompt. If the prompt is
+                // cancelled or the sequence fails to start the flag is cleared again. If it starts,
+                // the flag is cleared when NotifyChanged sees the sequence end.
                 svItems.PutItemValue("&&private&&CommunicationActive", true);
 
                 //mbx for Masterreset
@@ -405,6 +405,7 @@ namespace JALTAVAN
                    MessageBoxButtons.OKCancel, MessageBoxIcon.Question,
                      MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x0, objAlwaysView.LoadResString("DTM_MBOX_RSTPOST"), "", 0) != DialogResult.OK)
                 {
+                    svItems.PutItemValue("&&private&&CommunicationActive", false);
                     return;
                 }
 
@@ -461,6 +462,7 @@ namespace JALTAVAN
                    MessageBoxButtons.OKCancel, MessageBoxIcon.Question,
                      MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x0, objAlwaysView.LoadResString("DTM_MBOX_LDFCTSET"), "", 0) != DialogResult.OK)
                 {
+                    svItems.PutItemValue("&&private&&CommunicationActive", false);
                     return;
                 }
 
